@@ -1,0 +1,30 @@
+using System;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+namespace GARLETOR.Circuitry
+{
+    [Wrapper("GARLETORAcDbManHoleBreastBoard")]
+    public sealed class ManHoleBreastBoard : DBEntity
+    {
+        internal unsafe ManHoleBreastBoard(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbManHoleBreastBoard* GetImpObj()
+        {
+            return (GARLETORAcDbManHoleBreastBoard*)(this.UnmanagedObject.ToPointer());
+        }
+
+        public unsafe ushort amount 
+        {
+            get
+            {
+                ushort res = Module1.dcw(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.dcv(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+    }
+}

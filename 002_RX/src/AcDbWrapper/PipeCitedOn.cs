@@ -1,0 +1,54 @@
+using System;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+namespace GARLETOR.Circuitry
+{
+    [Wrapper("GARLETORAcDbPipeCitedOn")]
+    public sealed class PipeCitedOn : DBEntity
+    {
+        internal unsafe PipeCitedOn(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbPipeCitedOn* GetImpObj()
+        {
+            return (GARLETORAcDbPipeCitedOn*)(this.UnmanagedObject.ToPointer());
+        }
+
+        public unsafe double Angle 
+        {
+            get
+            {
+                double res = Module1.czq(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.czp(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double SideLength 
+        {
+            get
+            {
+                double res = Module1.czo(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.czn(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe bool Standard 
+        {
+            get
+            {
+                bool res = Module1.czm(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.czl(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+    }
+}

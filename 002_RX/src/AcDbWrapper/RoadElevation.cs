@@ -1,0 +1,42 @@
+using System;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+
+namespace GARLETOR.Circuitry
+{
+    [Wrapper("GARLETORAcDbRoadElevation")]
+    public sealed class RoadElevation : SolidCircle
+    {
+        internal unsafe RoadElevation(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbRoadElevation* GetImpObj()
+        {
+            return (GARLETORAcDbRoadElevation*)(this.UnmanagedObject.ToPointer());
+        }
+
+        public unsafe double Design 
+        {
+            get
+            {
+                double res = Module1.dbk(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.dbj(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double Current 
+        {
+            get
+            {
+                double res = Module1.dbi(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.dbh(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using Autodesk.AutoCAD.Runtime;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.Colors;
+
+namespace GARLETOR.Circuitry
+{
+    [Wrapper("GARLETORAcDbSolidCircle")]
+    public class SolidCircle : EntityBase
+    {
+        internal unsafe SolidCircle(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbSolidCircle* GetImpObj()
+        {
+            return (GARLETORAcDbSolidCircle*)(this.UnmanagedObject.ToPointer());
+        }
+
+        public unsafe double Radius 
+        {
+            get
+            {
+                double res = Module1.dbo(this.GetImpObj()); GC.KeepAlive(this);return res;
+            }
+            set
+            {
+                Module1.dbn(this.GetImpObj(), value); GC.KeepAlive(this);
+            }
+        }
+    }
+}

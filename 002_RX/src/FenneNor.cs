@@ -1,0 +1,462 @@
+namespace GARLETOR.Circuitry
+{
+    using global::GARLETOR.Circuitry;
+    using global::System;
+    using global::System.ComponentModel;
+    using global::System.Runtime.InteropServices;
+    using global::Autodesk.AutoCAD.Runtime;
+
+    [Wrapper("GARLETORAcDbManHole")]
+    [Description("人孔")]
+    public sealed class ManHole : DBBlockReferenceEx
+    {
+        internal ManHole(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbManHole* GetImpObj()
+        {
+            IntPtr intPtr = base.UnmanagedObject;
+            void* value = intPtr.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbManHole*)value;
+        }
+
+        public unsafe short markStyle
+        {
+            get
+            {
+                short result = Module1.dsd(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.dsc(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe void ReCalLeaderPoint()
+        {
+            Module1.dsb(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
+        public unsafe bool IsLeaderMark
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                int num;
+                if (Module1.dsa(GetImpObj()) == 0)
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                bool result = (byte)num != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe bool IsHorizontalMark
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                bool result = Module1.dry(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Module1.drx(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+    }
+
+    [Wrapper("GARLETORAcDbPoleLeader")]
+    public class PoleLeader : DBLeader
+    {
+        internal PoleLeader(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbPoleLeader* GetImpObj()
+        {
+            IntPtr intPtr = base.UnmanagedObject;
+            void* value = intPtr.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbPoleLeader*)value;
+        }
+
+        public unsafe bool isMark
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                int num;
+                if (!Module1.drw(GetImpObj()))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                bool result = (byte)num != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Module1.drv(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double rotation
+        {
+            get
+            {
+                double result = Module1.drs(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.drr(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe bool isBlockMode
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                int num;
+                if (!Module1.dro(GetImpObj()))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                bool result = (byte)num != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Module1.drn(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe string unit
+        {
+            get
+            {
+                string result = new string(*(sbyte**)Module1.drm(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe string type
+        {
+            get
+            {
+                string result = new string(*(sbyte**)Module1.drk(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe ushort amount
+        {
+            get
+            {
+                ushort result = Module1.dri(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.drh(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+    }
+
+    [Wrapper("GARLETORAcDbManHoleVSection")]
+    [Description("人孔纵断面")]
+    public sealed class ManHoleVSection : DBEntity
+    {
+        internal ManHoleVSection(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbManHoleVSection* GetImpObj()
+        {
+            IntPtr intPtr = base.UnmanagedObject;
+            void* value = intPtr.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbManHoleVSection*)value;
+        }
+
+        public unsafe bool isMarkLeader
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                int num;
+                if (!Module1.dre(GetImpObj()))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                bool result = (byte)num != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Module1.drd(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double lineWidth
+        {
+            get
+            {
+                double result = Module1.drc(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.drb(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe WellMouthDrawStyleEnum wellMouthDrawStyle
+        {
+            get
+            {
+                GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum wellMouthDrawStyleEnum = Module1.dqy(GetImpObj());
+                GC.KeepAlive(this);
+                return (WellMouthDrawStyleEnum)wellMouthDrawStyleEnum;
+            }
+            set
+            {
+                Module1.dqx(GetImpObj(), (GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum)value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe string number
+        {
+            get
+            {
+                string result = new string(*(sbyte**)Module1.drg(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe double drawWidth
+        {
+            get
+            {
+                double result = Module1.dqw(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.dqv(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe bool isDrawAxis
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                int num;
+                if (!Module1.dqu(GetImpObj()))
+                {
+                    num = 0;
+                }
+                else
+                {
+                    num = 1;
+                }
+                bool result = (byte)num != 0;
+                GC.KeepAlive(this);
+                return result;
+            }
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                Module1.dqt(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double axisLinetypeScale
+        {
+            get
+            {
+                double result = Module1.dqq(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.dqp(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe int AxisPolyCount
+        {
+            get
+            {
+                int result = Module1.cee(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe double CenterX
+        {
+            get
+            {
+                double result = Module1.dql(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe double RealDrawWidth
+        {
+            get
+            {
+                double result = Module1.dqk(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe void GetEnvelope(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
+        {
+            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            Module1.dqh(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer());
+            GC.KeepAlive(this);
+        }
+
+        public unsafe void GetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
+        {
+            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            Module1.dqg(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0);
+            GC.KeepAlive(this);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
+        {
+            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            bool result = Module1.dqf(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0) == (Acad.ErrorStatus)0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly, [MarshalAs(UnmanagedType.U1)] bool bRight)
+        {
+            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            bool result = Module1.dqf(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), (int)(*(sbyte*)(&bRight)), 0) == (Acad.ErrorStatus)0;
+            GC.KeepAlive(this);
+            return result;
+        }
+
+        public unsafe void ReCalculateElevation()
+        {
+            Module1.dqe(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
+        public unsafe void ReCalculateLocation()
+        {
+            Module1.dqd(GetImpObj());
+            GC.KeepAlive(this);
+        }
+
+        public enum WellMouthDrawStyleEnum
+        {
+            WellMouthDrawStyle_Single,
+            WellMouthDrawStyle_Double
+        }
+    }
+
+    [Wrapper("GARLETORAcDbPoleAncillaryDevice")]
+    public sealed class PoleAncillaryDevice : PoleLeader
+    {
+        internal PoleAncillaryDevice(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbPoleAncillaryDevice* GetImpObj()
+        {
+            IntPtr intPtr = base.UnmanagedObject;
+            void* value = intPtr.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbPoleAncillaryDevice*)value;
+        }
+
+        public unsafe string specification
+        {
+            get
+            {
+                string result = new string(*(sbyte**)Module1.dqc(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+    }
+
+    [Wrapper("GARLETORAcDbPoleRootFixation")]
+    public sealed class PoleRootFixation : PoleLeader
+    {
+        internal PoleRootFixation(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
+        internal unsafe GARLETORAcDbPoleRootFixation* GetImpObj()
+        {
+            IntPtr intPtr = base.UnmanagedObject;
+            void* value = intPtr.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbPoleRootFixation*)value;
+        }
+
+        public unsafe string pattern
+        {
+            get
+            {
+                string result = new string(*(sbyte**)Module1.dqa(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace GARLETOR.Circuitry
+{
+    [Wrapper("GARLETORAcDbCableDefend")]
+    public class CableDefend : DBLeader
+    {
+        internal CableDefend(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool bAutoDelete) : base(unmanagedPointer, bAutoDelete)
+        {
+        }
+
+        internal unsafe GARLETORAcDbCableDefend* GetImpObj()
+        {
+            void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            GC.KeepAlive(this);
+            return (GARLETORAcDbCableDefend*)voidPtr;
+        }
+
+        public unsafe string earthiness
+        {
+            get
+            {
+                string result = new string((char*)*(long*)Module1.ejy(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe ushort amount
+        {
+            get
+            {
+                ushort result = Module1.ejw(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.ejv(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe double length
+        {
+            get
+            {
+                double result = Module1.eju(GetImpObj());
+                GC.KeepAlive(this);
+                return result;
+            }
+            set
+            {
+                Module1.ejt(GetImpObj(), value);
+                GC.KeepAlive(this);
+            }
+        }
+
+        public unsafe string specification
+        {
+            get
+            {
+                string result = new string((char*)*(long*)Module1.ejs(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+
+        public unsafe string name
+        {
+            get
+            {
+                string result = new string((char*)*(long*)Module1.ejq(GetImpObj()));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+namespace GARLETOR.Circuitry
+{
+  using Acad;
+  using Autodesk.AutoCAD.DatabaseServices;
+  using Autodesk.AutoCAD.Runtime;
+  using System;
+  using System.Runtime.CompilerServices;
+  using System.Runtime.InteropServices;
+
+  [Wrapper("GARLETORAcDbClusteredPipe")]
+  public sealed class ClusteredPipe : PipeBase
+  {
+    internal ClusteredPipe(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool bAutoDelete) : base(unmanagedPointer, bAutoDelete)
+    {
+    }
+
+    internal unsafe GARLETORAcDbClusteredPipe* GetImpObj()
+    {
+      IntPtr ptr = base.UnmanagedObject;
+      void* pointer = ptr.ToPointer();
+      GC.KeepAlive(this);
+      return (GARLETORAcDbClusteredPipe*) pointer;
+    }
+
+    public unsafe bool isMarkType
+    {
+      [return: MarshalAs(UnmanagedType.U1)]
+      get
+      {
+        int num;
+        if (!NativeMethods.ClusteredPipeGetIsMarkType(this.GetImpObj()))
+        {
+          num = 0;
+        }
+        else
+        {
+          num = 1;
+        }
+        bool flag = num != 0;
+        GC.KeepAlive(this);
+        return flag;
+      }
+      [param: MarshalAs(UnmanagedType.U1)]
+      set
+      {
+        NativeMethods.ClusteredPipeSetIsMarkType(this.GetImpObj(), value);
+        GC.KeepAlive(this);
+      }
+    }
+  }
+}
