@@ -1,0 +1,10 @@
+namespace GARLETOR.Circuitry
+{
+    public enum DevicePropertyEnum
+    {
+        New,
+        Old,
+        Replace,
+        Backout
+    }
+}

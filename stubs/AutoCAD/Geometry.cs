@@ -1,0 +1,38 @@
+// Stand-in for AutoCAD's geometry types: plain points and a point collection. Not Autodesk's code.
+using System.Collections.Generic;
+
+namespace Autodesk.AutoCAD.Geometry
+{
+    public readonly struct Point2d
+    {
+        public Point2d(double x, double y) { X = x; Y = y; }
+        public double X { get; }
+        public double Y { get; }
+        public override string ToString() => "(" + X + "," + Y + ")";
+    }
+
+    public readonly struct Point3d
+    {
+        public Point3d(double x, double y, double z) { X = x; Y = y; Z = z; }
+        public double X { get; }
+        public double Y { get; }
+        public double Z { get; }
+        public override string ToString() => "(" + X + "," + Y + "," + Z + ")";
+    }
+
+    public sealed class Point3dCollection : List<Point3d>
+    {
+    }
+}
+
+namespace Autodesk.AutoCAD.Colors
+{
+    public enum ColorMethod { ByAci = 195, None = 200 }
+
+    public sealed class Color
+    {
+        private Color(short index) { ColorIndex = index; }
+        public short ColorIndex { get; }
+        public static Color FromColorIndex(ColorMethod method, short index) => new Color(index);
+    }
+}
