@@ -11,6 +11,16 @@ namespace GARLETOR.Circuitry
         {
             Module1.rxInit<GARLETORAcDbCircuitryEntityBase>("AcDbEntity", &GARLETORAcDbCircuitryEntityBase.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
+            // (each area's native classes)
+            // issue 3
+            // issue 4
+            // issue 5
+            // issue 6
+            // issue 7
+            // issue 8
+            // issue 9
+            // issue 10
+            // issue 11
             RXClass.BuildClassHierarchy();
         }
 
