@@ -36,7 +36,7 @@ internal unsafe struct GARLETORAcDbCircuitryEntityBase
         p->colorMark = 256;
         p->fontWidthFactor = 0.7;
         p->fontHeight = 3.0;
-        p->textAngleCriticalValue = 90.0;
+        p->textAngleCriticalValue = System.Math.PI / 2;
     }
 }
 
