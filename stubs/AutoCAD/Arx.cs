@@ -19,6 +19,11 @@ public struct AcDbObject
     public ObjectId id;
 }
 
+public struct AcDbDatabase
+{
+    public int reserved;
+}
+
 public struct AcDbEntity
 {
     public AcDbObject obj;

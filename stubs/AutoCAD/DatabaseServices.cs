@@ -43,15 +43,17 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override string ToString() => "(" + m_handle + ")";
     }
 
-    public sealed unsafe class Database : IDisposable
+    public sealed unsafe partial class Database : IDisposable
     {
         private static long s_nextHandle;
         private static readonly Dictionary<ObjectId, Database> s_owners = new Dictionary<ObjectId, Database>();
         private readonly Dictionary<ObjectId, IntPtr> m_objects = new Dictionary<ObjectId, IntPtr>();
 
+        private readonly AcDbDatabase* m_imp = (AcDbDatabase*)NativeMemory.AllocZeroed((nuint)sizeof(AcDbDatabase));
+
         public Database(bool buildDefaultDrawing, bool noDocument) { }
 
-        public IntPtr UnmanagedObject => GCHandle.ToIntPtr(GCHandle.Alloc(this, GCHandleType.Weak));
+        public IntPtr UnmanagedObject => (IntPtr)m_imp;
 
         // Takes ownership of a new object and gives it its id.
         public ObjectId AddDBObject(DBObject obj)
