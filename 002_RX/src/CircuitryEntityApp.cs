@@ -18,6 +18,8 @@ namespace GARLETOR.Circuitry
             // issue 6
             // issue 7
             // issue 8
+            Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMunicipalPipeVSection>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbMunicipalPipeVSection.pseudoConstructor);
             // issue 9
             // issue 10
             // issue 11

@@ -62,5 +62,13 @@ namespace GARLETOR.Circuitry
                 Module1.czv(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
+
+        public unsafe MunicipalPipeInfo MunicipalPipeInfo
+        {
+            get
+            {
+                MunicipalPipeInfo res = new MunicipalPipeInfo(new IntPtr(Module1.MunicipalPipeVSectionPipeInfo(this.GetImpObj()))); GC.KeepAlive(this);return res;
+            }
+        }
     }
 }

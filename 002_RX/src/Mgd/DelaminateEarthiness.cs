@@ -13,7 +13,7 @@ namespace GARLETOR.Circuitry
 		internal unsafe static void ConvertFrom(CDelaminateEarthinessInfo* info, DelaminateEarthinessInfo pInfo)
 		{
 			pInfo.m_thickness = Module1.EarthinessInfoThickness(info);
-			char* chr = *(long*)Module1.EarthinessInfoEarthiness(info);
+			char* chr = (char*)*(long*)Module1.EarthinessInfoEarthiness(info);
 			pInfo.m_earthiness = new string(chr);
 		}
 		private double m_thickness;

@@ -5,6 +5,8 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace GARLETOR.Circuitry
 {
+	using Acad = Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus;
+
 	public sealed partial class DelaminateEarthiness : DisposableWrapper
 	{
 		internal DelaminateEarthiness (IntPtr ptr)
@@ -44,7 +46,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.DelaminateEarthinessEarthiness(GetImpObj()));
+					result = new string((char*)*(long*)Module1.DelaminateEarthinessEarthiness(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -57,7 +59,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.DelaminateEarthinessBackfillStyle(GetImpObj()));
+					result = new string((char*)*(long*)Module1.DelaminateEarthinessBackfillStyle(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;

@@ -16,6 +16,10 @@ namespace GARLETOR.Circuitry
 		}
 		#endregion
 
+		internal ManHoleInfo (IntPtr ptr) : base (ptr, false)
+		{
+		}
+
 		internal unsafe CManHoleInfo* GetImpObj ()
 		{
 			IntPtr unmanagedObject;
@@ -36,7 +40,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoRoadName(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoRoadName(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -49,7 +53,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoMaterial(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoMaterial(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -104,7 +108,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoLongDirection(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoLongDirection(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -159,7 +163,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoPegNumber(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoPegNumber(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -183,7 +187,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoPortCircleType(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoPortCircleType(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -343,7 +347,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoType(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoType(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -356,7 +360,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoStyle(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoStyle(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -369,7 +373,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.ManHoleInfoConstructMode(GetImpObj()));
+					result = new string((char*)*(long*)Module1.ManHoleInfoConstructMode(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -499,6 +503,21 @@ namespace GARLETOR.Circuitry
 			}
 			GC.KeepAlive(this);
 			return result;
+		}
+
+		// 分层地质信息
+		public DelaminateEarthiness DelaminateEarthiness
+		{
+			get
+			{
+				DelaminateEarthiness result;
+				unsafe
+				{
+					result = new DelaminateEarthiness(new IntPtr(Module1.ManHoleInfoDelaminateEarthiness(GetImpObj())));
+				}
+				GC.KeepAlive(this);
+				return result;
+			}
 		}
 
 		public void CopyFromManHoleInfo(ManHoleInfo pInfo)

@@ -226,6 +226,19 @@ namespace GARLETOR.Circuitry
 				GC.KeepAlive(this);
 			}
 		}
+		public VerticalProperty VerticalProperty
+		{
+			get
+			{
+				VerticalProperty result;
+				unsafe
+				{
+					result = new VerticalProperty(new IntPtr(Module1.AltitudeLineVerticalProperty(GetImpObj())));
+				}
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
 		public static double GetSubLineSpace(SubLineTypeEnum eSubLineType)
 		{
 			return Module1.AltitudeLineGetSubLineSpace((GARLETORAcDbPipeVSectionAltitudeLine.SubLineTypeEnum)eSubLineType);

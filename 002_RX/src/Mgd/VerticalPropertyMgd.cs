@@ -9,6 +9,10 @@ namespace GARLETOR.Circuitry
 	[Wrapper("CVerticalProperty")]
 	public sealed class VerticalProperty : DisposableWrapper
 	{
+		internal VerticalProperty (IntPtr ptr) : base (ptr, false)
+		{
+		}
+
 		internal unsafe CVerticalProperty* GetImpObj ()
 		{
 			IntPtr unmanagedObject;
