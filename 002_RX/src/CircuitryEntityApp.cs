@@ -19,6 +19,10 @@ namespace GARLETOR.Circuitry
             // issue 7
             // issue 8
             // issue 9
+            Module1.rxInit<GARLETORAcDbSolidCircle>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbSolidCircle.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbRoadElevation>("GARLETORAcDbSolidCircle", &GARLETORAcDbRoadElevation.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeCitedOn>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeCitedOn.pseudoConstructor);
             // issue 10
             // issue 11
             RXClass.BuildClassHierarchy();

@@ -1,0 +1,25 @@
+// The mark where a pipe is cited on (led up) a wall or pole: its angle, side length and whether it is standard.
+internal unsafe struct GARLETORAcDbPipeCitedOn
+{
+    public GARLETORAcDbCircuitryEntity @base;
+    public double angle;
+    public double sideLength;
+    public bool standard;
+
+    internal static AcRxObject* pseudoConstructor()
+    {
+        GARLETORAcDbPipeCitedOn* p = Module1.rxNew<GARLETORAcDbPipeCitedOn>();
+        GARLETORAcDbCircuitryEntity.init(&p->@base);
+        return (AcRxObject*)p;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe double czq(GARLETORAcDbPipeCitedOn* p) => p->angle;
+    internal static unsafe void czp(GARLETORAcDbPipeCitedOn* p, double v) => p->angle = v;
+    internal static unsafe double czo(GARLETORAcDbPipeCitedOn* p) => p->sideLength;
+    internal static unsafe void czn(GARLETORAcDbPipeCitedOn* p, double v) => p->sideLength = v;
+    internal static unsafe bool czm(GARLETORAcDbPipeCitedOn* p) => p->standard;
+    internal static unsafe void czl(GARLETORAcDbPipeCitedOn* p, bool v) => p->standard = v;
+}
