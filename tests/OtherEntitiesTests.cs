@@ -31,5 +31,42 @@ namespace GARLETOR.Circuitry.Tests
             Assert.True(c.Standard);
             Assert.True(c.NeedStatistics);
         }
+
+        [Fact]
+        public void SupportsAndSlabsKeepTheirValues()
+        {
+            Support support = Host.Create<Support>("GARLETORAcDbSupport");
+            support.width = 0.4;
+            CoveredWirePlasticChannelSlab slab = Host.Create<CoveredWirePlasticChannelSlab>("GARLETORAcDbCoveredWirePlasticChannelSlab");
+            slab.length = 25;
+            slab.width = 0.1;
+            slab.pairs = 50;
+            ManHoleBreastBoard board = Host.Create<ManHoleBreastBoard>("GARLETORAcDbManHoleBreastBoard");
+            board.amount = 4;
+            WallMessengerBracket bracket = Host.Create<WallMessengerBracket>("GARLETORAcDbWallMessengerBracket");
+            bracket.width = 0.2;
+
+            Support s = Reopen<Support>(support);
+            Assert.Equal(0.4, s.width);
+            Assert.Equal("", s.specification + s.type);
+            Assert.False(s.IsTermination);
+            CoveredWirePlasticChannelSlab sl = Reopen<CoveredWirePlasticChannelSlab>(slab);
+            Assert.Equal(new[] { 25, 0.1 }, new[] { sl.length, sl.width });
+            Assert.Equal(50, sl.pairs);
+            Assert.Equal("", sl.specification);
+            Assert.Equal(4, Reopen<ManHoleBreastBoard>(board).amount);
+            WallMessengerBracket b = Reopen<WallMessengerBracket>(bracket);
+            Assert.Equal(0.2, b.width);
+            Assert.Equal("", b.bracketType);
+        }
+
+        [Fact]
+        public void SlabRemovePointRefusesAnIndexOutOfRange()
+        {
+            CoveredWirePlasticChannelSlab slab = Host.Create<CoveredWirePlasticChannelSlab>("GARLETORAcDbCoveredWirePlasticChannelSlab");
+            Assert.Equal(0u, slab.PointCount);
+            Assert.False(slab.RemovePoint(slab.PointCount));
+            Assert.Empty(slab.PointArray);
+        }
     }
 }

@@ -23,6 +23,10 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbRoadElevation>("GARLETORAcDbSolidCircle", &GARLETORAcDbRoadElevation.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPipeCitedOn>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeCitedOn.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbSupport>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSupport.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCoveredWirePlasticChannelSlab>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbCoveredWirePlasticChannelSlab.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHoleBreastBoard>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleBreastBoard.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessengerBracket>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbWallMessengerBracket.pseudoConstructor);
             // issue 10
             // issue 11
             RXClass.BuildClassHierarchy();

@@ -1,0 +1,28 @@
+// A support (of a wall messenger or cable): its width, specification and type (ANSI), and whether it ends the run.
+internal unsafe struct GARLETORAcDbSupport
+{
+    public GARLETORAcDbCircuitryEntity @base;
+    public double width;
+    public sbyte* specification;
+    public sbyte* type;
+    public int isTermination;
+
+    internal static AcRxObject* pseudoConstructor()
+    {
+        GARLETORAcDbSupport* p = Module1.rxNew<GARLETORAcDbSupport>();
+        GARLETORAcDbCircuitryEntity.init(&p->@base);
+        return (AcRxObject*)p;
+    }
+}
+
+namespace Acad
+{
+    internal static unsafe partial class NativeMethods
+    {
+        internal static double SupportGetWidth(GARLETORAcDbSupport* p) => p->width;
+        internal static void SupportSetWidth(GARLETORAcDbSupport* p, double v) => p->width = v;
+        internal static sbyte** SupportGetSpecification(GARLETORAcDbSupport* p) => &p->specification;
+        internal static sbyte** SupportGetType(GARLETORAcDbSupport* p) => &p->type;
+        internal static int SupportIsTermination(GARLETORAcDbSupport* p) => p->isTermination;
+    }
+}
