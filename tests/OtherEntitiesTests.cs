@@ -68,5 +68,34 @@ namespace GARLETOR.Circuitry.Tests
             Assert.False(slab.RemovePoint(slab.PointCount));
             Assert.Empty(slab.PointArray);
         }
+
+        [Fact]
+        public void FiberSpliceCaseNeedsProtectionByItsTypeAndMarkStylesKeep()
+        {
+            FiberSpliceCase fsc = Host.Create<FiberSpliceCase>("GARLETORAcDbFiberSpliceCase");
+            Assert.Equal(new object[] { FiberSpliceCase.ProtectionEnum.Protection_NONE, false, true, 1.0 },
+                new object[] { fsc.protectionType, fsc.NeedProtection, fsc.Plot, fsc.Scale });
+            fsc.protectionType = FiberSpliceCase.ProtectionEnum.Protection_HANDHOLE;
+            fsc.handHoleHeight = 0.8;
+            fsc.coreCount = 24;
+            fsc.DrawFrame = true;
+            fsc.MarkNumber = true;
+            fsc.rotation = 1.5;
+            FiberSpliceCase f = Reopen<FiberSpliceCase>(fsc);
+            Assert.True(f.NeedProtection);
+            Assert.Equal(new object[] { 0.8, 24, true, true, 1.5, "", "", "" },
+                new object[] { f.handHoleHeight, f.coreCount, f.DrawFrame, f.MarkNumber, f.rotation, f.constructMode, f.handHoleSize, f.Number });
+            f.protectionType = FiberSpliceCase.ProtectionEnum.Protection_LAP;
+            Assert.True(f.NeedProtection);
+
+            CableMarkStyle style = Host.Create<CableMarkStyle>("GARLETORAcDbCableMarkStyle");
+            style.blockIndex = 2;
+            style.downTextFirstIndex = 3;
+            DBObject again = style.ObjectId.GetObject(OpenMode.ForRead);
+            Assert.IsNotAssignableFrom<Entity>(again);
+            CableMarkStyle m = (CableMarkStyle)again;
+            Assert.Equal(new short[] { 2, 3 }, new[] { m.blockIndex, m.downTextFirstIndex });
+            Assert.Empty(m.GetMarkStringArray);
+        }
     }
 }

@@ -27,6 +27,8 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCoveredWirePlasticChannelSlab>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbCoveredWirePlasticChannelSlab.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbManHoleBreastBoard>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleBreastBoard.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbWallMessengerBracket>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbWallMessengerBracket.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberSpliceCase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbFiberSpliceCase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
             // issue 10
             // issue 11
             RXClass.BuildClassHierarchy();

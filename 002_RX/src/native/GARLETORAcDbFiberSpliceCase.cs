@@ -1,0 +1,62 @@
+// A fiber splice case: how it is built and protected (in a hand hole or lapped), its cores and its mark.
+internal unsafe struct GARLETORAcDbFiberSpliceCase
+{
+    internal enum ProtectionEnum
+    {
+        Protection_NONE,
+        Protection_HANDHOLE,
+        Protection_LAP
+    }
+
+    public GARLETORAcDbCircuitryEntity @base;
+    public char* constructMode;
+    public ProtectionEnum protectionType;
+    public double handHoleHeight;
+    public char* handHoleSize;
+    public int coreCount;
+    public bool drawFrame;
+    public double rotation;
+    public bool plot;
+    public double scale;
+    public char* number;
+    public bool markNumber;
+
+    internal static AcRxObject* pseudoConstructor()
+    {
+        GARLETORAcDbFiberSpliceCase* p = Module1.rxNew<GARLETORAcDbFiberSpliceCase>();
+        init(p);
+        return (AcRxObject*)p;
+    }
+
+    internal static void init(GARLETORAcDbFiberSpliceCase* p)
+    {
+        GARLETORAcDbCircuitryEntity.init(&p->@base);
+        p->plot = true;
+        p->scale = 1.0;
+    }
+}
+
+internal partial class Module1
+{
+    internal static unsafe string eeb(GARLETORAcDbFiberSpliceCase* p) => new string(p->constructMode);
+    internal static unsafe GARLETORAcDbFiberSpliceCase.ProtectionEnum edz(GARLETORAcDbFiberSpliceCase* p) => p->protectionType;
+    internal static unsafe void edy(GARLETORAcDbFiberSpliceCase* p, GARLETORAcDbFiberSpliceCase.ProtectionEnum v) => p->protectionType = v;
+    internal static unsafe double edx(GARLETORAcDbFiberSpliceCase* p) => p->handHoleHeight;
+    internal static unsafe void edw(GARLETORAcDbFiberSpliceCase* p, double v) => p->handHoleHeight = v;
+    internal static unsafe string edv(GARLETORAcDbFiberSpliceCase* p) => new string(p->handHoleSize);
+    internal static unsafe int edt(GARLETORAcDbFiberSpliceCase* p) => p->coreCount;
+    internal static unsafe void eds(GARLETORAcDbFiberSpliceCase* p, int v) => p->coreCount = v;
+    internal static unsafe bool edr(GARLETORAcDbFiberSpliceCase* p) => p->drawFrame;
+    internal static unsafe void edq(GARLETORAcDbFiberSpliceCase* p, bool v) => p->drawFrame = v;
+    internal static unsafe double edp(GARLETORAcDbFiberSpliceCase* p) => p->rotation;
+    internal static unsafe void edo(GARLETORAcDbFiberSpliceCase* p, double v) => p->rotation = v;
+    internal static unsafe bool edn(GARLETORAcDbFiberSpliceCase* p) => p->plot;
+    internal static unsafe void edm(GARLETORAcDbFiberSpliceCase* p, bool v) => p->plot = v;
+    internal static unsafe double edl(GARLETORAcDbFiberSpliceCase* p) => p->scale;
+    internal static unsafe void edk(GARLETORAcDbFiberSpliceCase* p, double v) => p->scale = v;
+    // A splice case needs protection unless its protection type is none.
+    internal static unsafe int cev(GARLETORAcDbFiberSpliceCase* p) => p->protectionType != GARLETORAcDbFiberSpliceCase.ProtectionEnum.Protection_NONE ? 1 : 0;
+    internal static unsafe string edh(GARLETORAcDbFiberSpliceCase* p) => new string(p->number);
+    internal static unsafe bool edf(GARLETORAcDbFiberSpliceCase* p) => p->markNumber;
+    internal static unsafe void ede(GARLETORAcDbFiberSpliceCase* p, bool v) => p->markNumber = v;
+}
