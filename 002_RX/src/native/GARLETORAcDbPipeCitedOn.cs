@@ -1,4 +1,4 @@
-// The mark where a pipe is cited on (led up) a wall or pole: its angle, side length and whether it is standard.
+// A pipe cited-on mark: its angle, its side length and whether it is standard.
 internal unsafe struct GARLETORAcDbPipeCitedOn
 {
     public GARLETORAcDbCircuitryEntity @base;

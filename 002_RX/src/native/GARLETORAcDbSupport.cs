@@ -1,4 +1,4 @@
-// A support (of a wall messenger or cable): its width, specification and type (ANSI), and whether it ends the run.
+// A support: its width, its specification and type (ANSI strings), and whether it is a termination support.
 internal unsafe struct GARLETORAcDbSupport
 {
     public GARLETORAcDbCircuitryEntity @base;
