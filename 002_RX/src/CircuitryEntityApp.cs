@@ -21,6 +21,16 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMunicipalPipeVSection>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbMunicipalPipeVSection.pseudoConstructor);
             // issue 9
+            Module1.rxInit<GARLETORAcDbSolidCircle>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbSolidCircle.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbRoadElevation>("GARLETORAcDbSolidCircle", &GARLETORAcDbRoadElevation.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeCitedOn>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeCitedOn.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbSupport>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSupport.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCoveredWirePlasticChannelSlab>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbCoveredWirePlasticChannelSlab.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHoleBreastBoard>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleBreastBoard.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessengerBracket>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbWallMessengerBracket.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberSpliceCase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbFiberSpliceCase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
             // issue 10
             // issue 11
             RXClass.BuildClassHierarchy();
