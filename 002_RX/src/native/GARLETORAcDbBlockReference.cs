@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
+
+// A GARLETOR entity drawn as a block: the block reference it draws (position, rotation) and the base angle
+// its rotation may be given from.
+internal unsafe struct GARLETORAcDbBlockReference
+{
+    public GARLETORAcDbCircuitryEntity @base;
+    public AcDbBlockReference blockReference;
+    public double angle;
+
+    internal static AcRxObject* pseudoConstructor() => create<GARLETORAcDbBlockReference>();
+
+    // rxNew for a block-reference class: the common entity defaults; its own fields start at zero.
+    internal static AcRxObject* create<T>() where T : unmanaged
+    {
+        T* p = Module1.rxNew<T>();
+        GARLETORAcDbCircuitryEntity.init((GARLETORAcDbCircuitryEntity*)p);
+        return (AcRxObject*)p;
+    }
+
+    // An object's class as the database knows it (none for an object in no database).
+    internal static RXClass classOf(ObjectId id) => id.Database == null ? null : id.ObjectClass;
+}
+
+// A block reference with entities attached to it (cables, messengers, link lines ...) and a number mark.
+internal unsafe struct GARLETORAcDbBlockReferenceEx
+{
+    public GARLETORAcDbBlockReference @base;
+    public IdArray attachEnts;
+    public char* number;
+    public bool isMarkNumber;
+    public double numberAngle;
+
+    internal struct IdArray
+    {
+        public int count, capacity;
+        public ObjectId* ids;
+    }
+
+    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbBlockReferenceEx>();
+}
+
+internal partial class Module1
+{
+    // GARLETORAcDbBlockReference
+    internal static unsafe double eml(GARLETORAcDbBlockReference* p) => p->angle;
+    internal static unsafe void emk(GARLETORAcDbBlockReference* p, double v) => p->angle = v;
+    internal static unsafe AcDbBlockReference* emh(GARLETORAcDbBlockReference* p) => &p->blockReference;
+    internal static unsafe double emc(AcDbBlockReference* p) => p->rotation;
+    internal static unsafe void emb(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = v;
+    internal static unsafe void ema(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = p->angle + v;
+
+    // Copies the block data (base angle, position, rotation) of an entity of this one's kind; refuses any other.
+    internal static unsafe bool emm(GARLETORAcDbBlockReference* p, AcDbEntity* other)
+    {
+        RXClass kind = GARLETORAcDbBlockReference.classOf(other->obj.id);
+        if (kind == null || !kind.IsDerivedFrom(GARLETORAcDbBlockReference.classOf(((AcDbObject*)p)->id)))
+            return false;
+        GARLETORAcDbBlockReference* src = (GARLETORAcDbBlockReference*)other;
+        p->angle = src->angle;
+        p->blockReference.x = src->blockReference.x;
+        p->blockReference.y = src->blockReference.y;
+        p->blockReference.z = src->blockReference.z;
+        p->blockReference.rotation = src->blockReference.rotation;
+        return true;
+    }
+
+    // GARLETORAcDbBlockReferenceEx
+    internal static unsafe double els(GARLETORAcDbBlockReferenceEx* p) => p->numberAngle;
+    internal static unsafe void elr(GARLETORAcDbBlockReferenceEx* p, double v) => p->numberAngle = v;
+    internal static unsafe bool elq(GARLETORAcDbBlockReferenceEx* p) => p->isMarkNumber;
+    internal static unsafe void elp(GARLETORAcDbBlockReferenceEx* p, bool v) => p->isMarkNumber = v;
+    internal static unsafe char** elo(GARLETORAcDbBlockReferenceEx* p) => &p->number;
+    internal static unsafe GARLETORAcDbBlockReferenceEx.IdArray* elx(GARLETORAcDbBlockReferenceEx* p) => &p->attachEnts;
+
+    internal static unsafe Acad.ErrorStatus eqg(GARLETORAcDbBlockReferenceEx* p)
+    {
+        p->attachEnts.count = 0;
+        return Acad.ErrorStatus.eOk;
+    }
+
+    // Attaches an entity once, at nIndex (at the end when nIndex is -1 or past it).
+    internal static unsafe Acad.ErrorStatus AddAttachEnt(GARLETORAcDbBlockReferenceEx* p, ObjectId id, int nIndex)
+    {
+        GARLETORAcDbBlockReferenceEx.IdArray* a = &p->attachEnts;
+        for (int i = 0; i < a->count; i++)
+            if (a->ids[i] == id) return Acad.ErrorStatus.eInvalidInput;
+        if (a->count == a->capacity)
+        {
+            a->capacity = a->capacity == 0 ? 4 : a->capacity * 2;
+            a->ids = (ObjectId*)NativeMemory.Realloc(a->ids, (nuint)(a->capacity * sizeof(ObjectId)));
+        }
+        if (nIndex < 0 || nIndex > a->count) nIndex = a->count;
+        for (int i = a->count; i > nIndex; i--) a->ids[i] = a->ids[i - 1];
+        a->ids[nIndex] = id;
+        a->count++;
+        return Acad.ErrorStatus.eOk;
+    }
+
+    internal static unsafe List<ObjectId> ConvertObjectIdArray2Collection(GARLETORAcDbBlockReferenceEx.IdArray* a)
+    {
+        List<ObjectId> list = new List<ObjectId>();
+        for (int i = 0; i < a->count; i++) list.Add(a->ids[i]);
+        return list;
+    }
+}

@@ -1,0 +1,52 @@
+using Autodesk.AutoCAD.Runtime;
+
+// A pole: its fittings' data, and the messengers and pole link lines attached to it.
+internal unsafe struct GARLETORAcDbPole
+{
+    public GARLETORAcDbBlockReferenceEx @base;
+    public bool isVirtualPole;
+    public int topDiameter;
+    public char* earthiness;
+    public char* _97StreetNumber;
+    public char* type;
+    public char* mainType;
+    public bool isMarkSpecification;
+    public double specification;
+
+    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbPole>();
+
+    // Detaches every attached entity whose class, as the database knows it, derives from one of the named classes.
+    internal static Acad.ErrorStatus removeAttached(GARLETORAcDbPole* p, string kind1, string kind2)
+    {
+        GARLETORAcDbBlockReferenceEx.IdArray* a = &p->@base.attachEnts;
+        RXClass c1 = RXClass.Find(kind1), c2 = RXClass.Find(kind2);
+        int n = 0;
+        for (int i = 0; i < a->count; i++)
+        {
+            RXClass c = GARLETORAcDbBlockReference.classOf(a->ids[i]);
+            if (c == null || !(c.IsDerivedFrom(c1) || c.IsDerivedFrom(c2))) a->ids[n++] = a->ids[i];
+        }
+        a->count = n;
+        return Acad.ErrorStatus.eOk;
+    }
+}
+
+internal partial class Module1
+{
+    // GARLETORAcDbPole
+    internal static unsafe bool elm(GARLETORAcDbPole* p) => p->isVirtualPole;
+    internal static unsafe void ell(GARLETORAcDbPole* p, bool v) => p->isVirtualPole = v;
+    internal static unsafe int elk(GARLETORAcDbPole* p) => p->topDiameter;
+    internal static unsafe void elj(GARLETORAcDbPole* p, int v) => p->topDiameter = v;
+    internal static unsafe char** elh(GARLETORAcDbPole* p) => &p->earthiness;
+    internal static unsafe char** elf(GARLETORAcDbPole* p) => &p->_97StreetNumber;
+    internal static unsafe char** eld(GARLETORAcDbPole* p) => &p->type;
+    internal static unsafe char** elb(GARLETORAcDbPole* p) => &p->mainType;
+    internal static unsafe bool ekz(GARLETORAcDbPole* p) => p->isMarkSpecification;
+    internal static unsafe void eky(GARLETORAcDbPole* p, bool v) => p->isMarkSpecification = v;
+    internal static unsafe double ekx(GARLETORAcDbPole* p) => p->specification;
+    internal static unsafe void ekw(GARLETORAcDbPole* p, double v) => p->specification = v;
+    internal static unsafe Acad.ErrorStatus ekt(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", null);
+    internal static unsafe Acad.ErrorStatus eks(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbPoleLinkLine", null);
+    internal static unsafe Acad.ErrorStatus ekr(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", "GARLETORAcDbPoleLinkLine");
+}
