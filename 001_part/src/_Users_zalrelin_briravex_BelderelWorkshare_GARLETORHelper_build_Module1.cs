@@ -5,6 +5,8 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
+using AcRx = Autodesk.AutoCAD.Runtime;
+using b = d;
 
 internal partial class Module1
 {
@@ -56,276 +58,203 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void AfxTermExtensionModule(AFX_EXTENSION_MODULE* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int AfxInitExtensionModule(AFX_EXTENSION_MODULE* p0, HINSTANCE__* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void* @new(ulong p0);
+	internal unsafe static void* @new(ulong p0) => NativeMemory.AllocZeroed((nuint)p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void delete(void* p0);
+	internal unsafe static void delete(void* p0) => NativeMemory.Free(p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern CDynLinkLibrary* ConstructDynLinkLibrary(CDynLinkLibrary* p0, AFX_EXTENSION_MODULE* p1, int p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AFX_MODULE_STATE* AfxGetModuleState();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxClass* GetObjectClassDesc();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal static extern void acrxBuildClassHierarchy();
+	internal static void acrxBuildClassHierarchy() => AcRx.RXClass.BuildClassHierarchy();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxResourceInstance* ConstructResourceInstance(AcRxResourceInstance* p0, void* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void DestroyResourceInstance(AcRxResourceInstance* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxClass* ConstructClass(AcRxClass* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void deleteAcRxClass(AcRxClass* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	 [return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IsDerivedFrom(AcRxClass* p0, AcRxClass* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxClass* GetReactorClassDesc();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxDictionary* acrxSysRegistry();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("accore.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int acedDefun(char* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("user32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int LoadStringW(HINSTANCE__* p0, uint p1, char* p2, int p3);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("accore.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int acedUndef(char* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("accore.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern int acedGetFunCode();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void DeleteArray(void* p0, ulong p1);
+	internal unsafe static void DeleteArray(void* p0, ulong p1) => NativeMemory.Free(p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void __std_exception_destroy(__std_exception_data* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.w* ConstructString(ATL.w* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void _invoke_watson(char* p0, char* p1, char* p2, uint p3, ulong p4);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void delete(void* p0, ulong p1);
+	internal unsafe static void delete(void* p0, ulong p1) => NativeMemory.Free(p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void ReportError(sbyte* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.w* ConstructString(ATL.w* p0, ATL.w* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.w* AssignString(ATL.w* p0, ATL.w* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern char* GetString(ATL.ap* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int CompareString(ATL.w* p0, char* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.w* AssignString(ATL.w* p0, char* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.IAtlStringMgr* AfxGetStringManager();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.ap* ConstructSimpleString(ATL.ap* p0, ATL.IAtlStringMgr* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void DestroySimpleString(ATL.ap* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void DestroyString(ATL.w* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void* NewArray(ulong p0);
+	internal unsafe static void* NewArray(ulong p0) => NativeMemory.AllocZeroed((nuint)p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void DeleteArray(void* p0);
+	internal unsafe static void DeleteArray(void* p0) => NativeMemory.Free(p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("kernel32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern int __CxxQueryExceptionSize();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int __CxxDetectRethrow(void* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("kernel32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void* GlobalAlloc(uint p0, ulong p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern CPlex* CreatePlex(CPlex** p0, ulong p1, ulong p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void FreePlexChain(CPlex* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern uint ArchiveRead(CArchive* p0, void* p1, uint p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void AfxThrowArchiveException(int p0, char* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void ArchiveWrite(CArchive* p0, void* p1, uint p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern void AfxThrowInvalidArgException();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ulong ReadCount(CArchive* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void WriteCount(CArchive* p0, ulong p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int ShowWindow(CWnd* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("user32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int IsWindowVisible(HWND__* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("user32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int IsWindow(HWND__* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern AcApDocManager* acDocManagerPtr();
+	internal unsafe static AcApDocManager* acDocManagerPtr() => AcApDocManager.Instance;
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("accore.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void ConstructDocManagerReactor(AcApDocManagerReactor* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("acdb25.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern AcRxObject* ConstructRxObject(AcRxObject* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("kernel32.dll", EntryPoint = "InitializeCriticalSectionEx")]
 	internal unsafe static extern int InitCriticalSection(_RTL_CRITICAL_SECTION* p0, uint p1, uint p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern ATL.CAtlComModule* ConstructComModule(ATL.CAtlComModule* p0);
+	internal unsafe static ATL.CAtlComModule* ConstructComModule(ATL.CAtlComModule* p0) => p0;
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void TermComModule(ATL.CAtlComModule* p0);
+	internal unsafe static void TermComModule(ATL.CAtlComModule* p0) { }
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void DestroyComModule(ATL.CAtlComModule* p0);
+	internal unsafe static void DestroyComModule(ATL.CAtlComModule* p0) { }
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void free(void* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void* _getFiberPtrId();
+	internal unsafe static void* _getFiberPtrId() => (void*)Environment.CurrentManagedThreadId;
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("kernel32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal static extern void abort();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal static extern void __security_init_cookie();
+	internal static void __security_init_cookie() { }
 
 	internal unsafe static void DestroyApp(CArxNetBridgeApp* p)
 	{

@@ -1,0 +1,20 @@
+// The C++/CLI start-up support types (<CrtImplementationDetails>) that GARLETORHelper's Module1 names as `b`.
+namespace d
+{
+    internal class ThisModule
+    {
+    }
+
+    internal enum Progress
+    {
+        None,
+        Started,
+        Finished
+    }
+
+    // Holds the message of the step that is starting (a gcroot<String^>).
+    internal struct LanguageSupport
+    {
+        public cx message;
+    }
+}
