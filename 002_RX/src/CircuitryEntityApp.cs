@@ -13,6 +13,8 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
             // (each area's native classes)
             // issue 3
+            Module1.RegisterAppCleanup();
+            GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
             // issue 4
             // issue 5
             // issue 6
@@ -21,13 +23,17 @@ namespace GARLETOR.Circuitry
             // issue 9
             // issue 10
             // issue 11
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
 
-        public void Terminate()
+        public unsafe void Terminate()
         {
+            // issue 3
+            Module1.DestroyReactor(GARLETORDocManagerReactor.pReactor);
+            Module1.delete(GARLETORDocManagerReactor.pReactor);
+            Module1._exit_callback();
             Module1.rxUninit();
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
     }
 }
