@@ -14,6 +14,12 @@ namespace GARLETOR.Circuitry
             // (each area's native classes)
             // issue 3
             // issue 4
+            Module1.rxInit<GARLETORAcDbSinglePolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSinglePolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleLinkLine>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPoleLinkLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeBase>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPipeBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbClusteredPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPolyline.pseudoConstructor);
             // issue 5
             // issue 6
             // issue 7

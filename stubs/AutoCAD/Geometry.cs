@@ -20,8 +20,9 @@ namespace Autodesk.AutoCAD.Geometry
         public override string ToString() => "(" + X + "," + Y + "," + Z + ")";
     }
 
-    public sealed class Point3dCollection : List<Point3d>
+    public sealed class Point3dCollection : List<Point3d>, System.IDisposable
     {
+        public void Dispose() { }
     }
 }
 

@@ -1,0 +1,98 @@
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Xunit;
+using Style = GARLETOR.Circuitry.PipeBase.PipePolyStyle;
+
+namespace GARLETOR.Circuitry.Tests
+{
+    public class PolylineEntityTests
+    {
+        private static Polyline Path(params (double x, double y, double bulge)[] vertices)
+        {
+            var poly = new Polyline();
+            foreach (var v in vertices)
+                poly.AddVertexAt(poly.NumberOfVertices, new Point2d(v.x, v.y), v.bulge, 0, 0);
+            return poly;
+        }
+
+        private static (double, double, double)[] Vertices(Polyline poly)
+        {
+            var result = new (double, double, double)[poly.NumberOfVertices];
+            for (int i = 0; i < result.Length; i++)
+                result[i] = (poly.GetPoint2dAt(i).X, poly.GetPoint2dAt(i).Y, poly.GetBulgeAt(i));
+            return result;
+        }
+
+        [Fact]
+        public void PoleLinkLineKeepsItsMarkAndTheEntitiesAtItsEnds()
+        {
+            PoleLinkLine line = Host.Create<PoleLinkLine>("GARLETORAcDbPoleLinkLine");
+            ObjectId start = Host.Db.CreateObject("GARLETORAcDbCircuitryEntity"), end = Host.Db.CreateObject("GARLETORAcDbCircuitryEntity");
+            line.Width = 0.5;
+            line.MarkPosition = SinglePolyline.MarkPositionEnum.Side_Down;
+            line.IsVisible = false;
+            line.IsMarkLength = true;
+            line.Length = 52.5;
+            line.SetAttachedEntity(start, true);
+            line.SetAttachedEntity(end, false);
+
+            var again = (PoleLinkLine)line.ObjectId.GetObject(OpenMode.ForRead);
+            Assert.Equal((0.5, SinglePolyline.MarkPositionEnum.Side_Down, false), (again.Width, again.MarkPosition, again.IsVisible));
+            Assert.Equal((true, 52.5, "L="), (again.IsMarkLength, again.Length, again.LengthPrefix));
+            Assert.Equal(start, ((DBEntity)again.GetAttachedEntity(true).GetObject(OpenMode.ForRead)).ObjectId);
+            Assert.Equal(end, again.GetAttachedEntity(false));
+            again.RemoveAttachedEntity(true);
+            Assert.True(line.GetAttachedEntity(true).IsNull);
+            Assert.Equal(end, line.GetAttachedEntity(false));
+        }
+
+        [Fact]
+        public void PipeGivesItsPathBackAndDrawsItBetweenItsWorldDrawPoints()
+        {
+            Pipe pipe = Host.Create<Pipe>("GARLETORAcDbPipe");
+            using (Polyline path = Path((0, 0, 0), (10, 0, 0.5), (20, 5, 0)))
+                pipe.SetPolyline(path);
+            pipe.SetWorldDrawPoint(new Point3d(1, 0, 0), new Point3d(19, 5, 0));
+
+            using var back = new Polyline();
+            using var drawn = new Polyline();
+            pipe.GetPolyline(back);
+            pipe.GetWorldDrawPolyline(drawn);
+            Assert.Equal(new[] { (0.0, 0.0, 0.0), (10.0, 0.0, 0.5), (20.0, 5.0, 0.0) }, Vertices(back));
+            Assert.Equal(new[] { (1.0, 0.0, 0.0), (10.0, 0.0, 0.5), (19.0, 5.0, 0.0) }, Vertices(drawn));
+            Assert.Equal((3u, 3u), (pipe.PointsCount, pipe.WorldDrawPointsCount));
+
+            pipe.markStyle = 2;
+            Assert.Equal((false, true), (pipe.IsNormalMark, pipe.IsLeaderMark));
+            pipe.markStyle = 0;
+            Assert.Equal((true, false), (pipe.IsNormalMark, pipe.IsLeaderMark));
+
+            pipe.ClearPolyline();
+            Assert.Equal((0u, 0u), (pipe.PointsCount, pipe.WorldDrawPointsCount));
+
+            DBPolyline poly = Host.Create<DBPolyline>("GARLETORAcDbPolyline");
+            using (Polyline path = Path((0, 0, 0), (5, 5, 0)))
+                Assert.True(poly.SetPolyline(path));
+            using (Polyline point = Path((0, 0, 0)))
+                Assert.False(poly.SetPolyline(point));
+        }
+
+        [Fact]
+        public void PipePolyCurStyleFollowsTheBulges()
+        {
+            ClusteredPipe pipe = Host.Create<ClusteredPipe>("GARLETORAcDbClusteredPipe");
+            Style StyleOf(params (double, double, double)[] vertices)
+            {
+                using (Polyline path = Path(vertices))
+                    pipe.SetPolyline(path);
+                return pipe.PipePolyCurStyle;
+            }
+
+            Assert.Equal(Style.PipePolyStyle_OnlyOneLine, StyleOf((0, 0, 0), (10, 0, 0)));
+            Assert.Equal(Style.PipePolyStyle_OnlyOneArc, StyleOf((0, 0, 1), (10, 0, 0)));
+            Assert.Equal(Style.PipePolyStyle_OnlyLine, StyleOf((0, 0, 0), (10, 0, 0), (10, 10, 0)));
+            Assert.Equal(Style.PipePolyStyle_OnlyArc, StyleOf((0, 0, 0.3), (10, 0, -0.3), (10, 10, 0.7)));
+            Assert.Equal(Style.PipePolyStyle_ArcAndLine, StyleOf((0, 0, 0.3), (10, 0, 0), (10, 10, 0)));
+        }
+    }
+}
