@@ -1,5 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using System.Linq;
 using Xunit;
 using Style = GARLETOR.Circuitry.PipeBase.PipePolyStyle;
 
@@ -93,6 +94,27 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal(Style.PipePolyStyle_OnlyLine, StyleOf((0, 0, 0), (10, 0, 0), (10, 10, 0)));
             Assert.Equal(Style.PipePolyStyle_OnlyArc, StyleOf((0, 0, 0.3), (10, 0, -0.3), (10, 10, 0.7)));
             Assert.Equal(Style.PipePolyStyle_ArcAndLine, StyleOf((0, 0, 0.3), (10, 0, 0), (10, 10, 0)));
+        }
+
+        [Fact]
+        public void MessengerDrawsByItsWiresAndNamesEveryDrawType()
+        {
+            Messenger m = Host.Create<Messenger>("GARLETORAcDbMessenger");
+            using var wire = new Messenger.MessengerInfo();
+            Assert.True(m.AppendGARLETORAcDbMessengerInfo(wire));
+            Assert.Equal((Messenger.DrawTypeEnum.DrawType_Center, (byte)1), (m.RealDrawType, m.RealDrawCount));
+            Assert.True(m.InsertGARLETORAcDbMessengerInfoAt(0, wire));
+            m[1] = wire;
+            Assert.Equal((2, Messenger.DrawTypeEnum.DrawType_BothSide, (byte)2), (m.MessengerCount, m.RealDrawType, m.RealDrawCount));
+            m.MessengerCount = 3;
+            Assert.Equal((Messenger.DrawTypeEnum.DrawType_All, (byte)3), (m.RealDrawType, m.RealDrawCount));
+            Assert.True(m.RemoveGARLETORAcDbMessengerInfoAt(2));
+            m.DrawType = Messenger.DrawTypeEnum.DrawType_Left;
+            Assert.Equal((2, Messenger.DrawTypeEnum.DrawType_Left, (byte)1), (m.MessengerCount, m.RealDrawType, m.RealDrawCount));
+            Assert.False(m.AllAreBackout);
+
+            Assert.Equal(System.Enum.GetValues<Messenger.DrawTypeEnum>().Length, Messenger.GetDrawTypeDescriptions().Distinct().Count());
+            Assert.Equal("", Host.Create<WallMessenger>("GARLETORAcDbWallMessenger").pattern);
         }
     }
 }
