@@ -1,5 +1,6 @@
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Geometry;
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 using Style = GARLETOR.Circuitry.PipeBase.PipePolyStyle;
@@ -115,6 +116,59 @@ namespace GARLETOR.Circuitry.Tests
 
             Assert.Equal(System.Enum.GetValues<Messenger.DrawTypeEnum>().Length, Messenger.GetDrawTypeDescriptions().Distinct().Count());
             Assert.Equal("", Host.Create<WallMessenger>("GARLETORAcDbWallMessenger").pattern);
+        }
+
+        [Fact]
+        public void CableSumsTheLengthsOfItsVerticesAndFollowsItsNames()
+        {
+            FiberCable cable = Host.Create<FiberCable>("GARLETORAcDbFiberCable");
+            using var info = new Cable.CableInfo { Length = 100, RealLength = 105, AttachDataArray = new List<double> { 1, 2 } };
+            Assert.True(cable.AppendGARLETORAcDb_CableInfo(info));
+            info.Length = 50;
+            info.RealLength = 52;
+            Assert.True(cable.InsertGARLETORAcDb_CableInfoAt(0, info));
+            Assert.True(cable.AppendGARLETORAcDb_CableInfo(info));
+            info.Length = 20;
+            info.RealLength = 21;
+            cable[2] = info;
+            Assert.Equal((3u, 170.0, 178.0), (cable.VertexCount, cable.TotalLength, cable.TotalRealLength));
+            Assert.True(cable.RemoveGARLETORAcDb_CableInfoAt(0));
+            Assert.Equal((2u, 120.0, 126.0), (cable.VertexCount, cable.TotalLength, cable.TotalRealLength));
+            Assert.True(cable.RemoveMark(1));
+            Assert.True(cable.InitialMarkPoint(0));
+
+            cable.GetIgnoreLength = 20;
+            cable.channelHeight = 1.2;
+            cable.TypeInfo.Length = 30;
+            var again = (Cable)cable.ObjectId.GetObject(OpenMode.ForRead);
+            Assert.Equal((true, 100.0, true, false), (again.NeedMeasure, again.MeasureLength, again.NeedChannelRation, again.NeedBoatRation));
+            Assert.Equal(30, again.TypeInfo.Length);
+
+            // Read with no type or model name: not a ribbon cable, no sub-pipes, not a filled (unchargeable) cable.
+            Assert.Equal(("", ""), (cable.type, cable.model));
+            Assert.Equal((false, false), (cable.IsRibbonOpticalFiberCable, cable.HasSubPipeCountProperty));
+            Assert.True(Host.Create<ElectricCable>("GARLETORAcDbElectricCable").CanNeedCharging);
+        }
+
+        [Fact]
+        public void InfoListsRefuseAnIndexOutOfRange()
+        {
+            Messenger m = Host.Create<Messenger>("GARLETORAcDbMessenger");
+            using var wire = new Messenger.MessengerInfo();
+            Assert.False(m.InsertGARLETORAcDbMessengerInfoAt(1, wire));
+            Assert.False(m.RemoveGARLETORAcDbMessengerInfoAt(0));
+            m[0] = wire;
+            Assert.Equal(0, m.MessengerCount);
+
+            Cable cable = Host.Create<Cable>("GARLETORAcDb_Cable");
+            using var info = new Cable.CableInfo { Length = 5 };
+            Assert.True(cable.AppendGARLETORAcDb_CableInfo(info));
+            Assert.False(cable.InsertGARLETORAcDb_CableInfoAt(2, info));
+            Assert.False(cable.RemoveGARLETORAcDb_CableInfoAt(1));
+            cable[1] = info;
+            Assert.False(cable.RemoveMark(1));
+            Assert.False(cable.InitialMarkPoint(-1));
+            Assert.Equal((1u, 5.0), (cable.VertexCount, cable.TotalLength));
         }
     }
 }

@@ -22,6 +22,9 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbPolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPolyline.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbMessenger.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbWallMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbWallMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDb_Cable>("GARLETORAcDbCircuitryEntity", &GARLETORAcDb_Cable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
             // issue 5
             // issue 6
             // issue 7

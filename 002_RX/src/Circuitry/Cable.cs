@@ -349,7 +349,7 @@ namespace GARLETOR.Circuitry {
       }
     }
     
-    public sealed class CableTypeInfo : DisposableWrapper {
+    public sealed partial class CableTypeInfo : DisposableWrapper {
       
       internal unsafe GARLETORAcDb_Cable.CCableTypeInfo* GetImpObj() {
         GARLETORAcDb_Cable.CCableTypeInfo* __retVal = ((GARLETORAcDb_Cable.CCableTypeInfo*)(this.UnmanagedObject.ToPointer()));
