@@ -16,6 +16,17 @@ namespace GARLETOR.Circuitry
             Module1.RegisterAppCleanup();
             GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
             // issue 4
+            Module1.rxInit<GARLETORAcDbSinglePolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSinglePolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleLinkLine>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPoleLinkLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeBase>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPipeBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbClusteredPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbWallMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDb_Cable>("GARLETORAcDbCircuitryEntity", &GARLETORAcDb_Cable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
             // issue 5
             // issue 6
             // issue 7
