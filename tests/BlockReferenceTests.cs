@@ -33,15 +33,21 @@ namespace GARLETOR.Circuitry.Tests
             ObjectId valve = Host.Db.CreateObject("GARLETORAcDbValve");
             Assert.True(pole.AddAttachEnt(valve));
             Assert.False(pole.AddAttachEnt(valve, 0));
+            Assert.False(pole.AddAttachEnt(Host.Db.CreateObject("GARLETORAcDbBurrow"), 5));
             Assert.Single(pole.AttachEntityArray);
 
-            // Only messengers and pole link lines go, known by their class in the database: other kinds stay.
-            ObjectId burrow = Host.Db.CreateObject("GARLETORAcDbBurrow");
-            pole.AddAttachEnt(burrow);
+            // Only messengers and pole link lines go, known by their class in the database; other kinds stay.
+            ObjectId messenger = Host.Db.CreateObject("GARLETORAcDbMessenger"), link = Host.Db.CreateObject("GARLETORAcDbPoleLinkLine");
+            pole.AddAttachEnt(messenger);
+            pole.AddAttachEnt(link);
             Assert.True(pole.RemoveAllAttachedMessenger());
+            Assert.Equal(new[] { valve, link }, pole.AttachEntityArray);
+            pole.AddAttachEnt(messenger);
             Assert.True(pole.RemoveAllAttachedPoleLinkLine());
+            Assert.Equal(new[] { valve, messenger }, pole.AttachEntityArray);
+            pole.AddAttachEnt(link, 0);
             Assert.True(pole.RemoveAllAttachedMessengerAndPoleLinkLine());
-            Assert.Equal(new[] { valve, burrow }, pole.AttachEntityArray);
+            Assert.Equal(new[] { valve }, pole.AttachEntityArray);
 
             // Block data is copied only from an entity of the same kind.
             Valve other = (Valve)valve.GetObject(OpenMode.ForRead);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 
@@ -33,16 +32,10 @@ internal unsafe struct GARLETORAcDbBlockReference
 internal unsafe struct GARLETORAcDbBlockReferenceEx
 {
     public GARLETORAcDbBlockReference @base;
-    public IdArray attachEnts;
+    public AcArray<ObjectId> attachEnts;
     public char* number;
     public bool isMarkNumber;
     public double numberAngle;
-
-    internal struct IdArray
-    {
-        public int count, capacity;
-        public ObjectId* ids;
-    }
 
     internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbBlockReferenceEx>();
 }
@@ -78,36 +71,26 @@ internal partial class Module1
     internal static unsafe bool elq(GARLETORAcDbBlockReferenceEx* p) => p->isMarkNumber;
     internal static unsafe void elp(GARLETORAcDbBlockReferenceEx* p, bool v) => p->isMarkNumber = v;
     internal static unsafe char** elo(GARLETORAcDbBlockReferenceEx* p) => &p->number;
-    internal static unsafe GARLETORAcDbBlockReferenceEx.IdArray* elx(GARLETORAcDbBlockReferenceEx* p) => &p->attachEnts;
+    internal static unsafe AcArray<ObjectId>* elx(GARLETORAcDbBlockReferenceEx* p) => &p->attachEnts;
 
     internal static unsafe Acad.ErrorStatus eqg(GARLETORAcDbBlockReferenceEx* p)
     {
-        p->attachEnts.count = 0;
+        p->attachEnts.length = 0;
         return Acad.ErrorStatus.eOk;
     }
 
-    // Attaches an entity once, at nIndex (at the end when nIndex is -1 or past it).
+    // Attaches an entity once, at nIndex (-1: at the end).
     internal static unsafe Acad.ErrorStatus AddAttachEnt(GARLETORAcDbBlockReferenceEx* p, ObjectId id, int nIndex)
     {
-        GARLETORAcDbBlockReferenceEx.IdArray* a = &p->attachEnts;
-        for (int i = 0; i < a->count; i++)
-            if (a->ids[i] == id) return Acad.ErrorStatus.eInvalidInput;
-        if (a->count == a->capacity)
-        {
-            a->capacity = a->capacity == 0 ? 4 : a->capacity * 2;
-            a->ids = (ObjectId*)NativeMemory.Realloc(a->ids, (nuint)(a->capacity * sizeof(ObjectId)));
-        }
-        if (nIndex < 0 || nIndex > a->count) nIndex = a->count;
-        for (int i = a->count; i > nIndex; i--) a->ids[i] = a->ids[i - 1];
-        a->ids[nIndex] = id;
-        a->count++;
-        return Acad.ErrorStatus.eOk;
+        for (int i = 0; i < p->attachEnts.length; i++)
+            if (p->attachEnts.data[i] == id) return Acad.ErrorStatus.eInvalidInput;
+        return insertAt(&p->attachEnts, nIndex == -1 ? p->attachEnts.length : nIndex, id);
     }
 
-    internal static unsafe List<ObjectId> ConvertObjectIdArray2Collection(GARLETORAcDbBlockReferenceEx.IdArray* a)
+    internal static unsafe List<ObjectId> ConvertObjectIdArray2Collection(AcArray<ObjectId>* a)
     {
         List<ObjectId> list = new List<ObjectId>();
-        for (int i = 0; i < a->count; i++) list.Add(a->ids[i]);
+        for (int i = 0; i < a->length; i++) list.Add(a->data[i]);
         return list;
     }
 }

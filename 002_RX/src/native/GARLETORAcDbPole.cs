@@ -1,3 +1,4 @@
+using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 
 // A pole: its fittings' data, and the messengers and pole link lines attached to it.
@@ -18,15 +19,15 @@ internal unsafe struct GARLETORAcDbPole
     // Detaches every attached entity whose class, as the database knows it, derives from one of the named classes.
     internal static Acad.ErrorStatus removeAttached(GARLETORAcDbPole* p, string kind1, string kind2)
     {
-        GARLETORAcDbBlockReferenceEx.IdArray* a = &p->@base.attachEnts;
+        AcArray<ObjectId>* a = &p->@base.attachEnts;
         RXClass c1 = RXClass.Find(kind1), c2 = RXClass.Find(kind2);
         int n = 0;
-        for (int i = 0; i < a->count; i++)
+        for (int i = 0; i < a->length; i++)
         {
-            RXClass c = GARLETORAcDbBlockReference.classOf(a->ids[i]);
-            if (c == null || !(c.IsDerivedFrom(c1) || c.IsDerivedFrom(c2))) a->ids[n++] = a->ids[i];
+            RXClass c = GARLETORAcDbBlockReference.classOf(a->data[i]);
+            if (c == null || !(c.IsDerivedFrom(c1) || c.IsDerivedFrom(c2))) a->data[n++] = a->data[i];
         }
-        a->count = n;
+        a->length = n;
         return Acad.ErrorStatus.eOk;
     }
 }
