@@ -50,6 +50,7 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbDrawback>("GARLETORAcDbBlockReference", &GARLETORAcDbDrawback.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbBurrow>("GARLETORAcDbBlockReference", &GARLETORAcDbBurrow.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbFiberPlate>("GARLETORAcDbBlockReference", &GARLETORAcDbFiberPlate.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWorkLoadTable>("AcDbBlockReference", &GARLETORAcDbWorkLoadTable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbBorder>("AcDbEntity", &GARLETORAcDbBorder.pseudoConstructor);
             // issue 6
             // issue 7

@@ -11,6 +11,8 @@ namespace GARLETOR.Circuitry
     {
         public sealed class WorkLoadRowInfo : DisposableWrapper
         {
+            internal WorkLoadRowInfo(IntPtr unmanagedPointer, bool bAutoDelete) : base(unmanagedPointer, bAutoDelete) { }
+
             protected sealed override unsafe void DeleteUnmanagedObject()
             {
                 CWorkLoadRowInfo* pThis = GetImpObj();
@@ -44,6 +46,17 @@ namespace GARLETOR.Circuitry
         public unsafe void AddTable(WorkLoadTable pTable,bool bUnion)
         {
             Module1.dct(this.GetImpObj(), pTable.GetImpObj(), (int)(bUnion ? 1 : 0)); GC.KeepAlive(this);
+        }
+
+        // The table's rows, each a copy its WorkLoadRowInfo owns.
+        public unsafe System.Collections.Generic.List<WorkLoadRowInfo> RowInfos
+        {
+            get
+            {
+                var res = new System.Collections.Generic.List<WorkLoadRowInfo>();
+                for (int i = 0; i < Module1.RowCount(this.GetImpObj()); i++) res.Add(new WorkLoadRowInfo((IntPtr)Module1.CopyRowInfo(this.GetImpObj(), i), true));
+                GC.KeepAlive(this); return res;
+            }
         }
 
         public unsafe void ResetData()

@@ -1,0 +1,106 @@
+using System.Runtime.InteropServices;
+
+// A row of a workload table: its ration (quota item) name.
+internal unsafe struct CWorkLoadRowInfo
+{
+    public char* rationName;
+}
+
+// A workload table, drawn as a block: its rows, its output switches and its text.
+internal unsafe struct GARLETORAcDbWorkLoadTable
+{
+    public AcDbBlockReference @base;
+    public AcArray<CWorkLoadRowInfo> rows;
+    public int isHorTable;
+    public int outRationNumber;
+    public int notOutTypeHead;
+    public int notOutEmptyCol;
+    public int notOutOldCol;
+    public char* tableName;
+    public double borderLineThick;
+    public short colorMark;
+    public double fontWidthFactor;
+    public double fontHeight;
+    public char* title;
+
+    internal static AcRxObject* pseudoConstructor()
+    {
+        GARLETORAcDbWorkLoadTable* p = Module1.rxNew<GARLETORAcDbWorkLoadTable>();
+        p->colorMark = 256;
+        p->fontWidthFactor = 0.7;
+        p->fontHeight = 3.0;
+        return (AcRxObject*)p;
+    }
+
+    internal static void addRow(GARLETORAcDbWorkLoadTable* p, string rationName) =>
+        Module1.insertAt(&p->rows, p->rows.length, new CWorkLoadRowInfo { rationName = Module1.NativeString(rationName) });
+
+    internal static bool hasRow(GARLETORAcDbWorkLoadTable* p, string rationName)
+    {
+        for (int i = 0; i < p->rows.length; i++)
+            if (new string(p->rows.data[i].rationName) == rationName) return true;
+        return false;
+    }
+}
+
+internal partial class Module1
+{
+    // CWorkLoadRowInfo's destructor: frees what the row holds.
+    internal static unsafe void dbp(CWorkLoadRowInfo* r)
+    {
+        Marshal.FreeHGlobal((System.IntPtr)r->rationName);
+        r->rationName = null;
+    }
+
+    // A copy of a row, for a WorkLoadRowInfo to own.
+    internal static unsafe CWorkLoadRowInfo* CopyRowInfo(GARLETORAcDbWorkLoadTable* p, int i)
+    {
+        CWorkLoadRowInfo* r = (CWorkLoadRowInfo*)@new((ulong)sizeof(CWorkLoadRowInfo));
+        r->rationName = NativeString(new string(p->rows.data[i].rationName));
+        return r;
+    }
+
+    internal static unsafe int RowCount(GARLETORAcDbWorkLoadTable* p) => p->rows.length;
+
+    // Takes in another table's rows: all of them, or with bUnion only those whose ration this table has not got.
+    internal static unsafe void dct(GARLETORAcDbWorkLoadTable* p, GARLETORAcDbWorkLoadTable* other, int bUnion)
+    {
+        int n = other->rows.length;
+        for (int i = 0; i < n; i++)
+        {
+            string name = new string(other->rows.data[i].rationName);
+            if (bUnion == 0 || !GARLETORAcDbWorkLoadTable.hasRow(p, name)) GARLETORAcDbWorkLoadTable.addRow(p, name);
+        }
+    }
+
+    internal static unsafe void dcs(GARLETORAcDbWorkLoadTable* p)
+    {
+        for (int i = 0; i < p->rows.length; i++) dbp(&p->rows.data[i]);
+        p->rows.length = 0;
+    }
+
+    internal static unsafe int dch(GARLETORAcDbWorkLoadTable* p) => p->rows.length > 0 ? 1 : 0;
+    internal static unsafe int dcr(GARLETORAcDbWorkLoadTable* p) => p->isHorTable;
+    internal static unsafe void dcq(GARLETORAcDbWorkLoadTable* p, int v) => p->isHorTable = v;
+    internal static unsafe int dcp(GARLETORAcDbWorkLoadTable* p) => p->outRationNumber;
+    internal static unsafe void dco(GARLETORAcDbWorkLoadTable* p, int v) => p->outRationNumber = v;
+    internal static unsafe int dcn(GARLETORAcDbWorkLoadTable* p) => p->notOutTypeHead;
+    internal static unsafe void dcm(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutTypeHead = v;
+    internal static unsafe int dcl(GARLETORAcDbWorkLoadTable* p) => p->notOutEmptyCol;
+    internal static unsafe void dck(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutEmptyCol = v;
+    internal static unsafe int dcj(GARLETORAcDbWorkLoadTable* p) => p->notOutOldCol;
+    internal static unsafe void dci(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutOldCol = v;
+    internal static unsafe char** dce(GARLETORAcDbWorkLoadTable* p) => &p->tableName;
+    internal static unsafe double dcc(GARLETORAcDbWorkLoadTable* p) => p->borderLineThick;
+    internal static unsafe void dcb(GARLETORAcDbWorkLoadTable* p, double v) => p->borderLineThick = v;
+    internal static unsafe short dca(GARLETORAcDbWorkLoadTable* p) => p->colorMark;
+    internal static unsafe void dbz(GARLETORAcDbWorkLoadTable* p, short v) => p->colorMark = v;
+    internal static unsafe double dby(GARLETORAcDbWorkLoadTable* p) => p->fontWidthFactor;
+    internal static unsafe void dbx(GARLETORAcDbWorkLoadTable* p, double v) => p->fontWidthFactor = v;
+    internal static unsafe double dbw(GARLETORAcDbWorkLoadTable* p) => p->fontHeight;
+    internal static unsafe void dbv(GARLETORAcDbWorkLoadTable* p, double v) => p->fontHeight = v;
+    internal static unsafe char** dbs(GARLETORAcDbWorkLoadTable* p) => &p->title;
+
+    // The table's graphics are a block of its own; the host stand-in keeps no block table to build one in.
+    internal static unsafe void dbq(GARLETORAcDbWorkLoadTable* p) { }
+}

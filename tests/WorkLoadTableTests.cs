@@ -1,0 +1,40 @@
+using System.Linq;
+using Autodesk.AutoCAD.Colors;
+using Xunit;
+
+namespace GARLETOR.Circuitry.Tests
+{
+    public unsafe class WorkLoadTableTests
+    {
+        [Fact]
+        public void AddTableTakesInRowsAndResetDataEmptiesIt()
+        {
+            WorkLoadTable table = Table("挖土方"), other = Table("挖土方", "立电杆");
+            table.AddTable(other, true);
+            Assert.Equal(new[] { "挖土方", "立电杆" }, Names(table));
+            table.AddTable(other, false);
+            Assert.Equal(new[] { "挖土方", "立电杆", "挖土方", "立电杆" }, Names(table));
+            Assert.True(table.HasData);
+            table.ResetData();
+            Assert.False(table.HasData);
+            Assert.Empty(table.RowInfos);
+            Assert.Equal(2, other.RowInfos.Count);
+
+            table.IsHorTable = true;
+            table.NotOutOldCol = true;
+            table.ColorMark = Color.FromColorIndex(ColorMethod.ByAci, 1);
+            Assert.Equal(new[] { true, false, false, false, true }, new[] { table.IsHorTable, table.OutRationNumber, table.NotOutTypeHead, table.NotOutEmptyCol, table.NotOutOldCol });
+            Assert.Equal(1, table.ColorMark.ColorIndex);
+        }
+
+        // A table as the statistics leave it: its rows' rations.
+        private static WorkLoadTable Table(params string[] rations)
+        {
+            WorkLoadTable t = Host.Create<WorkLoadTable>("GARLETORAcDbWorkLoadTable");
+            foreach (string r in rations) GARLETORAcDbWorkLoadTable.addRow((GARLETORAcDbWorkLoadTable*)t.UnmanagedObject, r);
+            return t;
+        }
+
+        private static string[] Names(WorkLoadTable t) => t.RowInfos.Select(r => { using (r) return r.RationName; }).ToArray();
+    }
+}
