@@ -30,10 +30,12 @@ public struct AcDbEntity
     public int colorIndex;
 }
 
-public struct AcDbBlockReference
+public unsafe struct AcDbBlockReference
 {
     public AcDbEntity ent;
     public double x, y, z, rotation;
+    public int attCount;
+    public ObjectId* atts;
 }
 
 public struct AcPolylineVertex

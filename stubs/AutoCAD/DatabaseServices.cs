@@ -126,7 +126,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
     }
 
     [Wrapper("AcDbBlockReference")]
-    public class BlockReference : Entity
+    public partial class BlockReference : Entity
     {
         protected internal BlockReference(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
     }

@@ -37,6 +37,8 @@ namespace Autodesk.AutoCAD.Runtime
         private IntPtr m_imp;
         private bool m_autoDelete;
 
+        protected DisposableWrapper() { }
+
         protected DisposableWrapper(IntPtr unmanagedPointer, bool autoDelete)
         {
             m_imp = unmanagedPointer;
