@@ -13,21 +13,37 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
             // (each area's native classes)
             // issue 3
+            Module1.RegisterAppCleanup();
+            GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
             // issue 4
             // issue 5
             // issue 6
             // issue 7
             // issue 8
             // issue 9
+            Module1.rxInit<GARLETORAcDbSolidCircle>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbSolidCircle.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbRoadElevation>("GARLETORAcDbSolidCircle", &GARLETORAcDbRoadElevation.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeCitedOn>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeCitedOn.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbSupport>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSupport.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCoveredWirePlasticChannelSlab>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbCoveredWirePlasticChannelSlab.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHoleBreastBoard>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleBreastBoard.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessengerBracket>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbWallMessengerBracket.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberSpliceCase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbFiberSpliceCase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
             // issue 10
             // issue 11
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
 
-        public void Terminate()
+        public unsafe void Terminate()
         {
+            // issue 3
+            Module1.DestroyReactor(GARLETORDocManagerReactor.pReactor);
+            Module1.delete(GARLETORDocManagerReactor.pReactor);
+            Module1._exit_callback();
             Module1.rxUninit();
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
     }
 }
