@@ -3,13 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
 
-// A list of strings as the native helpers hand them out.
-internal unsafe struct GARLETORStringArray
-{
-    public int count;
-    public char** items;
-}
-
 // The helper over a standard drawing-border block: its 图签 and 绘签 texts (the attributes whose tags begin
 // so), taken when it is made, and its sizes and switches, kept in the block's attributes of those names.
 internal unsafe struct CDrawingBorderHelper
@@ -33,7 +26,7 @@ internal partial class Module1
 {
     internal static unsafe CDrawingBorderHelper* CreateDrawingBorderHelper(AcDbBlockReference* block)
     {
-        CDrawingBorderHelper* p = (CDrawingBorderHelper*)NativeMemory.AllocZeroed((nuint)sizeof(CDrawingBorderHelper));
+        CDrawingBorderHelper* p = (CDrawingBorderHelper*)@new((ulong)sizeof(CDrawingBorderHelper));
         p->block = block;
         p->tuQians = attributeTexts(block, "图签");
         p->huiQians = attributeTexts(block, "绘签");
@@ -69,7 +62,7 @@ internal partial class Module1
 
     internal static unsafe CJoinSignHelper* CreateJoinSignHelper(AcDbBlockReference* block)
     {
-        CJoinSignHelper* p = (CJoinSignHelper*)NativeMemory.AllocZeroed((nuint)sizeof(CJoinSignHelper));
+        CJoinSignHelper* p = (CJoinSignHelper*)@new((ulong)sizeof(CJoinSignHelper));
         p->block = block;
         return p;
     }
@@ -88,14 +81,6 @@ internal partial class Module1
     internal static unsafe bool JoinSignHelperHasDrawingName2(CJoinSignHelper* p) => attribute(p->block, "图名或编号2") != null;
 
     internal static unsafe void DestroyAltitudeTableHelper(CAltitudeTableHelper* p) { }
-
-    internal static unsafe List<string> CovertGARLETORStringArray2StringCollection(GARLETORStringArray* a)
-    {
-        List<string> result = new List<string>();
-        for (int i = 0; i < a->count; i++)
-            result.Add(new string(a->items[i]));
-        return result;
-    }
 
     // The block reference's attribute of that tag (tags are case-blind), or null.
     private static unsafe AcDbAttribute* attribute(AcDbBlockReference* block, string tag)
@@ -135,7 +120,7 @@ internal partial class Module1
             if (new string(a->tag).StartsWith(tagPrefix, StringComparison.Ordinal))
                 texts.Add(new string(a->text));
         }
-        GARLETORStringArray r = new GARLETORStringArray { count = texts.Count, items = (char**)NativeMemory.AllocZeroed((nuint)(texts.Count * sizeof(char*))) };
+        GARLETORStringArray r = new GARLETORStringArray { length = texts.Count, items = (char**)NativeMemory.AllocZeroed((nuint)(texts.Count * sizeof(char*))) };
         for (int i = 0; i < texts.Count; i++)
             r.items[i] = NativeString(texts[i]);
         return r;
@@ -143,7 +128,7 @@ internal partial class Module1
 
     private static unsafe void freeStringArray(GARLETORStringArray* a)
     {
-        for (int i = 0; i < a->count; i++)
+        for (int i = 0; i < a->length; i++)
             Marshal.FreeHGlobal((IntPtr)a->items[i]);
         NativeMemory.Free(a->items);
     }

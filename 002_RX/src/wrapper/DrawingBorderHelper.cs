@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
 
 namespace GARLETOR.Circuitry
@@ -9,6 +10,15 @@ namespace GARLETOR.Circuitry
     /// </summary>
     public sealed class DrawingBorderHelper : DisposableWrapper
     {
+        /// <summary>
+        /// 为标准图框标注块创建此类的对象。
+        /// </summary>
+        public unsafe DrawingBorderHelper(BlockReference blockRef)
+            : base((IntPtr)Module1.CreateDrawingBorderHelper((AcDbBlockReference*)blockRef.UnmanagedObject), true)
+        {
+            GC.KeepAlive(blockRef);
+        }
+
         private unsafe CDrawingBorderHelper* GetImpObj()
         {
             IntPtr intPtr = base.UnmanagedObject;

@@ -10,6 +10,15 @@ namespace GARLETOR.Circuitry
     /// </summary>
     public sealed class JoinSignHelper : DisposableWrapper
     {
+        /// <summary>
+        /// 为接缝标注块创建此类的对象。
+        /// </summary>
+        public unsafe JoinSignHelper(BlockReference blockRef)
+            : base((IntPtr)Module1.CreateJoinSignHelper((AcDbBlockReference*)blockRef.UnmanagedObject), true)
+        {
+            GC.KeepAlive(blockRef);
+        }
+
         private unsafe CJoinSignHelper* GetImpObj()
         {
             IntPtr intPtr = base.UnmanagedObject;
