@@ -42,5 +42,16 @@ namespace GARLETOR.Circuitry.Tests
             using (var second = new JoinSignHelper(Block(("图名或编号1", "1", true), ("图名或编号2", "2", false))))
                 Assert.Equal(new[] { false, false, true, true }, new[] { second.IsFirst, second.HasDrawingNumber, second.HasDrawingName1, second.HasDrawingName2 });
         }
+
+        [Fact]
+        public void RoadSurfacesAlongAPipeAndNotAlongOtherEntities()
+        {
+            Pipe pipe = Host.Create<Pipe>("GARLETORAcDbPipe");
+            Assert.Empty(new RoadSurfaceDataCollection(pipe)); // a new pipe runs under no road surface yet
+            var fromId = new RoadSurfaceDataCollection { new RoadSurfaceData() };
+            Assert.True(fromId.LoadFromPipe(pipe.ObjectId));
+            Assert.Empty(fromId);
+            Assert.False(fromId.LoadFromPipe(Host.Create<DBEntity>("GARLETORAcDbCircuitryEntity").ObjectId));
+        }
     }
 }

@@ -13,6 +13,7 @@ internal unsafe struct GARLETORAcDbPipeBase
     public GARLETORAcDbSinglePolyline @base;
     public AcDbPolyline polyline;
     public bool isArc;
+    public AcArray<CRoadSurfaceData> roadSurfaces;
 
     internal static AcRxObject* pseudoConstructor()
     {
