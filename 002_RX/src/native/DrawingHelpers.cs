@@ -4,7 +4,8 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
 
 // The helper over a standard drawing-border block: its 图签 and 绘签 texts (the attributes whose tags begin
-// so), taken when it is made, and its sizes and switches, kept in the block's attributes of those names.
+// so), taken when it is made, and its sizes and switches, kept as numbers in the block's attributes named as
+// the wrapper's properties (DRAWINGMARK, JOINSIGN, BINDWIDTH, ...); one the block lacks reads 0 and is not set.
 internal unsafe struct CDrawingBorderHelper
 {
     public AcDbBlockReference* block;
