@@ -1,6 +1,4 @@
-using System;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 using Xunit;
 
 namespace GARLETOR.Circuitry.Tests
