@@ -1,10 +1,6 @@
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
-
-// The tests read what no wrapper hands out: a mark's or a sign's position, a workload table's rows.
-[assembly: InternalsVisibleTo("GARLETORAcDbCircuitryEntityMgd.Tests")]
 
 // A GARLETOR entity drawn as a block: the block reference it draws (position, rotation) and the base angle
 // its rotation may be given from.
