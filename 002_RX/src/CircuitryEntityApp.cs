@@ -13,8 +13,45 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
             // (each area's native classes)
             // issue 3
+            Module1.RegisterAppCleanup();
+            GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
             // issue 4
+            Module1.rxInit<GARLETORAcDbSinglePolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSinglePolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleLinkLine>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPoleLinkLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeBase>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPipeBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbClusteredPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbWallMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDb_Cable>("GARLETORAcDbCircuitryEntity", &GARLETORAcDb_Cable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
             // issue 5
+            Module1.rxInit<GARLETORAcDbBlockReference>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbBlockReference.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBlockReferenceEx>("GARLETORAcDbBlockReference", &GARLETORAcDbBlockReferenceEx.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPole>("GARLETORAcDbBlockReferenceEx", &GARLETORAcDbPole.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbChargeValve>("GARLETORAcDbBlockReference", &GARLETORAcDbChargeValve.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbValve>("GARLETORAcDbChargeValve", &GARLETORAcDbValve.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbAirblock>("GARLETORAcDbChargeValve", &GARLETORAcDbAirblock.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableSplice>("GARLETORAcDbBlockReference", &GARLETORAcDbCableSplice.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableProtection>("GARLETORAcDbBlockReference", &GARLETORAcDbCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCableProtection>("GARLETORAcDbCableProtection", &GARLETORAcDbFiberCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCableProtection>("GARLETORAcDbCableProtection", &GARLETORAcDbElectricCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLinkboxDisboxBase>("GARLETORAcDbBlockReference", &GARLETORAcDbLinkboxDisboxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLinkboxBase>("GARLETORAcDbLinkboxDisboxBase", &GARLETORAcDbLinkboxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbDisBoxBase>("GARLETORAcDbLinkboxDisboxBase", &GARLETORAcDbDisBoxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableLinkbox>("GARLETORAcDbLinkboxBase", &GARLETORAcDbCableLinkbox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberLinkbox>("GARLETORAcDbLinkboxBase", &GARLETORAcDbFiberLinkbox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableDisBox>("GARLETORAcDbDisBoxBase", &GARLETORAcDbCableDisBox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberDisBox>("GARLETORAcDbDisBoxBase", &GARLETORAcDbFiberDisBox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbStayBar>("GARLETORAcDbBlockReference", &GARLETORAcDbStayBar.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbStayWire>("GARLETORAcDbBlockReference", &GARLETORAcDbStayWire.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbDrawback>("GARLETORAcDbBlockReference", &GARLETORAcDbDrawback.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBurrow>("GARLETORAcDbBlockReference", &GARLETORAcDbBurrow.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberPlate>("GARLETORAcDbBlockReference", &GARLETORAcDbFiberPlate.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWorkLoadTable>("AcDbBlockReference", &GARLETORAcDbWorkLoadTable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBorder>("AcDbEntity", &GARLETORAcDbBorder.pseudoConstructor);
             // issue 6
             // issue 7
             // issue 8
@@ -33,13 +70,17 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
             // issue 10
             // issue 11
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
 
-        public void Terminate()
+        public unsafe void Terminate()
         {
+            // issue 3
+            Module1.DestroyReactor(GARLETORDocManagerReactor.pReactor);
+            Module1.delete(GARLETORDocManagerReactor.pReactor);
+            Module1._exit_callback();
             Module1.rxUninit();
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
     }
 }
