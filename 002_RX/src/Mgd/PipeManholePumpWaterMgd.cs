@@ -57,7 +57,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.PumpWaterWaterType(GetImpObj()));
+					result = new string((char*)*(long*)Module1.PumpWaterWaterType(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
