@@ -13,7 +13,20 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
             // (each area's native classes)
             // issue 3
+            Module1.RegisterAppCleanup();
+            GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
             // issue 4
+            Module1.rxInit<GARLETORAcDbSinglePolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSinglePolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleLinkLine>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPoleLinkLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeBase>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPipeBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipe>("GARLETORAcDbPipeBase", &GARLETORAcDbClusteredPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPolyline.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWallMessenger>("GARLETORAcDbSinglePolyline", &GARLETORAcDbWallMessenger.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDb_Cable>("GARLETORAcDbCircuitryEntity", &GARLETORAcDb_Cable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
             // issue 5
             // issue 6
             Module1.rxInit<GARLETORAcDbLeader>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbLeader.pseudoConstructor);
@@ -57,13 +70,17 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
             // issue 10
             // issue 11
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
 
-        public void Terminate()
+        public unsafe void Terminate()
         {
+            // issue 3
+            Module1.DestroyReactor(GARLETORDocManagerReactor.pReactor);
+            Module1.delete(GARLETORDocManagerReactor.pReactor);
+            Module1._exit_callback();
             Module1.rxUninit();
-            RXClass.BuildClassHierarchy();
+            Module1.acrxBuildClassHierarchy();
         }
     }
 }
