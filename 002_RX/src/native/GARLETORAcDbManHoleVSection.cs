@@ -35,14 +35,6 @@ internal unsafe struct GARLETORAcDbManHoleVSection
 
 internal partial class Module1
 {
-    // Copies the vertices of one polyline into another.
-    internal static unsafe void copyPolyline(AcDbPolyline* to, AcDbPolyline* from)
-    {
-        AcDbPolyline.reset(to);
-        for (int i = 0; i < from->count; i++)
-            AcDbPolyline.addVertexAt(to, i, from->verts[i].x, from->verts[i].y, from->verts[i].bulge);
-    }
-
     internal static unsafe bool dre(GARLETORAcDbManHoleVSection* p) => p->isMarkLeader;
     internal static unsafe void drd(GARLETORAcDbManHoleVSection* p, bool v) => p->isMarkLeader = v;
     internal static unsafe double drc(GARLETORAcDbManHoleVSection* p) => p->lineWidth;
@@ -77,16 +69,16 @@ internal partial class Module1
 
     internal static unsafe void dqg(GARLETORAcDbManHoleVSection* p, AcDbPolyline* poly, int bRight, int reserved)
     {
-        copyPolyline(poly, bRight != 0 ? &p->rightAxis : &p->leftAxis);
+        copyVertices(bRight != 0 ? &p->rightAxis : &p->leftAxis, poly);
     }
 
     // An axis needs at least two vertices.
-    internal static unsafe Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus.ErrorStatus dqf(GARLETORAcDbManHoleVSection* p, AcDbPolyline* poly, int bRight, int reserved)
+    internal static unsafe Acad.ErrorStatus dqf(GARLETORAcDbManHoleVSection* p, AcDbPolyline* poly, int bRight, int reserved)
     {
         if (poly->count < 2)
-            return Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus.ErrorStatus.eInvalidInput;
-        copyPolyline(bRight != 0 ? &p->rightAxis : &p->leftAxis, poly);
-        return Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus.ErrorStatus.eOk;
+            return Acad.ErrorStatus.eInvalidInput;
+        copyVertices(poly, bRight != 0 ? &p->rightAxis : &p->leftAxis);
+        return Acad.ErrorStatus.eOk;
     }
 
     // Well mouth = the highest axis vertex, bottom = the lowest.

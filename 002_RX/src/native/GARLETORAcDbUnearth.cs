@@ -64,7 +64,7 @@ namespace Acad
         // The bar runs along the polyline: it takes its vertices as its path and the path's length (arcs by their bulge) as its length.
         internal static void SteelBarSetPolyline(GARLETORAcDbSteelBar* p, AcDbPolyline* poly)
         {
-            Module1.copyPolyline(&p->path, poly);
+            Module1.copyVertices(poly, &p->path);
             p->length = 0;
             for (int i = 1; i < poly->count; i++)
             {
