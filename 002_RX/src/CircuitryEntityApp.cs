@@ -28,6 +28,30 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
             // issue 5
+            Module1.rxInit<GARLETORAcDbBlockReference>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbBlockReference.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBlockReferenceEx>("GARLETORAcDbBlockReference", &GARLETORAcDbBlockReferenceEx.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPole>("GARLETORAcDbBlockReferenceEx", &GARLETORAcDbPole.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbChargeValve>("GARLETORAcDbBlockReference", &GARLETORAcDbChargeValve.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbValve>("GARLETORAcDbChargeValve", &GARLETORAcDbValve.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbAirblock>("GARLETORAcDbChargeValve", &GARLETORAcDbAirblock.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableSplice>("GARLETORAcDbBlockReference", &GARLETORAcDbCableSplice.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableProtection>("GARLETORAcDbBlockReference", &GARLETORAcDbCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCableProtection>("GARLETORAcDbCableProtection", &GARLETORAcDbFiberCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCableProtection>("GARLETORAcDbCableProtection", &GARLETORAcDbElectricCableProtection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLinkboxDisboxBase>("GARLETORAcDbBlockReference", &GARLETORAcDbLinkboxDisboxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLinkboxBase>("GARLETORAcDbLinkboxDisboxBase", &GARLETORAcDbLinkboxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbDisBoxBase>("GARLETORAcDbLinkboxDisboxBase", &GARLETORAcDbDisBoxBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableLinkbox>("GARLETORAcDbLinkboxBase", &GARLETORAcDbCableLinkbox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberLinkbox>("GARLETORAcDbLinkboxBase", &GARLETORAcDbFiberLinkbox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableDisBox>("GARLETORAcDbDisBoxBase", &GARLETORAcDbCableDisBox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberDisBox>("GARLETORAcDbDisBoxBase", &GARLETORAcDbFiberDisBox.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbStayBar>("GARLETORAcDbBlockReference", &GARLETORAcDbStayBar.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbStayWire>("GARLETORAcDbBlockReference", &GARLETORAcDbStayWire.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbDrawback>("GARLETORAcDbBlockReference", &GARLETORAcDbDrawback.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBurrow>("GARLETORAcDbBlockReference", &GARLETORAcDbBurrow.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberPlate>("GARLETORAcDbBlockReference", &GARLETORAcDbFiberPlate.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbWorkLoadTable>("AcDbBlockReference", &GARLETORAcDbWorkLoadTable.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbBorder>("AcDbEntity", &GARLETORAcDbBorder.pseudoConstructor);
             // issue 6
             Module1.rxInit<GARLETORAcDbLeader>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbLeader.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPoleLeader>("GARLETORAcDbLeader", &GARLETORAcDbPoleLeader.pseudoConstructor);
