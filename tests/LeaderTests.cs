@@ -87,5 +87,74 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal((1, "", PipeManholePumpWater.PumpWaterType.Type_OnlyManhole), (p.amount, p.waterType, p.GetPumpWaterType));
             Assert.Equal(300, Reopen<AssistMessenger>(assist).angleLength);
         }
+
+        [Fact]
+        public void PoleLeadersKeepWhatIsSetAndReadTheirStrings()
+        {
+            UserEntity user = Host.Create<UserEntity>("GARLETORAcDbUserEntity");
+            Assert.Equal(UserEntity.DeviceMainTypeEnum.DeviceMainType_Unknown, user.deviceType);
+            user.isMark = true;
+            user.rotation = 0.5;
+            user.isBlockMode = true;
+            user.amount = 2;
+            user.deviceType = UserEntity.DeviceMainTypeEnum.DeviceMainType_Pipe;
+            user.quantity = 1.5;
+            PoleAncillaryDevice device = Host.Create<PoleAncillaryDevice>("GARLETORAcDbPoleAncillaryDevice");
+            PoleRootFixation root = Host.Create<PoleRootFixation>("GARLETORAcDbPoleRootFixation");
+
+            var u = Reopen<UserEntity>(user);
+            Assert.Equal((true, 0.5, true, 2), (u.isMark, u.rotation, u.isBlockMode, u.amount));
+            Assert.Equal((UserEntity.DeviceMainTypeEnum.DeviceMainType_Pipe, 1.5), (u.deviceType, u.quantity));
+            Assert.Equal(("", "", ""), (u.unit, u.type, u.rationNumber));
+            Assert.Equal("", Reopen<PoleAncillaryDevice>(device).specification);
+            Assert.Equal("", Reopen<PoleRootFixation>(root).pattern);
+        }
+
+        [Fact]
+        public void ManholesKeepTheirMarkAndTheSectionFollowsItsAxes()
+        {
+            ManHole hole = Host.Create<ManHole>("GARLETORAcDbManHole");
+            hole.markStyle = 2;
+            hole.IsHorizontalMark = true;
+            hole.ReCalLeaderPoint();
+            Assert.Equal((2, true), (Reopen<ManHole>(hole).markStyle, Reopen<ManHole>(hole).IsHorizontalMark));
+
+            ManHoleVSection m = Host.Create<ManHoleVSection>("GARLETORAcDbManHoleVSection");
+            m.drawWidth = 2;
+            m.lineWidth = 0.5;
+            Assert.True(m.SetAxisPoly(Poly((10, 5, 0), (10, 1, 0))));
+            Assert.True(m.SetAxisPoly(Poly((10, 5, 0), (10, 0.5, 0)), true));
+            Assert.Equal(2, m.AxisPolyCount);
+            var axis = new AcPolyline();
+            m.GetAxisPoly(axis);
+            Assert.Equal(new[] { new Point2d(10, 5), new Point2d(10, 1) }, new[] { axis.GetPoint2dAt(0), axis.GetPoint2dAt(1) });
+
+            m.ReCalculateLocation();
+            m.ReCalculateElevation();
+            Assert.Equal((10, 2.5), (m.CenterX, m.RealDrawWidth));
+            var envelope = new AcPolyline();
+            m.GetEnvelope(envelope);
+            Assert.Equal(4, envelope.NumberOfVertices);
+            Assert.Equal((new Point2d(8.75, 0.5), new Point2d(11.25, 5)), (envelope.GetPoint2dAt(0), envelope.GetPoint2dAt(2)));
+        }
+
+        [Fact]
+        public void ManHoleIsLeaderMarkedOnlyInTheLeaderMarkStyle()
+        {
+            ManHole hole = Host.Create<ManHole>("GARLETORAcDbManHole");
+            Assert.False(hole.IsLeaderMark);
+            hole.markStyle = 2;
+            Assert.True(hole.IsLeaderMark);
+            hole.markStyle = 1;
+            Assert.False(hole.IsLeaderMark);
+        }
+
+        [Fact]
+        public void ManHoleVSectionRefusesAnAxisOfOneVertex()
+        {
+            ManHoleVSection m = Host.Create<ManHoleVSection>("GARLETORAcDbManHoleVSection");
+            Assert.False(m.SetAxisPoly(Poly((10, 5, 0))));
+            Assert.Equal(0, m.AxisPolyCount);
+        }
     }
 }

@@ -58,6 +58,7 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbUserEntity>("GARLETORAcDbPoleLeader", &GARLETORAcDbUserEntity.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPoleAncillaryDevice>("GARLETORAcDbPoleLeader", &GARLETORAcDbPoleAncillaryDevice.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPoleRootFixation>("GARLETORAcDbPoleLeader", &GARLETORAcDbPoleRootFixation.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHole>("GARLETORAcDbBlockReferenceEx", &GARLETORAcDbManHole.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbManHoleVSection>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleVSection.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbCableDefend>("GARLETORAcDbLeader", &GARLETORAcDbCableDefend.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbFiberCableDefend>("GARLETORAcDbCableDefend", &GARLETORAcDbFiberCableDefend.pseudoConstructor);

@@ -13,12 +13,7 @@ internal unsafe struct GARLETORAcDbBlockReference
     internal static AcRxObject* pseudoConstructor() => create<GARLETORAcDbBlockReference>();
 
     // rxNew for a block-reference class: the common entity defaults; its own fields start at zero.
-    internal static AcRxObject* create<T>() where T : unmanaged
-    {
-        T* p = Module1.rxNew<T>();
-        GARLETORAcDbCircuitryEntity.init((GARLETORAcDbCircuitryEntity*)p);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* create<T>() where T : unmanaged => Module1.rxNewEntity<T>();
 
     // An object's class as the database knows it (none for an object in no database).
     internal static RXClass classOf(ObjectId id) => id.Database == null ? null : id.ObjectClass;
