@@ -53,6 +53,33 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbWorkLoadTable>("AcDbBlockReference", &GARLETORAcDbWorkLoadTable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbBorder>("AcDbEntity", &GARLETORAcDbBorder.pseudoConstructor);
             // issue 6
+            Module1.rxInit<GARLETORAcDbLeader>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbLeader.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleLeader>("GARLETORAcDbLeader", &GARLETORAcDbPoleLeader.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbUserEntity>("GARLETORAcDbPoleLeader", &GARLETORAcDbUserEntity.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleAncillaryDevice>("GARLETORAcDbPoleLeader", &GARLETORAcDbPoleAncillaryDevice.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPoleRootFixation>("GARLETORAcDbPoleLeader", &GARLETORAcDbPoleRootFixation.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHole>("GARLETORAcDbBlockReferenceEx", &GARLETORAcDbManHole.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManHoleVSection>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbManHoleVSection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableDefend>("GARLETORAcDbLeader", &GARLETORAcDbCableDefend.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberCableDefend>("GARLETORAcDbCableDefend", &GARLETORAcDbFiberCableDefend.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricCableDefend>("GARLETORAcDbCableDefend", &GARLETORAcDbElectricCableDefend.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbExcavateRoad>("GARLETORAcDbLeader", &GARLETORAcDbExcavateRoad.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeExcavateRoad>("GARLETORAcDbExcavateRoad", &GARLETORAcDbPipeExcavateRoad.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberExcavateRoad>("GARLETORAcDbExcavateRoad", &GARLETORAcDbFiberExcavateRoad.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricExcavateRoad>("GARLETORAcDbExcavateRoad", &GARLETORAcDbElectricExcavateRoad.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbUnearth>("GARLETORAcDbLeader", &GARLETORAcDbUnearth.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbFiberUnearth>("GARLETORAcDbUnearth", &GARLETORAcDbFiberUnearth.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbElectricUnearth>("GARLETORAcDbUnearth", &GARLETORAcDbElectricUnearth.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbSubPipe>("GARLETORAcDbLeader", &GARLETORAcDbSubPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbSteelBar>("GARLETORAcDbLeader", &GARLETORAcDbSteelBar.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLiftingPipe>("GARLETORAcDbLeader", &GARLETORAcDbLiftingPipe.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMessengerKink>("GARLETORAcDbLeader", &GARLETORAcDbMessengerKink.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbLeaderFiber>("GARLETORAcDbLeader", &GARLETORAcDbLeaderFiber.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeBreastBoard>("GARLETORAcDbLeader", &GARLETORAcDbPipeBreastBoard.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbManholeBurrow>("GARLETORAcDbLeader", &GARLETORAcDbManholeBurrow.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbCableManholePumpWater>("GARLETORAcDbLeader", &GARLETORAcDbCableManholePumpWater.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeManholePumpWater>("GARLETORAcDbLeader", &GARLETORAcDbPipeManholePumpWater.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbAssistMessenger>("GARLETORAcDbLeader", &GARLETORAcDbAssistMessenger.pseudoConstructor);
             // issue 7
             // issue 8
             Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
