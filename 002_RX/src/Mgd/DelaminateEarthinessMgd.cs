@@ -5,8 +5,6 @@ using Autodesk.AutoCAD.Runtime;
 
 namespace GARLETOR.Circuitry
 {
-	using Acad = Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus;
-
 	public sealed partial class DelaminateEarthiness : DisposableWrapper
 	{
 		internal DelaminateEarthiness (IntPtr ptr)

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using ErrorStatus = Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus.ErrorStatus;
 
 // One earth layer: its earthiness and thickness.
 internal unsafe struct CDelaminateEarthinessInfo
@@ -68,20 +67,20 @@ internal partial class Module1
         CDelaminateEarthiness.of(p, t)->infos + nIndex;
 
     // From 0 to count - 1; any other index is refused.
-    internal static unsafe ErrorStatus DelaminateEarthinessRemoveInfo(CDelaminateEarthiness* p, ushort nIndex, CDelaminateEarthiness.DigFillTypeEnum t)
+    internal static unsafe Acad.ErrorStatus DelaminateEarthinessRemoveInfo(CDelaminateEarthiness* p, ushort nIndex, CDelaminateEarthiness.DigFillTypeEnum t)
     {
         CDelaminateEarthiness.Layers* l = CDelaminateEarthiness.of(p, t);
         if (nIndex >= l->count)
-            return ErrorStatus.eInvalidIndex;
+            return Acad.ErrorStatus.eInvalidIndex;
         nuint rest = (nuint)((l->count - nIndex - 1) * sizeof(CDelaminateEarthinessInfo));
         Buffer.MemoryCopy(l->infos + nIndex + 1, l->infos + nIndex, rest, rest);
         l->count--;
-        return ErrorStatus.eOk;
+        return Acad.ErrorStatus.eOk;
     }
 
-    internal static unsafe ErrorStatus DelaminateEarthinessRemoveFirstInfo(CDelaminateEarthiness* p, CDelaminateEarthiness.DigFillTypeEnum t) =>
+    internal static unsafe Acad.ErrorStatus DelaminateEarthinessRemoveFirstInfo(CDelaminateEarthiness* p, CDelaminateEarthiness.DigFillTypeEnum t) =>
         DelaminateEarthinessRemoveInfo(p, 0, t);
-    internal static unsafe ErrorStatus DelaminateEarthinessRemoveLastInfo(CDelaminateEarthiness* p, CDelaminateEarthiness.DigFillTypeEnum t) =>
+    internal static unsafe Acad.ErrorStatus DelaminateEarthinessRemoveLastInfo(CDelaminateEarthiness* p, CDelaminateEarthiness.DigFillTypeEnum t) =>
         DelaminateEarthinessRemoveInfo(p, (ushort)(CDelaminateEarthiness.of(p, t)->count - 1), t);
 
     internal static unsafe double DelaminateEarthinessDig(CDelaminateEarthiness* p) => p->digAmount;
