@@ -1,0 +1,55 @@
+using System;
+
+// GARLETOR's session settings, its mark text style and its licence.
+internal partial class Module1
+{
+    private static bool autoSwitchWorkSpace;
+    private static bool valueDefault;
+    private static int cableSpliceSeprate;
+
+    internal static bool GetAutoSwitchWorkSpace() => autoSwitchWorkSpace;
+    internal static void SetAutoSwitchWorkSpace(bool v) => autoSwitchWorkSpace = v;
+    internal static bool GetValueDefault() => valueDefault;
+    internal static void SetValueDefault(bool v) => valueDefault = v;
+    internal static int GetCableSpliceSeprate() => cableSpliceSeprate;
+    internal static void SetCableSpliceSeprate(int v) => cableSpliceSeprate = v;
+
+    // AcGiTextStyle's constructor: a unit text style.
+    internal static unsafe AcGiTextStyle* ConstructAcGiTextStyle(AcGiTextStyle* p, AcDbDatabase* db)
+    {
+        p->textSize = 1.0;
+        p->xScale = 1.0;
+        return p;
+    }
+
+    // The product's mark text: the font height and width factor that a new GARLETOR entity marks with.
+    internal static unsafe void SetTextStyle(AcGiTextStyle* p)
+    {
+        GARLETORAcDbCircuitryEntityBase e = default;
+        GARLETORAcDbCircuitryEntityBase.init(&e);
+        p->textSize = e.fontHeight;
+        p->xScale = e.fontWidthFactor;
+    }
+
+    // Text at an angle past the critical value (up to half a turn past it) is turned half a turn, so it reads upright.
+    internal static double GetCustomTextAngle(double dAngle, double dTextAngleCriticalValue)
+    {
+        double a = dAngle % (2 * Math.PI);
+        if (a < 0) a += 2 * Math.PI;
+        double c = dTextAngleCriticalValue % (2 * Math.PI);
+        return a > c && a <= c + Math.PI ? a - Math.PI : a;
+    }
+
+    // The drawing keeps no critical value of its own: that of a new entity.
+    internal static unsafe double GetCustomTextAngle(double dAngle, AcDbDatabase* pDb)
+    {
+        GARLETORAcDbCircuitryEntityBase e = default;
+        GARLETORAcDbCircuitryEntityBase.init(&e);
+        return GetCustomTextAngle(dAngle, e.textAngleCriticalValue);
+    }
+
+    // The licence. GARLETOR's licence service is not here: its stand-in refuses every check, so no value is granted.
+    internal static int ______nValue;
+    internal static bool IsGARLETORSoft() => false;
+    internal static void RandomValid() => ______nValue = 0;
+}
