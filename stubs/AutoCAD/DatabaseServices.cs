@@ -6,16 +6,6 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
-namespace Autodesk.AutoCAD.ApplicationServices
-{
-    internal static class Namespace { }
-}
-
-namespace Autodesk.AutoCAD.EditorInput
-{
-    internal static class Namespace { }
-}
-
 namespace Autodesk.AutoCAD.DatabaseServices
 {
     public enum OpenMode { ForRead, ForWrite }

@@ -18,4 +18,5 @@ public struct CPlex { }
 public struct CWnd { }
 public struct HINSTANCE__ { }
 public struct HWND__ { }
+public struct HBITMAP__ { }
 public struct _RTL_CRITICAL_SECTION { }

@@ -1,4 +1,5 @@
 using System;
+using Autodesk.AutoCAD.ApplicationServices;
 
 // GARLETOR's session settings, its mark text style and its licence.
 internal partial class Module1
@@ -13,6 +14,30 @@ internal partial class Module1
     internal static void SetValueDefault(bool v) => valueDefault = v;
     internal static int GetCableSpliceSeprate() => cableSpliceSeprate;
     internal static void SetCableSpliceSeprate(int v) => cableSpliceSeprate = v;
+
+    // The module of GARLETOR that the host loaded, as its setting GARLETORMODULE names it (0: none named).
+    internal static int GetModuleType() => Application.GetSystemVariable("GARLETORMODULE") is int n ? n : 0;
+
+    // Puts the session settings back to their first values.
+    internal static void InitialSomeData()
+    {
+        autoSwitchWorkSpace = false;
+        valueDefault = false;
+        cableSpliceSeprate = 0;
+    }
+
+    // Nothing of the pipe's is fetched for the host's text here.
+    internal static void GetPipeValue()
+    {
+    }
+
+    // Shows GARLETOR's help at the topic; gives the help window.
+    internal static unsafe HWND__* SetAcDbEntity(long nTopic) => (HWND__*)Application.InvokeHelp("GARLETOR.chm", nTopic.ToString());
+
+    internal static unsafe bool SetApplicationButton(HBITMAP__* hBmp, HBITMAP__* hBmpHover, HBITMAP__* hBmpSelected, bool bBig, bool bSmall)
+    {
+        return Application.SetApplicationButton((IntPtr)hBmp, (IntPtr)hBmpHover, (IntPtr)hBmpSelected, bBig, bSmall);
+    }
 
     // AcGiTextStyle's constructor: a unit text style.
     internal static unsafe AcGiTextStyle* ConstructAcGiTextStyle(AcGiTextStyle* p, AcDbDatabase* db)

@@ -1,0 +1,40 @@
+using System.Linq;
+using Autodesk.AutoCAD.ApplicationServices;
+using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
+using Autodesk.AutoCAD.GraphicsInterface;
+
+namespace GARLETOR.Circuitry
+{
+	// The part of CirUtility that asks the host: layers, the mark text's extents, the pick-first set.
+	public static partial class CirUtility
+	{
+		public static bool CreateLayer(string layerName, string lineType, int nCol, Database pDB)
+		{
+			return CreateLayer(layerName, lineType, Color.FromColorIndex(ColorMethod.ByAci, (short)nCol), pDB);
+		}
+
+		public static bool CreateLayer(string layerName, string lineType, Color col, Database pDB)
+		{
+			if (!pDB.Layers.ContainsKey(layerName))
+			{
+				pDB.Layers.Add(layerName, new LayerTableRecord { Name = layerName, Color = col, Linetype = lineType });
+			}
+			return pDB.Layers.ContainsKey(layerName);
+		}
+
+		public static unsafe Point2d GetSystemMarkTextExtents(string strText, bool bBigFontMode, bool bRaw)
+		{
+			using (TextStyle style = SystemAcGiTextStyle)
+			{
+				return AcGiTextStyle.extents((AcGiTextStyle*)style.UnmanagedObject, strText, bBigFontMode, bRaw);
+			}
+		}
+
+		public static void SSSetFirst(ObjectId[] aidArray)
+		{
+			Application.Editor.SetImpliedSelection(aidArray);
+		}
+	}
+}
