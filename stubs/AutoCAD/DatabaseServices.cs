@@ -76,6 +76,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return db != null && db.m_objects.TryGetValue(id, out IntPtr p) ? p : throw new InvalidOperationException("eNullObjectId");
         }
 
+        // The ids of the objects the database owns, in the order they came in.
+        public IEnumerable<ObjectId> ObjectIds => new List<ObjectId>(m_objects.Keys);
+
         // acdbOpenObject for the native side.
         public static AcDbObject* OpenObject(ObjectId id) => Owner(id) == null ? null : (AcDbObject*)Resolve(id);
 
