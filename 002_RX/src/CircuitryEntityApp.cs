@@ -17,6 +17,9 @@ namespace GARLETOR.Circuitry
             // issue 5
             // issue 6
             // issue 7
+            Module1.rxInit<GARLETORAcDbPipeVSectionBase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeVSectionBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbPipeVSection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbClusteredPipeVSection.pseudoConstructor);
             // issue 8
             // issue 9
             // issue 10
