@@ -47,5 +47,15 @@ namespace GARLETOR.Circuitry
         GC.KeepAlive(this);
       }
     }
+
+    public unsafe ClusteredPipeInfo ClusteredPipeInfo
+    {
+      get
+      {
+        ClusteredPipeInfo info = new ClusteredPipeInfo((IntPtr) NativeMethods.ClusteredPipeGetClusteredPipeInfo(this.GetImpObj()));
+        GC.KeepAlive(this);
+        return info;
+      }
+    }
   }
 }

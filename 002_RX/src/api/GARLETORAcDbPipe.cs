@@ -103,5 +103,15 @@ namespace GARLETOR.Circuitry
         return flag;
       }
     }
+
+    public unsafe NormalPipeInfo NormalPipeInfo
+    {
+      get
+      {
+        NormalPipeInfo info = new NormalPipeInfo((IntPtr) NativeMethods.PipeGetNormalPipeInfo(this.GetImpObj()));
+        GC.KeepAlive(this);
+        return info;
+      }
+    }
   }
 }

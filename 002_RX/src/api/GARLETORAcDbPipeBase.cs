@@ -108,6 +108,16 @@ namespace GARLETOR.Circuitry
       }
     }
 
+    public unsafe PipeBaseInfo PipeBaseInfo
+    {
+      get
+      {
+        PipeBaseInfo info = new PipeBaseInfo((IntPtr) NativeMethods.PipeBaseGetPipeBaseInfo(this.GetImpObj()));
+        GC.KeepAlive(this);
+        return info;
+      }
+    }
+
     public enum PipePolyStyle
     {
       PipePolyStyle_OnlyOneLine,

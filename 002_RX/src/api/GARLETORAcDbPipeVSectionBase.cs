@@ -149,6 +149,16 @@ namespace GARLETOR.Circuitry
       return flag;
     }
 
+    public unsafe PipeBaseInfo PipeBaseInfo
+    {
+      get
+      {
+        PipeBaseInfo info = new PipeBaseInfo((IntPtr) NativeMethods.PipeVSectionBaseGetPipeBaseInfo(this.GetImpObj()));
+        GC.KeepAlive(this);
+        return info;
+      }
+    }
+
     public enum GSMarkerType
     {
       Pipe,

@@ -29,6 +29,15 @@ internal unsafe struct CClusteredPipeInfo
     }
 }
 
+namespace Acad
+{
+    internal static unsafe partial class NativeMethods
+    {
+        internal static CNormalPipeInfo* PipeGetNormalPipeInfo(GARLETORAcDbPipe* p) => &p->normalPipeInfo;
+        internal static CClusteredPipeInfo* ClusteredPipeGetClusteredPipeInfo(GARLETORAcDbClusteredPipe* p) => &p->clusteredPipeInfo;
+    }
+}
+
 namespace GARLETOR.Circuitry
 {
     public sealed partial class NormalPipeInfo

@@ -84,6 +84,14 @@ internal unsafe struct CPipeBaseInfo
     }
 }
 
+namespace Acad
+{
+    internal static unsafe partial class NativeMethods
+    {
+        internal static CPipeBaseInfo* PipeBaseGetPipeBaseInfo(GARLETORAcDbPipeBase* p) => &p->pipeBaseInfo;
+    }
+}
+
 namespace GARLETOR.Circuitry
 {
     public sealed partial class PipeBaseInfo

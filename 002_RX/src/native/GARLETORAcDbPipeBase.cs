@@ -14,6 +14,7 @@ internal unsafe struct GARLETORAcDbPipeBase
     public AcDbPolyline polyline;
     public bool isArc;
     public AcArray<CRoadSurfaceData> roadSurfaces;
+    public CPipeBaseInfo pipeBaseInfo;
 
     internal static AcRxObject* pseudoConstructor()
     {
@@ -25,6 +26,7 @@ internal unsafe struct GARLETORAcDbPipeBase
     internal static void init(GARLETORAcDbPipeBase* p)
     {
         GARLETORAcDbSinglePolyline.init(&p->@base);
+        CPipeBaseInfo.init(&p->pipeBaseInfo);
     }
 }
 
@@ -33,6 +35,7 @@ internal unsafe struct GARLETORAcDbPipe
     public GARLETORAcDbPipeBase @base;
     public bool isMarkCombineMode;
     public short markStyle;
+    public CNormalPipeInfo normalPipeInfo;
 
     internal static AcRxObject* pseudoConstructor()
     {
@@ -46,6 +49,7 @@ internal unsafe struct GARLETORAcDbClusteredPipe
 {
     public GARLETORAcDbPipeBase @base;
     public bool isMarkType;
+    public CClusteredPipeInfo clusteredPipeInfo;
 
     internal static AcRxObject* pseudoConstructor()
     {

@@ -25,13 +25,6 @@ internal unsafe struct GARLETORAcDbPipeVSectionBase
         CPipeBaseInfo.init(&p->pipeBaseInfo);
     }
 
-    internal static void copy(AcDbPolyline* from, AcDbPolyline* to)
-    {
-        AcDbPolyline.reset(to);
-        for (int i = 0; i < from->count; i++)
-            AcDbPolyline.addVertexAt(to, i, from->verts[i].x, from->verts[i].y, from->verts[i].bulge);
-    }
-
     // Turns the line round: vertices in reverse order, each arc then bending the other way.
     internal static void reverse(AcDbPolyline* pl)
     {
@@ -81,7 +74,7 @@ internal unsafe struct GARLETORAcDbPipeVSectionBase
     internal static ES realCenter(GARLETORAcDbPipeVSectionBase* p, AcDbPolyline* poly)
     {
         if (p->centerLine.count < 2) return ES.eInvalidInput;
-        copy(&p->centerLine, poly);
+        Module1.copyVertices(&p->centerLine, poly);
         trimStart(poly, p->leftManHoleHalfWidth);
         reverse(poly);
         trimStart(poly, p->rightManHoleHalfWidth);
@@ -139,7 +132,7 @@ namespace Acad
 
         internal static ES PipeVSectionBaseSetCenterPolyLine(GARLETORAcDbPipeVSectionBase* p, AcDbPolyline* poly, double dLeftManHoleHalfWidth, double dRightManHoleHalfWidth)
         {
-            GARLETORAcDbPipeVSectionBase.copy(poly, &p->centerLine);
+            Module1.copyVertices(poly, &p->centerLine);
             p->leftManHoleHalfWidth = dLeftManHoleHalfWidth;
             p->rightManHoleHalfWidth = dRightManHoleHalfWidth;
             return ES.eOk;
