@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.Colors;
@@ -7,7 +9,7 @@ using Autodesk.AutoCAD.GraphicsInterface;
 
 namespace GARLETOR.Circuitry
 {
-	// The part of CirUtility that asks the host: layers, the mark text's extents, the pick-first set.
+	// The part of CirUtility that asks the host (layers, the mark text's extents, the pick-first set) and makes pipes.
 	public static partial class CirUtility
 	{
 		public static bool CreateLayer(string layerName, string lineType, int nCol, Database pDB)
@@ -35,6 +37,18 @@ namespace GARLETOR.Circuitry
 		public static void SSSetFirst(ObjectId[] aidArray)
 		{
 			Application.Editor.SetImpliedSelection(aidArray);
+		}
+
+		// One Pipe for each pipe in the clustered pipe.
+		public static unsafe List<Pipe> CreateAcDbPipeByClusteredPipe(ClusteredPipe pPipe)
+		{
+			List<Pipe> list = new List<Pipe>();
+			for (int i = 0; i < pPipe.GetImpObj()->clusteredPipeInfo.pipeCount; i++)
+			{
+				list.Add(new Pipe(new IntPtr(Module1.NewPipeOfClusteredPipe(pPipe.GetImpObj())), true));
+			}
+			GC.KeepAlive(pPipe);
+			return list;
 		}
 	}
 }
