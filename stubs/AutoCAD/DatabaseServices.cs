@@ -6,16 +6,6 @@ using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Geometry;
 using Autodesk.AutoCAD.Runtime;
 
-namespace Autodesk.AutoCAD.ApplicationServices
-{
-    internal static class Namespace { }
-}
-
-namespace Autodesk.AutoCAD.EditorInput
-{
-    internal static class Namespace { }
-}
-
 namespace Autodesk.AutoCAD.DatabaseServices
 {
     public enum OpenMode { ForRead, ForWrite }
@@ -85,6 +75,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             Database db = Owner(id);
             return db != null && db.m_objects.TryGetValue(id, out IntPtr p) ? p : throw new InvalidOperationException("eNullObjectId");
         }
+
+        // The ids of the objects the database owns, in the order they came in.
+        public IEnumerable<ObjectId> ObjectIds => new List<ObjectId>(m_objects.Keys);
 
         // acdbOpenObject for the native side.
         public static AcDbObject* OpenObject(ObjectId id) => Owner(id) == null ? null : (AcDbObject*)Resolve(id);
