@@ -81,6 +81,9 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbPipeManholePumpWater>("GARLETORAcDbLeader", &GARLETORAcDbPipeManholePumpWater.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbAssistMessenger>("GARLETORAcDbLeader", &GARLETORAcDbAssistMessenger.pseudoConstructor);
             // issue 7
+            Module1.rxInit<GARLETORAcDbPipeVSectionBase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeVSectionBase.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbPipeVSection.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbClusteredPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbClusteredPipeVSection.pseudoConstructor);
             // issue 8
             Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMunicipalPipeVSection>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbMunicipalPipeVSection.pseudoConstructor);
