@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
 using Xunit;
 
@@ -5,6 +6,11 @@ namespace GARLETOR.Circuitry.Tests
 {
     public class SectionDetailTests
     {
+        private const DelaminateEarthiness.DigFillTypeEnum Dig = DelaminateEarthiness.DigFillTypeEnum.DigFillType_Dig;
+        private const DelaminateEarthiness.DigFillTypeEnum Fill = DelaminateEarthiness.DigFillTypeEnum.DigFillType_Fill;
+
+        private static DelaminateEarthiness NewEarth() => Host.Create<ManHole>("GARLETORAcDbManHole").ManHoleInfo.DelaminateEarthiness;
+
         [Fact]
         public void AltitudeLineSpreadsItsPointsAndConvertsAltitudes()
         {
@@ -54,6 +60,67 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal(12, read.Elevation);
             Assert.Equal(10, read.BottomElevation);
             Assert.Equal(11, read.CenterElevation);
+        }
+
+        [Fact]
+        public void ManHoleInfoGivesEachSidesBaseAndCopiesAnother()
+        {
+            ManHoleInfo info = Host.Create<ManHole>("GARLETORAcDbManHole").ManHoleInfo;
+            info.measuringPointElevation = 100;
+            info.wellMouthHeight = 0.3;
+            info.topCoverThickness = 0.2;
+            info.clearHeight = 1.8;
+            info.holeBottomDropInLevel = 0.5;
+            info.PegNumber = 1234.5;
+            info.DelaminateEarthiness.DigDelaminateEarthinessInfoCount = 2;
+
+            ManHoleInfo copy = Host.Create<ManHole>("GARLETORAcDbManHole").ManHoleInfo;
+            copy.CopyFromManHoleInfo(info);
+            info.DelaminateEarthiness.RemoveFirstDelaminateEarthinessInfo(Dig);
+            Assert.Equal(99.7, copy.TopCoverTopElevation, 9);
+            Assert.Equal(97.7, copy.GetBaseTopElevation(false), 9);
+            Assert.Equal(97.2, copy.GetBaseTopElevation(true), 9);
+            Assert.Equal("K1+234.500", copy.pegNumber);
+            Assert.Equal(2, copy.DelaminateEarthiness.DigDelaminateEarthinessLayerCount);
+        }
+
+        [Fact]
+        public void LayeredEarthKeepsDigAndFillLayersApart()
+        {
+            DelaminateEarthiness earth = NewEarth();
+            earth.DigDelaminateEarthinessInfoArray = new List<DelaminateEarthinessInfo> { new DelaminateEarthinessInfo("clay", 0.5), new DelaminateEarthinessInfo("sand", 1.2) };
+            earth.FillDelaminateEarthinessInfoArray = new List<DelaminateEarthinessInfo> { new DelaminateEarthinessInfo("gravel", 0.3) };
+
+            List<DelaminateEarthinessInfo> dig = earth.DigDelaminateEarthinessInfoArray;
+            Assert.Equal(new[] { "clay", "sand" }, dig.ConvertAll(l => l.Earthiness));
+            Assert.Equal(1.2, dig[1].Thickness);
+            Assert.Equal("gravel", Assert.Single(earth.FillDelaminateEarthinessInfoArray).Earthiness);
+            earth.Dig = 3.5;
+            Assert.True(earth.CalculateDig);
+            Assert.False(earth.CalculateFill);
+        }
+
+        [Fact]
+        public void LayerRules()
+        {
+            DelaminateEarthiness earth = NewEarth();
+            Assert.False(earth.IsDelaminateEarthiness(Dig));
+            Assert.False(earth.RemoveLastDelaminateEarthinessInfo(Dig));
+            earth.DigDelaminateEarthinessInfoArray = new List<DelaminateEarthinessInfo> {
+                new DelaminateEarthinessInfo("a", 1), new DelaminateEarthinessInfo("b", 2), new DelaminateEarthinessInfo("c", 3), new DelaminateEarthinessInfo("d", 4) };
+            earth.FillDelaminateEarthinessInfoCount = 1;
+            Assert.True(earth.IsDigDelaminateEarthiness && earth.IsFillDelaminateEarthiness);
+
+            Assert.False(earth.RemoveDelaminateEarthinessInfo(4, Dig));
+            Assert.True(earth.RemoveDelaminateEarthinessInfo(1, Dig));
+            Assert.True(earth.RemoveFirstDelaminateEarthinessInfo(Dig));
+            Assert.True(earth.RemoveLastDelaminateEarthinessInfo(Dig));
+            Assert.Equal("c", Assert.Single(earth.DigDelaminateEarthinessInfoArray).Earthiness);
+            Assert.Equal(1, earth.GetDelaminateEarthinessLayerCount(Fill));
+
+            earth.FillDelaminateEarthinessInfoCount = 0;
+            Assert.False(earth.IsDelaminateEarthiness(Fill));
+            Assert.True(earth.IsDelaminateEarthiness(Dig));
         }
     }
 }

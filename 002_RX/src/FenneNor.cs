@@ -77,6 +77,16 @@ namespace GARLETOR.Circuitry
                 GC.KeepAlive(this);
             }
         }
+
+        public unsafe ManHoleInfo ManHoleInfo
+        {
+            get
+            {
+                ManHoleInfo result = new ManHoleInfo(new IntPtr(Module1.ManHoleManHoleInfo(GetImpObj())));
+                GC.KeepAlive(this);
+                return result;
+            }
+        }
     }
 
     [Wrapper("GARLETORAcDbPoleLeader")]

@@ -75,6 +75,7 @@ internal partial class Module1
     internal static unsafe CManHoleInfo.ManHoleTypeEnum ManHoleInfoManHoleType(CManHoleInfo* p) => p->manHoleType;
     // A special manhole is a manhole too; a hand hole is not.
     internal static unsafe int ManHoleInfoIsManHoleStyle(CManHoleInfo* p) => p->manHoleType != CManHoleInfo.ManHoleTypeEnum.Type_HandHole ? 1 : 0;
+    internal static unsafe CManHoleInfo* ManHoleManHoleInfo(GARLETORAcDbManHole* p) => &p->manHoleInfo;
     internal static unsafe CDelaminateEarthiness* ManHoleInfoDelaminateEarthiness(CManHoleInfo* p) => &p->delaminateEarthiness;
 
     // From the ground at the measuring point down: the well mouth, the top cover, the clear height, then the base.

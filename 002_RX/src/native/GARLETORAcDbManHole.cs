@@ -5,6 +5,7 @@ internal unsafe struct GARLETORAcDbManHole
     public short markStyle;
     public bool isHorizontalMark;
     public double leaderX, leaderY;
+    public CManHoleInfo manHoleInfo;
 
     internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbManHole>();
 }
