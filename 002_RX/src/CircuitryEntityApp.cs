@@ -85,6 +85,8 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbPipeVSection.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbClusteredPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbClusteredPipeVSection.pseudoConstructor);
             // issue 8
+            Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
+            Module1.rxInit<GARLETORAcDbMunicipalPipeVSection>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbMunicipalPipeVSection.pseudoConstructor);
             // issue 9
             Module1.rxInit<GARLETORAcDbSolidCircle>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbSolidCircle.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);

@@ -44,7 +44,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.DelaminateEarthinessEarthiness(GetImpObj()));
+					result = new string((char*)*(long*)Module1.DelaminateEarthinessEarthiness(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
@@ -57,7 +57,7 @@ namespace GARLETOR.Circuitry
 				string result;
 				unsafe
 				{
-					result = new string(*(long*)Module1.DelaminateEarthinessBackfillStyle(GetImpObj()));
+					result = new string((char*)*(long*)Module1.DelaminateEarthinessBackfillStyle(GetImpObj()));
 				}
 				GC.KeepAlive(this);
 				return result;
