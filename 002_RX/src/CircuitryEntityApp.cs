@@ -11,11 +11,10 @@ namespace GARLETOR.Circuitry
         {
             Module1.rxInit<GARLETORAcDbCircuitryEntityBase>("AcDbEntity", &GARLETORAcDbCircuitryEntityBase.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbCircuitryEntity>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbCircuitryEntity.pseudoConstructor);
-            // (each area's native classes)
-            // issue 3
+            // GARLETORHelper: app cleanup and the doc manager reactor
             Module1.RegisterAppCleanup();
             GARLETORDocManagerReactor.pReactor = Module1.NewDocManagerReactor();
-            // issue 4
+            // polyline entities
             Module1.rxInit<GARLETORAcDbSinglePolyline>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbSinglePolyline.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPoleLinkLine>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPoleLinkLine.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPipeBase>("GARLETORAcDbSinglePolyline", &GARLETORAcDbPipeBase.pseudoConstructor);
@@ -27,7 +26,7 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDb_Cable>("GARLETORAcDbCircuitryEntity", &GARLETORAcDb_Cable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbFiberCable>("GARLETORAcDb_Cable", &GARLETORAcDbFiberCable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbElectricCable>("GARLETORAcDb_Cable", &GARLETORAcDbElectricCable.pseudoConstructor);
-            // issue 5
+            // block-reference entities
             Module1.rxInit<GARLETORAcDbBlockReference>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbBlockReference.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbBlockReferenceEx>("GARLETORAcDbBlockReference", &GARLETORAcDbBlockReferenceEx.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPole>("GARLETORAcDbBlockReferenceEx", &GARLETORAcDbPole.pseudoConstructor);
@@ -52,7 +51,7 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbFiberPlate>("GARLETORAcDbBlockReference", &GARLETORAcDbFiberPlate.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbWorkLoadTable>("AcDbBlockReference", &GARLETORAcDbWorkLoadTable.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbBorder>("AcDbEntity", &GARLETORAcDbBorder.pseudoConstructor);
-            // issue 6
+            // leader entities
             Module1.rxInit<GARLETORAcDbLeader>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbLeader.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPoleLeader>("GARLETORAcDbLeader", &GARLETORAcDbPoleLeader.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbUserEntity>("GARLETORAcDbPoleLeader", &GARLETORAcDbUserEntity.pseudoConstructor);
@@ -80,14 +79,14 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbCableManholePumpWater>("GARLETORAcDbLeader", &GARLETORAcDbCableManholePumpWater.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPipeManholePumpWater>("GARLETORAcDbLeader", &GARLETORAcDbPipeManholePumpWater.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbAssistMessenger>("GARLETORAcDbLeader", &GARLETORAcDbAssistMessenger.pseudoConstructor);
-            // issue 7
+            // pipe vertical sections
             Module1.rxInit<GARLETORAcDbPipeVSectionBase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbPipeVSectionBase.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbPipeVSection.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbClusteredPipeVSection>("GARLETORAcDbPipeVSectionBase", &GARLETORAcDbClusteredPipeVSection.pseudoConstructor);
-            // issue 8
+            // section details
             Module1.rxInit<GARLETORAcDbPipeVSectionAltitudeLine>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbPipeVSectionAltitudeLine.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMunicipalPipeVSection>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbMunicipalPipeVSection.pseudoConstructor);
-            // issue 9
+            // other entities
             Module1.rxInit<GARLETORAcDbSolidCircle>("GARLETORAcDbCircuitryEntityBase", &GARLETORAcDbSolidCircle.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbMunicipalPipe>("GARLETORAcDbSolidCircle", &GARLETORAcDbMunicipalPipe.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbRoadElevation>("GARLETORAcDbSolidCircle", &GARLETORAcDbRoadElevation.pseudoConstructor);
@@ -98,14 +97,12 @@ namespace GARLETOR.Circuitry
             Module1.rxInit<GARLETORAcDbWallMessengerBracket>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbWallMessengerBracket.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbFiberSpliceCase>("GARLETORAcDbCircuitryEntity", &GARLETORAcDbFiberSpliceCase.pseudoConstructor);
             Module1.rxInit<GARLETORAcDbCableMarkStyle>("AcDbObject", &GARLETORAcDbCableMarkStyle.pseudoConstructor);
-            // issue 10
-            // issue 11
             Module1.acrxBuildClassHierarchy();
         }
 
         public unsafe void Terminate()
         {
-            // issue 3
+            // GARLETORHelper: app cleanup and the doc manager reactor
             Module1.DestroyReactor(GARLETORDocManagerReactor.pReactor);
             Module1.delete(GARLETORDocManagerReactor.pReactor);
             Module1._exit_callback();
