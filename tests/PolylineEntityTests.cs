@@ -147,7 +147,17 @@ namespace GARLETOR.Circuitry.Tests
             // Read with no type or model name: not a ribbon cable, no sub-pipes, not a filled (unchargeable) cable.
             Assert.Equal(("", ""), (cable.type, cable.model));
             Assert.Equal((false, false), (cable.IsRibbonOpticalFiberCable, cable.HasSubPipeCountProperty));
-            Assert.True(Host.Create<ElectricCable>("GARLETORAcDbElectricCable").CanNeedCharging);
+            ElectricCable electric = Host.Create<ElectricCable>("GARLETORAcDbElectricCable");
+            Assert.True(electric.CanNeedCharging);
+
+            // As a drawing read in names them: a ribbon cable with sub-pipes, a filled cable.
+            unsafe
+            {
+                ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->type = Module1.NativeString("带状光缆");
+                ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->model = Module1.NativeString("GYDTA子管");
+                ((GARLETORAcDb_Cable*)electric.UnmanagedObject)->type = Module1.NativeString("填充市话电缆");
+            }
+            Assert.Equal((true, true, false), (cable.IsRibbonOpticalFiberCable, cable.HasSubPipeCountProperty, electric.CanNeedCharging));
         }
 
         [Fact]
