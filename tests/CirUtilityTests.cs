@@ -87,10 +87,14 @@ namespace GARLETOR.Circuitry.Tests
             Unearth unearth = Host.Create<Unearth>("GARLETORAcDbFiberUnearth");
             unearth.length = 12;
             unearth.SetReplaceProperty();
+            // An unearth drawn on a licensed seat carries its creation stamp; what is made from it does not.
+            unsafe { ((GARLETORAcDbCircuitryEntityBase*)unearth.UnmanagedObject)->createdGID = Module1.NativeString("GID-1"); }
             using (ClusteredPipe cluster = CirUtility.CreateAcDbClusteredPipeByUnearth(unearth))
             {
                 Assert.Equal(2u, cluster.PointsCount);
                 Assert.True(cluster.IsReplaceProperty);
+                Assert.Equal((true, false), (unearth.isValidEntity, cluster.isValidEntity));
+                cluster.PipeBaseInfo.PartEnvelopInfoArray = new List<PipeBaseInfo.PartEnvelopInfo> { new PipeBaseInfo.PartEnvelopInfo() };
                 Assert.Equal(1, cluster.ClusteredPipeInfo.PipeCount);
                 cluster.ClusteredPipeInfo.AppendPipeInfoAt(new ClusteredPipeInfo.PipeInfo());
                 List<Pipe> pipes = CirUtility.CreateAcDbPipeByDBEntity(cluster);
@@ -99,6 +103,9 @@ namespace GARLETOR.Circuitry.Tests
                 pipes[1].GetPolyline(path);
                 Assert.Equal(new Point2d(12, 0), path.GetPoint2dAt(1));
                 Assert.True(pipes[1].IsReplaceProperty);
+                // Each pipe has its own laying parts.
+                pipes[0].PipeBaseInfo.PartEnvelopInfoArray = new List<PipeBaseInfo.PartEnvelopInfo>();
+                Assert.Single(pipes[1].PipeBaseInfo.PartEnvelopInfoArray);
             }
             Assert.Single(CirUtility.CreateAcDbPipeByDBEntity(unearth));
             Assert.Null(CirUtility.CreateAcDbPipeByDBEntity(Host.Create<Pole>("GARLETORAcDbPole")));

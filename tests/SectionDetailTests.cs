@@ -95,7 +95,8 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal(new[] { "clay", "sand" }, dig.ConvertAll(l => l.Earthiness));
             Assert.Equal(1.2, dig[1].Thickness);
             Assert.Equal("gravel", Assert.Single(earth.FillDelaminateEarthinessInfoArray).Earthiness);
-            earth.Dig = 3.5;
+            earth.Dig = -1;
+            earth.Fill = 3.5;
             Assert.True(earth.CalculateDig);
             Assert.False(earth.CalculateFill);
         }

@@ -89,10 +89,10 @@ internal partial class Module1
     internal static unsafe void DelaminateEarthinessSetFill(CDelaminateEarthiness* p, double v) => p->fillAmount = v;
     internal static unsafe double DelaminateEarthinessTrolley(CDelaminateEarthiness* p) => p->trolleyAmount;
     internal static unsafe void DelaminateEarthinessSetTrolley(CDelaminateEarthiness* p, double v) => p->trolleyAmount = v;
-    // An amount is calculated when there is one.
-    internal static unsafe bool DelaminateEarthinessCalculateDig(CDelaminateEarthiness* p) => p->digAmount > 0;
-    internal static unsafe bool DelaminateEarthinessCalculateFill(CDelaminateEarthiness* p) => p->fillAmount > 0;
-    internal static unsafe bool DelaminateEarthinessCalculateTrolley(CDelaminateEarthiness* p) => p->trolleyAmount > 0;
+    // A negative amount is one to be calculated, as the product's amounts say (负值表示需要计算).
+    internal static unsafe bool DelaminateEarthinessCalculateDig(CDelaminateEarthiness* p) => p->digAmount < 0;
+    internal static unsafe bool DelaminateEarthinessCalculateFill(CDelaminateEarthiness* p) => p->fillAmount < 0;
+    internal static unsafe bool DelaminateEarthinessCalculateTrolley(CDelaminateEarthiness* p) => p->trolleyAmount < 0;
 
     // CDelaminateEarthinessInfo
     internal static unsafe double EarthinessInfoThickness(CDelaminateEarthinessInfo* p) => p->thickness;

@@ -74,7 +74,9 @@ internal partial class Module1
     }
 
     // The licence. GARLETOR's licence service is not here: its stand-in refuses every check, so no value is granted.
-    internal static int ______nValue;
+    internal static readonly int ______nValue;
     internal static bool IsGARLETORSoft() => false;
-    internal static void RandomValid() => ______nValue = 0;
+    internal static void RandomValid()
+    {
+    }
 }

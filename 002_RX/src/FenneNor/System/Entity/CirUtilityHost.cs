@@ -43,9 +43,13 @@ namespace GARLETOR.Circuitry
 		public static unsafe List<Pipe> CreateAcDbPipeByClusteredPipe(ClusteredPipe pPipe)
 		{
 			List<Pipe> list = new List<Pipe>();
+			PipeBaseInfo info = pPipe.PipeBaseInfo;
 			for (int i = 0; i < pPipe.GetImpObj()->clusteredPipeInfo.pipeCount; i++)
 			{
-				list.Add(new Pipe(new IntPtr(Module1.NewPipeOfClusteredPipe(pPipe.GetImpObj())), true));
+				Pipe pipe = new Pipe(new IntPtr(Module1.NewPipeOfClusteredPipe(pPipe.GetImpObj())), true);
+				pipe.PipeBaseInfo.PartEnvelopInfoArray = info.PartEnvelopInfoArray;
+				pipe.PipeBaseInfo.PartBaseArray = info.PartBaseArray;
+				list.Add(pipe);
 			}
 			GC.KeepAlive(pPipe);
 			return list;
