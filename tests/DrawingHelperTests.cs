@@ -48,9 +48,16 @@ namespace GARLETOR.Circuitry.Tests
         {
             Pipe pipe = Host.Create<Pipe>("GARLETORAcDbPipe");
             Assert.Empty(new RoadSurfaceDataCollection(pipe)); // a new pipe runs under no road surface yet
+            unsafe
+            {
+                var surfaces = &((GARLETORAcDbPipeBase*)pipe.UnmanagedObject)->roadSurfaces;
+                Module1.insertAt(surfaces, 0, new CRoadSurfaceData { roadFaceType = Module1.NativeString("沥青"), roadFaceThick = 0.2, roadFaceLength = 15 });
+                Module1.insertAt(surfaces, 1, new CRoadSurfaceData { roadFaceType = Module1.NativeString("水泥"), calByArea = true, roadFaceArea = 30 });
+            }
             var fromId = new RoadSurfaceDataCollection { new RoadSurfaceData() };
             Assert.True(fromId.LoadFromPipe(pipe.ObjectId));
-            Assert.Empty(fromId);
+            Assert.Equal(new[] { ("沥青", false, 0.2, 15.0, 0.0), ("水泥", true, 0.0, 0.0, 30.0) },
+                fromId.ConvertAll(d => (d.RoadFaceType, d.CalByArea, d.RoadFaceThick, d.RoadFaceLength, d.RoadFaceArea)));
             Assert.False(fromId.LoadFromPipe(Host.Create<DBEntity>("GARLETORAcDbCircuitryEntity").ObjectId));
         }
     }

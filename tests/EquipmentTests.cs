@@ -29,6 +29,8 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal(12, again.protectionLength);
             Assert.Equal(CableProtection.DrawingType.TYPE_OnlyDiagram, again.drawingType);
             Assert.False(again.IsBarrel); // its protection type is not a pipe's
+            ((GARLETORAcDbCableProtection*)again.UnmanagedObject)->protectionType = Module1.NativeString("钢管");
+            Assert.True(again.IsBarrel); // as a drawing read in names a steel pipe
             Assert.Equal(new[] { 100u, 50u }, new[] { linkbox.capability, linkbox.cablePair });
             Assert.True(linkbox.isMarkCapability && !linkbox.isMarkNumber);
             Assert.Equal(10, disbox.disLinePair);

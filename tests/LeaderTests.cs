@@ -116,14 +116,20 @@ namespace GARLETOR.Circuitry.Tests
             ManHole hole = Host.Create<ManHole>("GARLETORAcDbManHole");
             hole.markStyle = 2;
             hole.IsHorizontalMark = true;
-            hole.ReCalLeaderPoint();
+            unsafe
+            {
+                var n = (GARLETORAcDbManHole*)hole.UnmanagedObject; // read in at (3, 4)
+                (n->@base.@base.blockReference.x, n->@base.@base.blockReference.y) = (3, 4);
+                hole.ReCalLeaderPoint();
+                Assert.Equal((3.0, 4.0), (n->leaderX, n->leaderY));
+            }
             Assert.Equal((2, true), (Reopen<ManHole>(hole).markStyle, Reopen<ManHole>(hole).IsHorizontalMark));
 
             ManHoleVSection m = Host.Create<ManHoleVSection>("GARLETORAcDbManHoleVSection");
             m.drawWidth = 2;
             m.lineWidth = 0.5;
             Assert.True(m.SetAxisPoly(Poly((10, 5, 0), (10, 1, 0))));
-            Assert.True(m.SetAxisPoly(Poly((10, 5, 0), (10, 0.5, 0)), true));
+            Assert.True(m.SetAxisPoly(Poly((12, 5, 0), (12, 0.5, 0)), true));
             Assert.Equal(2, m.AxisPolyCount);
             var axis = new AcPolyline();
             m.GetAxisPoly(axis);

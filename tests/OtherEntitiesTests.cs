@@ -1,4 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Geometry;
 using Xunit;
 
 namespace GARLETOR.Circuitry.Tests
@@ -64,9 +65,17 @@ namespace GARLETOR.Circuitry.Tests
         public void SlabRemovePointRefusesAnIndexOutOfRange()
         {
             CoveredWirePlasticChannelSlab slab = Host.Create<CoveredWirePlasticChannelSlab>("GARLETORAcDbCoveredWirePlasticChannelSlab");
-            Assert.Equal(0u, slab.PointCount);
             Assert.False(slab.RemovePoint(slab.PointCount));
-            Assert.Empty(slab.PointArray);
+            unsafe
+            {
+                var n = (GARLETORAcDbCoveredWirePlasticChannelSlab*)slab.UnmanagedObject;
+                n->points.items = (Point3d*)Module1.NewArray(2 * (ulong)sizeof(Point3d));
+                n->points.items[1] = new Point3d(5, 6, 0);
+                n->points.length = 2;
+            }
+            Assert.True(slab.RemovePoint(0));
+            Assert.Equal(new[] { new Point3d(5, 6, 0) }, slab.PointArray);
+            Assert.False(slab.RemovePoint(1));
         }
 
         [Fact]

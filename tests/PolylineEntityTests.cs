@@ -122,7 +122,7 @@ namespace GARLETOR.Circuitry.Tests
         public void CableSumsTheLengthsOfItsVerticesAndFollowsItsNames()
         {
             FiberCable cable = Host.Create<FiberCable>("GARLETORAcDbFiberCable");
-            using var info = new Cable.CableInfo { Length = 100, RealLength = 105, AttachDataArray = new List<double> { 1, 2 } };
+            using var info = new Cable.CableInfo { Length = 100, RealLength = 105, GetMarkType = Cable.MarkTypeEnum.MarkType_Leader, AttachDataArray = new List<double> { 1, 2 } };
             Assert.True(cable.AppendGARLETORAcDb_CableInfo(info));
             info.Length = 50;
             info.RealLength = 52;
@@ -136,6 +136,12 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal((2u, 120.0, 126.0), (cable.VertexCount, cable.TotalLength, cable.TotalRealLength));
             Assert.True(cable.RemoveMark(1));
             Assert.True(cable.InitialMarkPoint(0));
+            unsafe
+            {
+                var v = ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->infos.data;
+                Assert.Equal((GARLETORAcDb_Cable.MarkTypeEnum.MarkType_Leader, 0, GARLETORAcDb_Cable.MarkTypeEnum.MarkType_Normal, 0),
+                    (v[0].markType, v[0].attachDataArray.length, v[1].markType, v[1].attachDataArray.length));
+            }
 
             cable.GetIgnoreLength = 20;
             cable.channelHeight = 1.2;
@@ -150,14 +156,16 @@ namespace GARLETOR.Circuitry.Tests
             ElectricCable electric = Host.Create<ElectricCable>("GARLETORAcDbElectricCable");
             Assert.True(electric.CanNeedCharging);
 
-            // As a drawing read in names them: a ribbon cable with sub-pipes, a filled cable.
+            // As a drawing read in names them: a ribbon cable with sub-pipes across a river, a filled cable.
             unsafe
             {
                 ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->type = Module1.NativeString("带状光缆");
                 ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->model = Module1.NativeString("GYDTA子管");
+                ((GARLETORAcDb_Cable*)cable.UnmanagedObject)->river = Module1.NativeString("长江");
                 ((GARLETORAcDb_Cable*)electric.UnmanagedObject)->type = Module1.NativeString("填充市话电缆");
             }
             Assert.Equal((true, true, false), (cable.IsRibbonOpticalFiberCable, cable.HasSubPipeCountProperty, electric.CanNeedCharging));
+            Assert.True(cable.NeedBoatRation);
         }
 
         [Fact]

@@ -25,6 +25,11 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal(PipeVSectionAltitudeLine.TextShowStyleEnum.TextShowStyle_Both, again.textShowStyle);
             Assert.Equal(2, again.SubLineSpace);
             Assert.Equal(12, again.baseValue);
+            unsafe
+            {
+                var n = (GARLETORAcDbPipeVSectionAltitudeLine*)line.UnmanagedObject;
+                Assert.Equal(new[] { 50.0, 70, 90, 110 }, new System.Span<double>(n->pointsYValue, n->pointsCount).ToArray());
+            }
             Assert.Equal(50, again.GetScreenYValueByAltitude(12));
             Assert.Equal(85, again.GetScreenYValueByAltitude(15.5));
             Assert.Equal(15.5, again.GetAltitudeByScreenYValue(85));
@@ -72,16 +77,18 @@ namespace GARLETOR.Circuitry.Tests
             info.clearHeight = 1.8;
             info.holeBottomDropInLevel = 0.5;
             info.PegNumber = 1234.5;
-            info.DelaminateEarthiness.DigDelaminateEarthinessInfoCount = 2;
+            info.DelaminateEarthiness.DigDelaminateEarthinessInfoArray = new List<DelaminateEarthinessInfo> { new DelaminateEarthinessInfo("clay", 0.5), new DelaminateEarthinessInfo("sand", 1) };
+            unsafe { ((CManHoleInfo*)info.UnmanagedObject)->manHoleType = CManHoleInfo.ManHoleTypeEnum.Type_HandHole; }
 
             ManHoleInfo copy = Host.Create<ManHole>("GARLETORAcDbManHole").ManHoleInfo;
+            Assert.Equal((false, true), (info.IsManHoleStyle, copy.IsManHoleStyle));
             copy.CopyFromManHoleInfo(info);
             info.DelaminateEarthiness.RemoveFirstDelaminateEarthinessInfo(Dig);
             Assert.Equal(99.7, copy.TopCoverTopElevation, 9);
             Assert.Equal(97.7, copy.GetBaseTopElevation(false), 9);
             Assert.Equal(97.2, copy.GetBaseTopElevation(true), 9);
             Assert.Equal("K1+234.500", copy.pegNumber);
-            Assert.Equal(2, copy.DelaminateEarthiness.DigDelaminateEarthinessLayerCount);
+            Assert.Equal(new[] { "clay", "sand" }, copy.DelaminateEarthiness.DigDelaminateEarthinessInfoArray.ConvertAll(l => l.Earthiness));
         }
 
         [Fact]
@@ -97,8 +104,11 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal("gravel", Assert.Single(earth.FillDelaminateEarthinessInfoArray).Earthiness);
             earth.Dig = -1;
             earth.Fill = 3.5;
-            Assert.True(earth.CalculateDig);
-            Assert.False(earth.CalculateFill);
+            earth.Trolley = -0.1;
+            Assert.Equal((true, false, true), (earth.CalculateDig, earth.CalculateFill, earth.CalculateTrolley));
+            earth.Fill = -2;
+            earth.Trolley = 0;
+            Assert.Equal((true, false), (earth.CalculateFill, earth.CalculateTrolley));
         }
 
         [Fact]
