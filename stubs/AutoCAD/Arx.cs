@@ -19,15 +19,11 @@ public struct AcDbObject
     public ObjectId id;
 }
 
-public struct AcDbDatabase
-{
-    public int reserved;
-}
+public struct AcDbDatabase { }
 
 public struct AcDbEntity
 {
     public AcDbObject obj;
-    public int colorIndex;
 }
 
 public unsafe struct AcDbBlockReference

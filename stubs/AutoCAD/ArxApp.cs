@@ -21,5 +21,5 @@ public unsafe struct AcApDocManager
 
 namespace AcAp
 {
-    public enum DocLockMode { kNone = 0 }
+    public enum DocLockMode { }
 }

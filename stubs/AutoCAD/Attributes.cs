@@ -35,7 +35,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         internal AttributeCollection(AcDbBlockReference* block) { m_block = block; }
 
-        public int Count => m_block->attCount;
         public ObjectId this[int index] => m_block->atts[index];
 
         // The attribute joins the block reference's database and the block reference.

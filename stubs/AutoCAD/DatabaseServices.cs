@@ -19,7 +19,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public static ObjectId Null => default;
         public bool IsNull => m_handle == 0;
-        public IntPtr OldIdPtr => (IntPtr)m_handle;
         public Database Database => Database.Owner(this);
         public RXClass ObjectClass => IsNull ? null : RXClass.Of(Database.Resolve(this));
 
@@ -30,7 +29,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         public override int GetHashCode() => m_handle.GetHashCode();
         public static bool operator ==(ObjectId a, ObjectId b) => a.m_handle == b.m_handle;
         public static bool operator !=(ObjectId a, ObjectId b) => a.m_handle != b.m_handle;
-        public override string ToString() => "(" + m_handle + ")";
     }
 
     public sealed unsafe partial class Database : IDisposable
@@ -104,7 +102,6 @@ namespace Autodesk.AutoCAD.DatabaseServices
         protected DBObject(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
         public ObjectId ObjectId => ((AcDbObject*)UnmanagedObject)->id;
-        public Database Database => ObjectId.Database;
 
         // A database-resident object belongs to its database.
         protected override void DeleteUnmanagedObject()

@@ -8,7 +8,6 @@ namespace Autodesk.AutoCAD.Geometry
         public Point2d(double x, double y) { X = x; Y = y; }
         public double X { get; }
         public double Y { get; }
-        public override string ToString() => "(" + X + "," + Y + ")";
     }
 
     public readonly struct Point3d
@@ -17,7 +16,6 @@ namespace Autodesk.AutoCAD.Geometry
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-        public override string ToString() => "(" + X + "," + Y + "," + Z + ")";
     }
 
     public sealed class Point3dCollection : List<Point3d>, System.IDisposable

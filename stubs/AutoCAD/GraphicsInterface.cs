@@ -23,9 +23,6 @@ namespace Autodesk.AutoCAD.GraphicsInterface
 
         public static TextStyle Create(IntPtr unmanagedPointer, bool autoDelete) => new TextStyle(unmanagedPointer, autoDelete);
 
-        public double TextSize => ((AcGiTextStyle*)UnmanagedObject)->textSize;
-        public double XScale => ((AcGiTextStyle*)UnmanagedObject)->xScale;
-
         protected override void DeleteUnmanagedObject() => System.Runtime.InteropServices.NativeMemory.Free(UnmanagedObject.ToPointer());
     }
 }

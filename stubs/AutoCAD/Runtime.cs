@@ -30,7 +30,7 @@ namespace Autodesk.AutoCAD.Runtime
 
     public enum ErrorStatus { OK = 0 }
 
-    public enum AppRetCode { kRetOK = 0, kRetError = 3 }
+    public enum AppRetCode { kRetOK = 0 }
 
     public abstract class DisposableWrapper : IDisposable
     {
@@ -46,8 +46,6 @@ namespace Autodesk.AutoCAD.Runtime
         }
 
         public IntPtr UnmanagedObject => m_imp;
-        public bool AutoDelete => m_autoDelete;
-        public bool IsDisposed => m_imp == IntPtr.Zero;
 
         protected abstract void DeleteUnmanagedObject();
 
@@ -65,8 +63,6 @@ namespace Autodesk.AutoCAD.Runtime
         protected RXObject(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
         protected override void DeleteUnmanagedObject() => NativeMemory.Free(UnmanagedObject.ToPointer());
-
-        public RXClass GetRXClass() => RXClass.Of(UnmanagedObject);
 
         // Hands back the wrapper whose [Wrapper] names the object's class, or its nearest registered parent.
         public static RXObject Create(IntPtr unmanagedPointer, bool autoDelete)
@@ -195,5 +191,5 @@ namespace Autodesk.AutoCAD.Runtime
 namespace Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus
 {
     // Acad::ErrorStatus as the native side returns it.
-    public enum ErrorStatus { eOk = 0, OK = 0, Ok = 0, eInvalidIndex = 3, eInvalidInput = 5, eNullObjectId = 11, eWrongObjectType = 31 }
+    public enum ErrorStatus { eOk = 0, eInvalidIndex = 3, eInvalidInput = 5 }
 }

@@ -16,7 +16,7 @@ namespace std
     // vector<map<wstring, wstring>>
     public unsafe struct bu { public bv* first, last, end; }
     // The map's tree node; the head node has isnil set and its parent is the root.
-    public unsafe struct ce { public ce* left, parent, right; public byte color, isnil; public au key, value; }
+    public unsafe struct ce { public ce* left, parent, right; public byte isnil; public au key, value; }
     public struct ck { }
     public struct bw { }
     public struct bx { }
@@ -48,4 +48,4 @@ public struct __std_exception_data { }
 public struct _s__ThrowInfo { }
 public struct _EXCEPTION_POINTERS { }
 
-public enum __scrt_native_startup_state { uninitialized, initializing, initialized }
+public enum __scrt_native_startup_state { uninitialized }
