@@ -134,6 +134,7 @@ namespace GARLETOR.Circuitry.Tests
             CirUtility.SSSetFirst(new List<ObjectId>(ids));
             Assert.Equal(ids, Application.Editor.SelectImplied());
             Assert.NotEqual(IntPtr.Zero, CirUtility.TopicHelp());
+            Assert.Equal("GARLETOR.chm::0", Application.HelpTopic);
             Application.SetSystemVariable("GARLETORMODULE", 2);
             Assert.Equal(2, CirUtility.ModuleType);
 
