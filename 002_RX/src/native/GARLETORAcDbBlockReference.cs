@@ -10,10 +10,7 @@ internal unsafe struct GARLETORAcDbBlockReference
     public AcDbBlockReference blockReference;
     public double angle;
 
-    internal static AcRxObject* pseudoConstructor() => create<GARLETORAcDbBlockReference>();
-
-    // rxNew for a block-reference class: the common entity defaults; its own fields start at zero.
-    internal static AcRxObject* create<T>() where T : unmanaged => Module1.rxNewEntity<T>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbBlockReference>();
 
     // An object's class as the database knows it (none for an object in no database).
     internal static RXClass classOf(ObjectId id) => id.Database == null ? null : id.ObjectClass;
@@ -28,7 +25,7 @@ internal unsafe struct GARLETORAcDbBlockReferenceEx
     public bool isMarkNumber;
     public double numberAngle;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbBlockReferenceEx>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbBlockReferenceEx>();
 }
 
 internal partial class Module1

@@ -18,21 +18,21 @@ internal unsafe struct GARLETORAcDbCableProtection
         TYPE_All
     }
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbCableProtection>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbCableProtection>();
 }
 
 internal unsafe struct GARLETORAcDbFiberCableProtection
 {
     public GARLETORAcDbCableProtection @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbFiberCableProtection>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbFiberCableProtection>();
 }
 
 internal unsafe struct GARLETORAcDbElectricCableProtection
 {
     public GARLETORAcDbCableProtection @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbElectricCableProtection>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbElectricCableProtection>();
 }
 
 internal partial class Module1

@@ -5,21 +5,21 @@ internal unsafe struct GARLETORAcDbChargeValve
     public char* barrelSpecification;
     public char* barrelType;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbChargeValve>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbChargeValve>();
 }
 
 internal unsafe struct GARLETORAcDbValve
 {
     public GARLETORAcDbChargeValve @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbValve>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbValve>();
 }
 
 internal unsafe struct GARLETORAcDbAirblock
 {
     public GARLETORAcDbChargeValve @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbAirblock>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbAirblock>();
 }
 
 // A cable splice: its hand hole, model and type, protection and barrel, pairs and wire size.
@@ -37,7 +37,7 @@ internal unsafe struct GARLETORAcDbCableSplice
     public char* mode;
     public double cableWireSize;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbCableSplice>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbCableSplice>();
 }
 
 internal partial class Module1

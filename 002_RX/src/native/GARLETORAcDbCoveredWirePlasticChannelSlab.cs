@@ -19,12 +19,7 @@ internal unsafe struct GARLETORAcDbCoveredWirePlasticChannelSlab
     public char* specification;
     public Point3dArray points;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbCoveredWirePlasticChannelSlab* p = Module1.rxNew<GARLETORAcDbCoveredWirePlasticChannelSlab>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbCoveredWirePlasticChannelSlab>();
 }
 
 internal partial class Module1

@@ -90,15 +90,6 @@ internal unsafe struct GARLETORAcDbAssistMessenger
 
 internal partial class Module1
 {
-    // rxNew for a class whose own fields all default to zero: only the common entity defaults are set
-    // (its first field is, through its bases, a GARLETORAcDbCircuitryEntity).
-    internal static unsafe AcRxObject* rxNewEntity<T>() where T : unmanaged
-    {
-        T* p = rxNew<T>();
-        GARLETORAcDbCircuitryEntity.init((GARLETORAcDbCircuitryEntity*)p);
-        return (AcRxObject*)p;
-    }
-
     // GARLETORAcDbLeader
     internal static unsafe int ekb(GARLETORAcDbLeader* p) => p->drawArrow;
     internal static unsafe void eka(GARLETORAcDbLeader* p, int v) => p->drawArrow = v;

@@ -13,14 +13,14 @@ internal unsafe struct GARLETORAcDbLinkboxDisboxBase
     public uint capability;
     public char* type;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbLinkboxDisboxBase>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbLinkboxDisboxBase>();
 }
 
 internal unsafe struct GARLETORAcDbLinkboxBase
 {
     public GARLETORAcDbLinkboxDisboxBase @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbLinkboxBase>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbLinkboxBase>();
 }
 
 internal unsafe struct GARLETORAcDbCableLinkbox
@@ -31,14 +31,14 @@ internal unsafe struct GARLETORAcDbCableLinkbox
     public double cableLength;
     public char* cableType;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbCableLinkbox>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbCableLinkbox>();
 }
 
 internal unsafe struct GARLETORAcDbFiberLinkbox
 {
     public GARLETORAcDbLinkboxBase @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbFiberLinkbox>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbFiberLinkbox>();
 }
 
 internal unsafe struct GARLETORAcDbDisBoxBase
@@ -55,21 +55,21 @@ internal unsafe struct GARLETORAcDbDisBoxBase
     public double endCableWireSize;
     public char* poleNumber;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbDisBoxBase>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbDisBoxBase>();
 }
 
 internal unsafe struct GARLETORAcDbCableDisBox
 {
     public GARLETORAcDbDisBoxBase @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbCableDisBox>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbCableDisBox>();
 }
 
 internal unsafe struct GARLETORAcDbFiberDisBox
 {
     public GARLETORAcDbDisBoxBase @base;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbFiberDisBox>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbFiberDisBox>();
 }
 
 internal partial class Module1

@@ -4,12 +4,7 @@ internal unsafe struct GARLETORAcDbManHoleBreastBoard
     public GARLETORAcDbCircuitryEntity @base;
     public ushort amount;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbManHoleBreastBoard* p = Module1.rxNew<GARLETORAcDbManHoleBreastBoard>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbManHoleBreastBoard>();
 }
 
 internal partial class Module1

@@ -6,12 +6,7 @@ internal unsafe struct GARLETORAcDbPipeCitedOn
     public double sideLength;
     public bool standard;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbPipeCitedOn* p = Module1.rxNew<GARLETORAcDbPipeCitedOn>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbPipeCitedOn>();
 }
 
 internal partial class Module1

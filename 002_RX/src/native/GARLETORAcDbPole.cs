@@ -14,7 +14,7 @@ internal unsafe struct GARLETORAcDbPole
     public bool isMarkSpecification;
     public double specification;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbPole>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbPole>();
 
     // Detaches every attached entity whose class, as the database knows it, derives from one of the named classes.
     internal static Acad.ErrorStatus removeAttached(GARLETORAcDbPole* p, string kind1, string kind2)

@@ -10,7 +10,7 @@ internal unsafe struct GARLETORAcDbStayBar
     public double length;
     public bool isMarkLength;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbStayBar>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbStayBar>();
 }
 
 // A stay wire (or a set of them): its style says how many wires it has.
@@ -41,7 +41,7 @@ internal unsafe struct GARLETORAcDbStayWire
         Style_Maximize = 4
     }
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbStayWire>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbStayWire>();
 }
 
 // A drawback (obstacle): its real and drawn size, and its elevation, given at its top or at its bottom.
@@ -58,7 +58,7 @@ internal unsafe struct GARLETORAcDbDrawback
     public double width;
     public double height;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbDrawback>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbDrawback>();
 }
 
 // A burrow (hole) drawn as a block.
@@ -69,7 +69,7 @@ internal unsafe struct GARLETORAcDbBurrow
     public char* type;
     public char* kind;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbBurrow>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbBurrow>();
 }
 
 // A fiber plate: its length and type, and where its mark text stands.
@@ -81,7 +81,7 @@ internal unsafe struct GARLETORAcDbFiberPlate
     public bool mark;
     public Point3d markTextPosition;
 
-    internal static AcRxObject* pseudoConstructor() => GARLETORAcDbBlockReference.create<GARLETORAcDbFiberPlate>();
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbFiberPlate>();
 }
 
 internal partial class Module1

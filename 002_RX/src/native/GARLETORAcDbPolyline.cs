@@ -4,12 +4,7 @@ internal unsafe struct GARLETORAcDbPolyline
     public GARLETORAcDbCircuitryEntity @base;
     public AcDbPolyline polyline;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbPolyline* p = Module1.rxNew<GARLETORAcDbPolyline>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbPolyline>();
 }
 
 internal partial class Module1

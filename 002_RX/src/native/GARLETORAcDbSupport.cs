@@ -7,12 +7,7 @@ internal unsafe struct GARLETORAcDbSupport
     public sbyte* type;
     public int isTermination;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbSupport* p = Module1.rxNew<GARLETORAcDbSupport>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbSupport>();
 }
 
 namespace Acad

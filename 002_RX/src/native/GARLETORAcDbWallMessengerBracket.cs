@@ -5,12 +5,7 @@ internal unsafe struct GARLETORAcDbWallMessengerBracket
     public double width;
     public char* bracketType;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDbWallMessengerBracket* p = Module1.rxNew<GARLETORAcDbWallMessengerBracket>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDbWallMessengerBracket>();
 }
 
 internal partial class Module1

@@ -40,12 +40,7 @@ internal unsafe struct GARLETORAcDb_Cable
     public CCableTypeInfo typeInfo;
     public AcArray<GARLETORAcDb_CableInfo> infos;
 
-    internal static AcRxObject* pseudoConstructor()
-    {
-        GARLETORAcDb_Cable* p = Module1.rxNew<GARLETORAcDb_Cable>();
-        GARLETORAcDbCircuitryEntity.init(&p->@base);
-        return (AcRxObject*)p;
-    }
+    internal static AcRxObject* pseudoConstructor() => Module1.rxNewEntity<GARLETORAcDb_Cable>();
 }
 
 internal unsafe struct GARLETORAcDbFiberCable

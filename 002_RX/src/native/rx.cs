@@ -35,6 +35,15 @@ internal partial class Module1
         return p;
     }
 
+    // rxNew for a class whose own fields all default to zero: only the common entity defaults are set
+    // (its first field is, through its bases, a GARLETORAcDbCircuitryEntity).
+    internal static unsafe AcRxObject* rxNewEntity<T>() where T : unmanaged
+    {
+        T* p = rxNew<T>();
+        GARLETORAcDbCircuitryEntity.init((GARLETORAcDbCircuitryEntity*)p);
+        return (AcRxObject*)p;
+    }
+
     // A UTF-16 copy of a string on the native heap, as the native side keeps its strings.
     internal static unsafe char* NativeString(string s)
     {
