@@ -26,7 +26,7 @@ namespace GARLETOR.Circuitry.Tests
         }
 
         [Fact]
-        public void AGetterWhoseEntryTheFileLacksGivesNull()
+        public void AGetterWhoseEntryOrFileIsNotThereGivesNull()
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "[PipeType]\n主干管道\n");
@@ -36,6 +36,9 @@ namespace GARLETOR.Circuitry.Tests
                 Assert.Equal(new[] { "主干管道" }, CirUtility.GetPipeType());
                 Assert.Null(CirUtility.GetPipeUser());
                 Assert.Null(CirUtility.GetPoleType());
+                Environment.SetEnvironmentVariable("GARLETOR_DICTIONARY", file + ".missing");
+                Assert.Null(CirUtility.GetPipeType());
+                Assert.Empty(CirUtility.GetPropertyStringArray(DevicePropertyEnum.New));
             }
             finally
             {

@@ -68,7 +68,7 @@ namespace GARLETOR.Circuitry.Tests
         }
 
         [Fact]
-        public void ManHoleInfoGivesEachSidesBaseAndCopiesAnother()
+        public void ManHoleInfoGivesEachSidesBaseAndCopiesAnotherOrItself()
         {
             ManHoleInfo info = Host.Create<ManHole>("GARLETORAcDbManHole").ManHoleInfo;
             info.measuringPointElevation = 100;
@@ -84,6 +84,8 @@ namespace GARLETOR.Circuitry.Tests
             Assert.Equal((false, true), (info.IsManHoleStyle, copy.IsManHoleStyle));
             copy.CopyFromManHoleInfo(info);
             info.DelaminateEarthiness.RemoveFirstDelaminateEarthinessInfo(Dig);
+            copy.CopyFromManHoleInfo(copy);
+            Assert.Equal(1.8, copy.clearHeight);
             Assert.Equal(99.7, copy.TopCoverTopElevation, 9);
             Assert.Equal(97.7, copy.GetBaseTopElevation(false), 9);
             Assert.Equal(97.2, copy.GetBaseTopElevation(true), 9);

@@ -87,6 +87,7 @@ internal partial class Module1
 
     internal static unsafe void ManHoleInfoCopyFrom(CManHoleInfo* p, CManHoleInfo* from)
     {
+        if (p == from) return;
         NativeMemory.Free(p->delaminateEarthiness.dig.infos);
         NativeMemory.Free(p->delaminateEarthiness.fill.infos);
         *p = *from;

@@ -7,13 +7,14 @@ using System.Linq;
 namespace GARLETOR.Circuitry
 {
 	// The lists of the product's dictionary (CirDictionary.txt beside the library, or the file that the setting
-	// GARLETOR_DICTIONARY names): one section per getter; false when the file lacks the getter's section.
+	// GARLETOR_DICTIONARY names): one section per getter; false when the file or its section for the getter is not there.
 	public static partial class CirUtility
 	{
 		private static List<string> ReadSection(string getter)
 		{
 			string path = Environment.GetEnvironmentVariable("GARLETOR_DICTIONARY") ?? Path.Combine(Path.GetDirectoryName(typeof(CirUtility).Assembly.Location), "CirDictionary.txt");
 			string header = "[" + getter.Substring(3) + "]";
+			if (!File.Exists(path)) return null;
 			List<string> lines = File.ReadLines(path).SkipWhile(l => l != header).ToList();
 			return lines.Count == 0 ? null : lines.Skip(1).TakeWhile(l => !l.StartsWith("[")).Where(l => l.Length > 0).ToList();
 		}
@@ -61,7 +62,7 @@ namespace GARLETOR.Circuitry
 		private static void GetPropertyStringArray(List<string> list, DevicePropertyEnum[] ePropertys)
 		{
 			List<string> names = new List<string>();
-			GetDeviceProperty(names);
+			if (!GetDeviceProperty(names)) return;
 			list.AddRange(ePropertys.Select(e => names[(int)e]));
 		}
 
