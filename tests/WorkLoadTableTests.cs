@@ -1,5 +1,6 @@
 using System.Linq;
 using Autodesk.AutoCAD.Colors;
+using Autodesk.AutoCAD.DatabaseServices;
 using Xunit;
 
 namespace GARLETOR.Circuitry.Tests
@@ -25,6 +26,25 @@ namespace GARLETOR.Circuitry.Tests
             table.ColorMark = Color.FromColorIndex(ColorMethod.ByAci, 1);
             Assert.Equal(new[] { true, false, false, false, true }, new[] { table.IsHorTable, table.OutRationNumber, table.NotOutTypeHead, table.NotOutEmptyCol, table.NotOutOldCol });
             Assert.Equal(1, table.ColorMark.ColorIndex);
+        }
+
+        [Fact]
+        public void CreateNewBlockTableRecordDrawsTheTitleThenTheRowsDownOrAcrossTheTable()
+        {
+            foreach (bool hor in new[] { false, true })
+            {
+                WorkLoadTable table = Table("挖土方", "立电杆");
+                ((GARLETORAcDbWorkLoadTable*)table.UnmanagedObject)->title = Module1.NativeString("工作量表");
+                table.IsHorTable = hor;
+                table.CreateNewBlockTableRecord();
+
+                BlockTableRecord record = (BlockTableRecord)table.BlockTableRecord.GetObject(OpenMode.ForRead);
+                DBText[] texts = record.Where(id => id.ObjectClass.Name == "AcDbText").Select(id => (DBText)id.GetObject(OpenMode.ForRead)).ToArray();
+                Assert.Equal(new[] { "工作量表", "挖土方", "立电杆" }, texts.Select(t => t.TextString));
+                Assert.Equal(12, record.Count(id => id.ObjectClass.Name == "AcDbLine"));
+                Assert.True(texts[1].Position.Y < texts[0].Position.Y);
+                Assert.Equal((hor, !hor), (texts[1].Position.Y == texts[2].Position.Y, texts[1].Position.X == texts[2].Position.X));
+            }
         }
 
         // A table as the statistics leave it: its rows' rations.

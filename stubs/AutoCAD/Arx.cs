@@ -2,6 +2,7 @@
 // object starts with AcRxObject, whose header points at its class in the host's class dictionary.
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
 
 public struct AcRxClass
 {
@@ -11,6 +12,14 @@ public struct AcRxClass
 public unsafe struct AcRxObject
 {
     public AcRxClass* isA;
+
+    // new on a host class: a zeroed object whose header names its class (the struct's name).
+    public static T* create<T>() where T : unmanaged
+    {
+        T* p = (T*)NativeMemory.AllocZeroed((nuint)sizeof(T));
+        ((AcRxObject*)p)->isA = RXClass.Find(typeof(T).Name).m_native;
+        return p;
+    }
 }
 
 public struct AcDbObject
@@ -32,6 +41,7 @@ public unsafe struct AcDbBlockReference
     public double x, y, z, rotation;
     public int attCount;
     public ObjectId* atts;
+    public ObjectId blockTableRecord;
 }
 
 public struct AcPolylineVertex

@@ -17,12 +17,13 @@ namespace Autodesk.AutoCAD.DatabaseServices
 {
     public unsafe partial class BlockReference
     {
-        public BlockReference(Point3d position, ObjectId blockTableRecord) : base(AttributeReference.New(sizeof(AcDbBlockReference), "AcDbBlockReference"), true)
+        public BlockReference(Point3d position, ObjectId blockTableRecord) : base((IntPtr)AcRxObject.create<AcDbBlockReference>(), true)
         {
             AcDbBlockReference* p = (AcDbBlockReference*)UnmanagedObject;
             p->x = position.X;
             p->y = position.Y;
             p->z = position.Z;
+            p->blockTableRecord = blockTableRecord;
         }
 
         public AttributeCollection AttributeCollection => new AttributeCollection((AcDbBlockReference*)UnmanagedObject);
@@ -58,14 +59,7 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         internal AttributeReference(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
-        public AttributeReference() : base(New(sizeof(AcDbAttribute), "AcDbAttribute"), true) { }
-
-        internal static IntPtr New(int size, string className)
-        {
-            AcRxObject* p = (AcRxObject*)NativeMemory.AllocZeroed((nuint)size);
-            p->isA = RXClass.Find(className).m_native;
-            return (IntPtr)p;
-        }
+        public AttributeReference() : base((IntPtr)AcRxObject.create<AcDbAttribute>(), true) { }
 
         private AcDbAttribute* Imp => (AcDbAttribute*)UnmanagedObject;
 

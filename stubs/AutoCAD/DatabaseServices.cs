@@ -50,6 +50,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
             return id;
         }
 
+        // addAcDbObject for the native side.
+        public ObjectId AddObject(AcDbObject* obj) => Add((IntPtr)obj);
+
         // What reading a drawing does: the class dictionary makes an object of the named class and the database owns it.
         public ObjectId CreateObject(string className)
         {

@@ -100,6 +100,9 @@ namespace Autodesk.AutoCAD.Runtime
             Register("AcDbEntity", "AcDbObject", null);
             Register("AcDbBlockReference", "AcDbEntity", null);
             Register("AcDbPolyline", "AcDbEntity", null);
+            Register("AcDbBlockTableRecord", "AcDbObject", null);
+            Register("AcDbText", "AcDbEntity", null);
+            Register("AcDbLine", "AcDbEntity", null);
             BuildClassHierarchy();
         }
 

@@ -101,6 +101,46 @@ internal partial class Module1
     internal static unsafe void dbv(GARLETORAcDbWorkLoadTable* p, double v) => p->fontHeight = v;
     internal static unsafe char** dbs(GARLETORAcDbWorkLoadTable* p) => &p->title;
 
-    // The table's graphics are a block of its own; the host stand-in keeps no block table to build one in.
-    internal static unsafe void dbq(GARLETORAcDbWorkLoadTable* p) { }
+    // The table drawn as a block of its own, in the table's database: the title at its head, then a framed cell per
+    // row with its ration name, down the table, or across it when it is horizontal; the table then refers to the block.
+    internal static unsafe void dbq(GARLETORAcDbWorkLoadTable* p)
+    {
+        AcDbBlockTableRecord* record = AcDbBlockTableRecord.create(p->@base.ent.obj.id.Database);
+        int n = p->rows.length;
+        double h = 2 * p->fontHeight, w = new string(p->title).Length;
+        for (int i = 0; i < n; i++) w = System.Math.Max(w, new string(p->rows.data[i].rationName).Length);
+        w = w * p->fontHeight * p->fontWidthFactor + p->fontHeight;
+        DrawWorkLoadCell(record, p, 0, 0, p->isHorTable != 0 ? System.Math.Max(n, 1) * w : w, p->title);
+        for (int i = 0; i < n; i++)
+        {
+            if (p->isHorTable != 0) DrawWorkLoadCell(record, p, i * w, -h, w, p->rows.data[i].rationName);
+            else DrawWorkLoadCell(record, p, 0, -(i + 1) * h, w, p->rows.data[i].rationName);
+        }
+        p->@base.blockTableRecord = record->obj.id;
+    }
+
+    // A cell of the table below and right of (left, top): its text, and the four lines of the border that frame it.
+    private static unsafe void DrawWorkLoadCell(AcDbBlockTableRecord* record, GARLETORAcDbWorkLoadTable* p, double left, double top, double width, char* text)
+    {
+        double bottom = top - 2 * p->fontHeight;
+        AcDbText* t = AcRxObject.create<AcDbText>();
+        t->x = left + p->fontHeight / 2;
+        t->y = bottom + p->fontHeight / 2;
+        t->height = p->fontHeight;
+        t->widthFactor = p->fontWidthFactor;
+        t->colorIndex = p->colorMark;
+        t->textString = NativeString(new string(text));
+        AcDbBlockTableRecord.appendAcDbEntity(record, &t->ent);
+        double[] x = { left, left + width, left + width, left, left }, y = { top, top, bottom, bottom, top };
+        for (int i = 0; i < 4; i++)
+        {
+            AcDbLine* l = AcRxObject.create<AcDbLine>();
+            l->x0 = x[i];
+            l->y0 = y[i];
+            l->x1 = x[i + 1];
+            l->y1 = y[i + 1];
+            l->thickness = p->borderLineThick;
+            AcDbBlockTableRecord.appendAcDbEntity(record, &l->ent);
+        }
+    }
 }
