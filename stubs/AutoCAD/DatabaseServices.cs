@@ -127,14 +127,9 @@ namespace Autodesk.AutoCAD.DatabaseServices
     [Wrapper("AcDbPolyline")]
     public sealed unsafe class Polyline : Entity
     {
-        private static AcRxObject* Construct() => (AcRxObject*)NativeMemory.AllocZeroed((nuint)sizeof(AcDbPolyline));
-
         internal Polyline(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete) { }
 
-        public Polyline() : base((IntPtr)Construct(), true)
-        {
-            ((AcRxObject*)UnmanagedObject)->isA = RXClass.Find("AcDbPolyline").m_native;
-        }
+        public Polyline() : base((IntPtr)AcRxObject.create<AcDbPolyline>(), true) { }
 
         private AcDbPolyline* Imp => (AcDbPolyline*)UnmanagedObject;
 

@@ -107,22 +107,20 @@ internal partial class Module1
     {
         AcDbBlockTableRecord* record = AcDbBlockTableRecord.create(p->@base.ent.obj.id.Database);
         int n = p->rows.length;
+        bool hor = p->isHorTable != 0;
         double h = 2 * p->fontHeight, w = new string(p->title).Length;
         for (int i = 0; i < n; i++) w = System.Math.Max(w, new string(p->rows.data[i].rationName).Length);
         w = w * p->fontHeight * p->fontWidthFactor + p->fontHeight;
-        DrawWorkLoadCell(record, p, 0, 0, p->isHorTable != 0 ? System.Math.Max(n, 1) * w : w, p->title);
+        DrawWorkLoadCell(record, p, 0, 0, hor ? System.Math.Max(n, 1) * w : w, h, p->title);
         for (int i = 0; i < n; i++)
-        {
-            if (p->isHorTable != 0) DrawWorkLoadCell(record, p, i * w, -h, w, p->rows.data[i].rationName);
-            else DrawWorkLoadCell(record, p, 0, -(i + 1) * h, w, p->rows.data[i].rationName);
-        }
+            DrawWorkLoadCell(record, p, hor ? i * w : 0, hor ? -h : -(i + 1) * h, w, h, p->rows.data[i].rationName);
         p->@base.blockTableRecord = record->obj.id;
     }
 
     // A cell of the table below and right of (left, top): its text, and the four lines of the border that frame it.
-    private static unsafe void DrawWorkLoadCell(AcDbBlockTableRecord* record, GARLETORAcDbWorkLoadTable* p, double left, double top, double width, char* text)
+    private static unsafe void DrawWorkLoadCell(AcDbBlockTableRecord* record, GARLETORAcDbWorkLoadTable* p, double left, double top, double width, double height, char* text)
     {
-        double bottom = top - 2 * p->fontHeight;
+        double bottom = top - height;
         AcDbText* t = AcRxObject.create<AcDbText>();
         t->x = left + p->fontHeight / 2;
         t->y = bottom + p->fontHeight / 2;
