@@ -152,6 +152,7 @@ internal partial class Module1
 		}
 		std.ce* x = (std.ce*)@new((ulong)sizeof(std.ce)), parent = h;
 		x->left = x->right = h;
+		x->isnil = 0;
 		x->key = key;
 		x->value = value;
 		for (std.ce* c = h->parent; c != h; c = Less(&key, &c->key) ? c->left : c->right)
