@@ -1,4 +1,5 @@
 using Autodesk.AutoCAD.DatabaseServices;
+using Autodesk.AutoCAD.Runtime;
 using Xunit;
 
 namespace GARLETOR.Circuitry.Tests
@@ -22,6 +23,10 @@ namespace GARLETOR.Circuitry.Tests
             Pole other = Host.Create<Pole>("GARLETORAcDbPole");
             Assert.True(other.CopyDataFromEntity(pole));
             Assert.Equal(new[] { 0.5, 0.75 }, new[] { other.Angle, other.rotation });
+            // So does a new one, not yet in a drawing.
+            Pole fresh = (Pole)RXObject.Create(RXClass.Find("GARLETORAcDbPole").Create(), true);
+            Assert.True(fresh.CopyDataFromEntity(pole));
+            Assert.Equal(0.5, fresh.Angle);
         }
 
         [Fact]

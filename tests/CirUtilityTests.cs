@@ -56,6 +56,7 @@ namespace GARLETOR.Circuitry.Tests
             }
             Assert.True(CirUtility.CreateLayer("光缆", "CONTINUOUS", 1));
             Assert.Equal(1, Host.Db.Layers["光缆"].Color.ColorIndex);
+            Assert.NotEqual(LayerName.layer_CABLEEXCAVATEROAD, LayerName.layer_FIBEREXCAVATEROAD);
         }
 
         [Fact]

@@ -25,7 +25,7 @@ namespace GARLETOR.Circuitry.Tests
             e.PropertyMarkScale = 2;
 
             DBEntity again = (DBEntity)e.ObjectId.GetObject(Autodesk.AutoCAD.DatabaseServices.OpenMode.ForRead);
-            Assert.Equal(3, again.ColorMark.ColorIndex);
+            Assert.Equal((ColorMethod.ByAci, (short)3), (again.ColorMark.ColorMethod, again.ColorMark.ColorIndex));
             Assert.Equal(2.5, again.FontHeight);
             Assert.Equal(0.8, again.FontWidthFactor);
             Assert.Equal(100, again.TextAngleCriticalValue);

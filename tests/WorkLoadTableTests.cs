@@ -25,7 +25,7 @@ namespace GARLETOR.Circuitry.Tests
             table.NotOutOldCol = true;
             table.ColorMark = Color.FromColorIndex(ColorMethod.ByAci, 1);
             Assert.Equal(new[] { true, false, false, false, true }, new[] { table.IsHorTable, table.OutRationNumber, table.NotOutTypeHead, table.NotOutEmptyCol, table.NotOutOldCol });
-            Assert.Equal(1, table.ColorMark.ColorIndex);
+            Assert.Equal((ColorMethod.ByAci, (short)1), (table.ColorMark.ColorMethod, table.ColorMark.ColorIndex));
         }
 
         [Fact]

@@ -30,8 +30,9 @@ namespace Autodesk.AutoCAD.Colors
 
     public sealed class Color
     {
-        private Color(short index) { ColorIndex = index; }
+        private Color(ColorMethod method, short index) { ColorMethod = method; ColorIndex = index; }
+        public ColorMethod ColorMethod { get; }
         public short ColorIndex { get; }
-        public static Color FromColorIndex(ColorMethod method, short index) => new Color(index);
+        public static Color FromColorIndex(ColorMethod method, short index) => new Color(method, index);
     }
 }

@@ -156,7 +156,8 @@ namespace Autodesk.AutoCAD.Runtime
             return a == null ? null : Find(a.WrappedClass);
         }
 
-        internal static RXClass Of(IntPtr obj)
+        // An object's class, from its header (AcRxObject::isA).
+        public static RXClass Of(IntPtr obj)
         {
             AcRxClass* isA = ((AcRxObject*)obj)->isA;
             return isA == null ? null : s_classes[isA->id];

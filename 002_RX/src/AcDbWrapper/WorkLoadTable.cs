@@ -156,7 +156,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                Color res = Color.FromColorIndex(ColorMethod.None, Module1.dca(this.GetImpObj())); GC.KeepAlive(this);return res;
+                Color res = Color.FromColorIndex(ColorMethod.ByAci, Module1.dca(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
             set
             {

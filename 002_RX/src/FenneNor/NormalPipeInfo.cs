@@ -90,7 +90,7 @@ namespace GARLETOR.Circuitry
 
         public unsafe PipeInfo this[int Index]
         {
-            set { CClusteredPipeInfo_InsertPipeInfoAt(GetImpObj(), (byte)Index, value.GetImpObj()); GC.KeepAlive(this); }
+            set { if (CClusteredPipeInfo_SetPipeInfoAt(GetImpObj(), Index, value.GetImpObj()) != ErrorStatus.OK) throw new ArgumentOutOfRangeException(nameof(Index)); GC.KeepAlive(this); }
         }
         
 

@@ -899,11 +899,11 @@ namespace GARLETOR.Circuitry
             }
             public bool HasSteel
             {
-                [return: MarshalAs(UnmanagedType.U1)] get { bool r = fSteelList.Count > 0; GC.KeepAlive(this); return r; }
+                [return: MarshalAs(UnmanagedType.U1)] get { bool r = fSteelList != null && fSteelList.Count > 0; GC.KeepAlive(this); return r; }
             }
             public bool HasConcreteNo
             {
-                [return: MarshalAs(UnmanagedType.U1)] get { bool r = fConcreteNo.Length > 0; GC.KeepAlive(this); return r; }
+                [return: MarshalAs(UnmanagedType.U1)] get { bool r = !String.IsNullOrEmpty(fConcreteNo); GC.KeepAlive(this); return r; }
             }
             [return: MarshalAs(UnmanagedType.U1)]
             internal bool SameParameter(PartBase info)

@@ -40,7 +40,7 @@ namespace GARLETOR.Circuitry
             set
             {
                 CPipeBaseInfo* p = GetImpObj();
-                NativeMemory.Free(p->partEnvelops);
+                CPipeBaseInfo.freeEnvelops(p);
                 p->partEnvelops = (CPipeBaseInfo.CPartEnvelopInfo*)NativeMemory.AllocZeroed((nuint)(value.Count * sizeof(CPipeBaseInfo.CPartEnvelopInfo)));
                 p->partEnvelopCount = value.Count;
                 for (int i = 0; i < value.Count; i++)
@@ -89,8 +89,7 @@ namespace GARLETOR.Circuitry
             set
             {
                 CPipeBaseInfo* p = GetImpObj();
-                for (int i = 0; i < p->partBaseCount; i++) NativeMemory.Free(p->partBases[i].steels);
-                NativeMemory.Free(p->partBases);
+                CPipeBaseInfo.freeBases(p);
                 p->partBases = (CPipeBaseInfo.CPartBase*)NativeMemory.AllocZeroed((nuint)(value.Count * sizeof(CPipeBaseInfo.CPartBase)));
                 p->partBaseCount = value.Count;
                 for (int i = 0; i < value.Count; i++)

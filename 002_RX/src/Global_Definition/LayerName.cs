@@ -38,7 +38,7 @@ namespace GARLETOR.Circuitry
 
 		public static readonly string layer_FIBERDEFEND = "埋式光缆防护";
 
-		public static readonly string layer_FIBEREXCAVATEROAD = "埋式电缆路面开挖";
+		public static readonly string layer_FIBEREXCAVATEROAD = "埋式光缆路面开挖";
 
 		public static readonly string layer_FIBERUNEARTH = "光缆出土";
 

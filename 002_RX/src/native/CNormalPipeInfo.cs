@@ -55,12 +55,20 @@ namespace GARLETOR.Circuitry
         internal static unsafe byte CClusteredPipeInfo_PipeCount_get(CClusteredPipeInfo* p) => p->pipeCount;
         internal static unsafe void CClusteredPipeInfo_PipeCount_set(CClusteredPipeInfo* p, byte v) => CClusteredPipeInfo.resize(p, v);
 
-        // Copies the pipe in before the one at nIndex; refuses a place past the end.
+        // Copies the pipe in before the one at nIndex; refuses a place past the end, or a 256th pipe.
         internal static unsafe ErrorStatus CClusteredPipeInfo_InsertPipeInfoAt(CClusteredPipeInfo* p, byte nIndex, CClusteredPipeInfo.GARLETORPipeInfo* pInfo)
         {
-            if (nIndex > p->pipeCount) return (ErrorStatus)ES.eInvalidIndex;
+            if (nIndex > p->pipeCount || p->pipeCount == byte.MaxValue) return (ErrorStatus)ES.eInvalidIndex;
             CClusteredPipeInfo.resize(p, p->pipeCount + 1);
             for (int i = p->pipeCount - 1; i > nIndex; i--) p->pipes[i] = p->pipes[i - 1];
+            p->pipes[nIndex] = *pInfo;
+            return ErrorStatus.OK;
+        }
+
+        // Copies the pipe over the one at nIndex; refuses a place with no pipe.
+        internal static unsafe ErrorStatus CClusteredPipeInfo_SetPipeInfoAt(CClusteredPipeInfo* p, int nIndex, CClusteredPipeInfo.GARLETORPipeInfo* pInfo)
+        {
+            if (nIndex < 0 || nIndex >= p->pipeCount) return (ErrorStatus)ES.eInvalidIndex;
             p->pipes[nIndex] = *pInfo;
             return ErrorStatus.OK;
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 // The pipe laying information (管线布设信息) that a pipe and a pipe vertical section hold. Lengths and elevations in m.
@@ -64,8 +65,7 @@ internal unsafe struct CPipeBaseInfo
     internal static void clearBase(CPipeBaseInfo* p)
     {
         p->wholeBase = false;
-        for (int i = 0; i < p->partBaseCount; i++) NativeMemory.Free(p->partBases[i].steels);
-        NativeMemory.Free(p->partBases);
+        freeBases(p);
         p->partBases = null;
         p->partBaseCount = 0;
     }
@@ -73,9 +73,29 @@ internal unsafe struct CPipeBaseInfo
     internal static void clearEnvelop(CPipeBaseInfo* p)
     {
         p->wholeEnvelope = false;
-        NativeMemory.Free(p->partEnvelops);
+        freeEnvelops(p);
         p->partEnvelops = null;
         p->partEnvelopCount = 0;
+    }
+
+    // Frees the parts with their steels and strings.
+    internal static void freeBases(CPipeBaseInfo* p)
+    {
+        for (int i = 0; i < p->partBaseCount; i++)
+        {
+            CPartBase* b = &p->partBases[i];
+            NativeMemory.Free(b->steels);
+            Marshal.FreeHGlobal((IntPtr)b->type);
+            Marshal.FreeHGlobal((IntPtr)b->concreteNo);
+            Marshal.FreeHGlobal((IntPtr)b->pipeType);
+        }
+        NativeMemory.Free(p->partBases);
+    }
+
+    internal static void freeEnvelops(CPipeBaseInfo* p)
+    {
+        for (int i = 0; i < p->partEnvelopCount; i++) Marshal.FreeHGlobal((IntPtr)p->partEnvelops[i].texture);
+        NativeMemory.Free(p->partEnvelops);
     }
 
     internal static void switchAlign(CStartEnd* s, int n)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.Runtime;
@@ -38,11 +39,12 @@ internal partial class Module1
     internal static unsafe void emb(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = v;
     internal static unsafe void ema(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = p->angle + v;
 
-    // Copies the block data (base angle, position, rotation) of an entity of this one's kind; refuses any other.
+    // Copies the block data (base angle, position, rotation) of an entity of this one's kind, as its class header
+    // names it (in a drawing or not); refuses any other.
     internal static unsafe bool emm(GARLETORAcDbBlockReference* p, AcDbEntity* other)
     {
-        RXClass kind = GARLETORAcDbBlockReference.classOf(other->obj.id);
-        if (kind == null || !kind.IsDerivedFrom(GARLETORAcDbBlockReference.classOf(((AcDbObject*)p)->id)))
+        RXClass kind = RXClass.Of((IntPtr)other);
+        if (kind == null || !kind.IsDerivedFrom(RXClass.Of((IntPtr)p)))
             return false;
         GARLETORAcDbBlockReference* src = (GARLETORAcDbBlockReference*)other;
         p->angle = src->angle;

@@ -124,7 +124,13 @@ internal partial class Module1
         return info;
     }
 
-    internal static unsafe Acad.ErrorStatus dxz(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => setAt(&p->infos, nIndex, copyInfo(pInfo));
+    // The info that is replaced takes its mark data with it.
+    internal static unsafe Acad.ErrorStatus dxz(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo)
+    {
+        if (nIndex >= p->infos.length) return Acad.ErrorStatus.eInvalidIndex;
+        NativeMemory.Free(p->infos.data[nIndex].attachDataArray.data);
+        return setAt(&p->infos, nIndex, copyInfo(pInfo));
+    }
     internal static unsafe Acad.ErrorStatus dxy(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, nIndex, copyInfo(pInfo));
     internal static unsafe Acad.ErrorStatus dxx(GARLETORAcDb_Cable* p, byte nIndex) => removeAt(&p->infos, nIndex);
     internal static unsafe Acad.ErrorStatus dxw(GARLETORAcDb_Cable* p, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, p->infos.length, copyInfo(pInfo));

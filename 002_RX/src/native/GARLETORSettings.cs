@@ -62,7 +62,9 @@ internal partial class Module1
         double a = dAngle % (2 * Math.PI);
         if (a < 0) a += 2 * Math.PI;
         double c = dTextAngleCriticalValue % (2 * Math.PI);
-        return a > c && a <= c + Math.PI ? a - Math.PI : a;
+        if (c < 0) c += 2 * Math.PI;
+        double past = a > c ? a - c : a - c + 2 * Math.PI;
+        return past <= Math.PI ? a - Math.PI : a;
     }
 
     // The drawing keeps no critical value of its own: that of a new entity.

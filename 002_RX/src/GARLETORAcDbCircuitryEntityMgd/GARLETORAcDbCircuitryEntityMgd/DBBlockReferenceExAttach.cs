@@ -10,7 +10,7 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool AddAttachEnt(ObjectId id, int nIndex)
         {
-            bool result = Module1.AddAttachEnt(GetImpObj(), id, nIndex) == Acad.ErrorStatus.Ok;
+            bool result = Module1.AddAttachEnt(GetImpObj(), id, nIndex) == Acad.ErrorStatus.eOk;
             GC.KeepAlive(this);
             return result;
         }

@@ -47,7 +47,7 @@ namespace GARLETOR.Circuitry
             {
                 //从实体中获取一个颜色标记，使用 Autodesk.AutoCAD.Colors.Color.FromColorIndex 方法将其转换为一个颜色对象返回
                 //ColorMethod 的命名空间为Autodesk.AutoCAD.Colors
-                Color color = Color.FromColorIndex(ColorMethod.None, Module1.epp(GetImpObj()));
+                Color color = Color.FromColorIndex(ColorMethod.ByAci, Module1.epp(GetImpObj()));
                 GC.KeepAlive(this);
                 return color;
             }

@@ -21,7 +21,7 @@ namespace GARLETOR.Circuitry
             return result;
         }
 
-        // bUpdateGraphics asks the host to redraw the entity; nothing is drawn here.
+        // bUpdateGraphics would have the host redraw the entity; the host stand-in draws nothing, so it is not passed on.
         public unsafe void SetWorldDrawPoint(Point3d sp, Point3d ep, [MarshalAs(UnmanagedType.U1)] bool bUpdateGraphics)
         {
             Module1.SinglePolylineSetWorldDrawPoint(GetImpObj(), sp, ep);
