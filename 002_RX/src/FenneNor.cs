@@ -24,20 +24,20 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                short result = Module1.dsd(GetImpObj());
+                short result = Module1.GARLETORAcDbManHole_markStyle_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.dsc(GetImpObj(), value);
+                Module1.GARLETORAcDbManHole_markStyle_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
 
         public unsafe void ReCalLeaderPoint()
         {
-            Module1.dsb(GetImpObj());
+            Module1.GARLETORAcDbManHole_ReCalLeaderPoint(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -47,7 +47,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 int num;
-                if (Module1.dsa(GetImpObj()) == 0)
+                if (Module1.GARLETORAcDbManHole_IsLeaderMark_get(GetImpObj()) == 0)
                 {
                     num = 0;
                 }
@@ -66,14 +66,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.dry(GetImpObj());
+                bool result = Module1.GARLETORAcDbManHole_IsHorizontalMark_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.drx(GetImpObj(), value);
+                Module1.GARLETORAcDbManHole_IsHorizontalMark_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -108,7 +108,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 int num;
-                if (!Module1.drw(GetImpObj()))
+                if (!Module1.GARLETORAcDbPoleLeader_isMark_get(GetImpObj()))
                 {
                     num = 0;
                 }
@@ -123,7 +123,7 @@ namespace GARLETOR.Circuitry
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.drv(GetImpObj(), value);
+                Module1.GARLETORAcDbPoleLeader_isMark_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -132,13 +132,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.drs(GetImpObj());
+                double result = Module1.GARLETORAcDbPoleLeader_rotation_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.drr(GetImpObj(), value);
+                Module1.GARLETORAcDbPoleLeader_rotation_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -149,7 +149,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 int num;
-                if (!Module1.dro(GetImpObj()))
+                if (!Module1.GARLETORAcDbPoleLeader_isBlockMode_get(GetImpObj()))
                 {
                     num = 0;
                 }
@@ -164,7 +164,7 @@ namespace GARLETOR.Circuitry
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.drn(GetImpObj(), value);
+                Module1.GARLETORAcDbPoleLeader_isBlockMode_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -173,7 +173,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string(*(sbyte**)Module1.drm(GetImpObj()));
+                string result = new string(*(sbyte**)Module1.GARLETORAcDbPoleLeader_unit_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -183,7 +183,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string(*(sbyte**)Module1.drk(GetImpObj()));
+                string result = new string(*(sbyte**)Module1.GARLETORAcDbPoleLeader_type_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -193,13 +193,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                ushort result = Module1.dri(GetImpObj());
+                ushort result = Module1.GARLETORAcDbPoleLeader_amount_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.drh(GetImpObj(), value);
+                Module1.GARLETORAcDbPoleLeader_amount_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -225,7 +225,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 int num;
-                if (!Module1.dre(GetImpObj()))
+                if (!Module1.GARLETORAcDbManHoleVSection_isMarkLeader_get(GetImpObj()))
                 {
                     num = 0;
                 }
@@ -240,7 +240,7 @@ namespace GARLETOR.Circuitry
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.drd(GetImpObj(), value);
+                Module1.GARLETORAcDbManHoleVSection_isMarkLeader_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -249,13 +249,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.drc(GetImpObj());
+                double result = Module1.GARLETORAcDbManHoleVSection_lineWidth_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.drb(GetImpObj(), value);
+                Module1.GARLETORAcDbManHoleVSection_lineWidth_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -264,13 +264,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum wellMouthDrawStyleEnum = Module1.dqy(GetImpObj());
+                GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum wellMouthDrawStyleEnum = Module1.GARLETORAcDbManHoleVSection_wellMouthDrawStyle_get(GetImpObj());
                 GC.KeepAlive(this);
                 return (WellMouthDrawStyleEnum)wellMouthDrawStyleEnum;
             }
             set
             {
-                Module1.dqx(GetImpObj(), (GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum)value);
+                Module1.GARLETORAcDbManHoleVSection_wellMouthDrawStyle_set(GetImpObj(), (GARLETORAcDbManHoleVSection.WellMouthDrawStyleEnum)value);
                 GC.KeepAlive(this);
             }
         }
@@ -279,7 +279,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string(*(sbyte**)Module1.drg(GetImpObj()));
+                string result = new string(*(sbyte**)Module1.GARLETORAcDbManHoleVSection_number_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -289,13 +289,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.dqw(GetImpObj());
+                double result = Module1.GARLETORAcDbManHoleVSection_drawWidth_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.dqv(GetImpObj(), value);
+                Module1.GARLETORAcDbManHoleVSection_drawWidth_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -306,7 +306,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 int num;
-                if (!Module1.dqu(GetImpObj()))
+                if (!Module1.GARLETORAcDbManHoleVSection_isDrawAxis_get(GetImpObj()))
                 {
                     num = 0;
                 }
@@ -321,7 +321,7 @@ namespace GARLETOR.Circuitry
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.dqt(GetImpObj(), value);
+                Module1.GARLETORAcDbManHoleVSection_isDrawAxis_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -330,13 +330,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.dqq(GetImpObj());
+                double result = Module1.GARLETORAcDbManHoleVSection_axisLinetypeScale_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.dqp(GetImpObj(), value);
+                Module1.GARLETORAcDbManHoleVSection_axisLinetypeScale_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -345,7 +345,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                int result = Module1.cee(GetImpObj());
+                int result = Module1.GARLETORAcDbManHoleVSection_AxisPolyCount_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -355,7 +355,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.dql(GetImpObj());
+                double result = Module1.GARLETORAcDbManHoleVSection_CenterX_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -365,7 +365,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.dqk(GetImpObj());
+                double result = Module1.GARLETORAcDbManHoleVSection_RealDrawWidth_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -374,14 +374,14 @@ namespace GARLETOR.Circuitry
         public unsafe void GetEnvelope(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
             IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            Module1.dqh(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer());
+            Module1.GARLETORAcDbManHoleVSection_GetEnvelope(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer());
             GC.KeepAlive(this);
         }
 
         public unsafe void GetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
             IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            Module1.dqg(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0);
+            Module1.GARLETORAcDbManHoleVSection_GetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0);
             GC.KeepAlive(this);
         }
 
@@ -389,7 +389,7 @@ namespace GARLETOR.Circuitry
         public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
             IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            bool result = Module1.dqf(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0) == (Acad.ErrorStatus)0;
+            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0) == (Acad.ErrorStatus)0;
             GC.KeepAlive(this);
             return result;
         }
@@ -398,20 +398,20 @@ namespace GARLETOR.Circuitry
         public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly, [MarshalAs(UnmanagedType.U1)] bool bRight)
         {
             IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            bool result = Module1.dqf(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), (int)(*(sbyte*)(&bRight)), 0) == (Acad.ErrorStatus)0;
+            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), (int)(*(sbyte*)(&bRight)), 0) == (Acad.ErrorStatus)0;
             GC.KeepAlive(this);
             return result;
         }
 
         public unsafe void ReCalculateElevation()
         {
-            Module1.dqe(GetImpObj());
+            Module1.GARLETORAcDbManHoleVSection_ReCalculateElevation(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void ReCalculateLocation()
         {
-            Module1.dqd(GetImpObj());
+            Module1.GARLETORAcDbManHoleVSection_ReCalculateLocation(GetImpObj());
             GC.KeepAlive(this);
         }
 
@@ -439,7 +439,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string(*(sbyte**)Module1.dqc(GetImpObj()));
+                string result = new string(*(sbyte**)Module1.GARLETORAcDbPoleAncillaryDevice_specification_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -463,7 +463,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string(*(sbyte**)Module1.dqa(GetImpObj()));
+                string result = new string(*(sbyte**)Module1.GARLETORAcDbPoleRootFixation_pattern_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }

@@ -26,33 +26,33 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.dec(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbBorder_isPlotOuterFrame_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.deb(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_isPlotOuterFrame_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
         public unsafe BorderBindSideEnum eBindSide
         {
-            get { BorderBindSideEnum res = (Border.BorderBindSideEnum)Module1.dea(this.GetImpObj()); GC.KeepAlive(this); return res; }
+            get { BorderBindSideEnum res = (Border.BorderBindSideEnum)Module1.GARLETORAcDbBorder_bindSide_get(this.GetImpObj()); GC.KeepAlive(this); return res; }
         }
 
         public unsafe BorderBindSideEnum bindSide
         {
-            set { Module1.ddz(this.GetImpObj(), (byte)((BorderBindSideEnum)value)); GC.KeepAlive(this); }
+            set { Module1.GARLETORAcDbBorder_bindSide_set(this.GetImpObj(), (byte)((BorderBindSideEnum)value)); GC.KeepAlive(this); }
         }
 
         public unsafe double Scale 
         {
             get
             {
-                double res = Module1.ddy(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_Scale_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddx(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_Scale_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -60,11 +60,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.ddw(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbBorder_isJoinSignInUp_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddv(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_isJoinSignInUp_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -72,11 +72,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dds(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_VerLength_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddr(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_VerLength_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -84,11 +84,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.ddq(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_HorLength_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddp(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_HorLength_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -96,11 +96,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.ddk(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_BorderLineWidth_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddj(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_BorderLineWidth_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -108,11 +108,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.ddi(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_BorderWidth_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddh(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_BorderWidth_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -120,22 +120,22 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.ddg(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbBorder_BindWidth_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.ddf(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbBorder_BindWidth_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
         public unsafe void MoveDrawingSign() 
         {
-            Module1.dde(this.GetImpObj()); GC.KeepAlive(this);
+            Module1.GARLETORAcDbBorder_MoveDrawingSign(this.GetImpObj()); GC.KeepAlive(this);
         }
 
         public unsafe void MoveJoinSign() 
         {
-            Module1.ddd(this.GetImpObj()); GC.KeepAlive(this);
+            Module1.GARLETORAcDbBorder_MoveJoinSign(this.GetImpObj()); GC.KeepAlive(this);
         }
     }
 }

@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.czk(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbFiberPlate_Length_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czj(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbFiberPlate_Length_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -31,7 +31,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.czi(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.GARLETORAcDbFiberPlate_Type_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
 
@@ -39,17 +39,17 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.cze(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbFiberPlate_Mark_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czd(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbFiberPlate_Mark_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
         public unsafe void CalMarkTextPostion(bool bMarkTop) 
         {
-            Module1.czc(this.GetImpObj(), bMarkTop); GC.KeepAlive(this);
+            Module1.GARLETORAcDbFiberPlate_CalMarkTextPosition(this.GetImpObj(), bMarkTop); GC.KeepAlive(this);
         }
     }
 }

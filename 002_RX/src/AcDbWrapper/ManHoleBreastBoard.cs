@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                ushort res = Module1.dcw(this.GetImpObj()); GC.KeepAlive(this);return res;
+                ushort res = Module1.GARLETORAcDbManHoleBreastBoard_amount_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dcv(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbManHoleBreastBoard_amount_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                int res = Module1.czu(this.GetImpObj()); GC.KeepAlive(this);return res;
+                int res = Module1.GARLETORAcDbManholeBurrow_Number_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czt(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbManholeBurrow_Number_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

@@ -18,11 +18,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbg(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_BottomElevation_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbf(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_BottomElevation_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -30,11 +30,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbe(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_CenterElevation_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbd(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_CenterElevation_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -42,11 +42,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.dba(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.CMunicipalPipeInfo_IsExisting_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.daz(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_IsExisting_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -54,7 +54,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.day(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.CMunicipalPipeInfo_Depart_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
         
@@ -62,11 +62,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.daw(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.CMunicipalPipeInfo_IsCircle_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dav(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_IsCircle_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -74,11 +74,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dau(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_Height_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dat(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_Height_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -86,11 +86,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.das(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_Width_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dar(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_Width_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -98,11 +98,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.daq(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_TopElevation_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dap(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_TopElevation_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -110,11 +110,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dao(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.CMunicipalPipeInfo_Elevation_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dan(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_Elevation_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -122,11 +122,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.dam(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.CMunicipalPipeInfo_IsTop_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dal(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.CMunicipalPipeInfo_IsTop_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

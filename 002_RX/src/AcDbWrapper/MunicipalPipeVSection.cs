@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dak(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbMunicipalPipeVSection_HorScale_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.daj(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbMunicipalPipeVSection_HorScale_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -31,11 +31,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.dag(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbMunicipalPipeVSection_IsMark_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.daf(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbMunicipalPipeVSection_IsMark_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -43,11 +43,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.dae(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbMunicipalPipeVSection_IsMarkText_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dad(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbMunicipalPipeVSection_IsMarkText_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -55,11 +55,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.czw(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbMunicipalPipeVSection_HorMark_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czv(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbMunicipalPipeVSection_HorMark_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 

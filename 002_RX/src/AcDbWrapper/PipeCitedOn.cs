@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.czq(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbPipeCitedOn_Angle_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czp(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbPipeCitedOn_Angle_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -31,11 +31,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.czo(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbPipeCitedOn_SideLength_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czn(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbPipeCitedOn_SideLength_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -43,11 +43,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.czm(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbPipeCitedOn_Standard_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.czl(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbPipeCitedOn_Standard_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbk(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbRoadElevation_Design_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbj(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbRoadElevation_Design_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -31,11 +31,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbi(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbRoadElevation_Current_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbh(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbRoadElevation_Current_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

@@ -20,11 +20,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbo(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbSolidCircle_Radius_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbn(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbSolidCircle_Radius_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

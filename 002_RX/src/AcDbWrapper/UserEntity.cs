@@ -28,11 +28,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                DeviceMainTypeEnum res = (DeviceMainTypeEnum)Module1.des(this.GetImpObj()); GC.KeepAlive(this);return res;
+                DeviceMainTypeEnum res = (DeviceMainTypeEnum)Module1.GARLETORAcDbUserEntity_deviceType_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.der(this.GetImpObj(), (GARLETORAcDbUserEntity.DeviceMainTypeEnum)value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbUserEntity_deviceType_set(this.GetImpObj(), (GARLETORAcDbUserEntity.DeviceMainTypeEnum)value); GC.KeepAlive(this);
             }
         }
 
@@ -40,7 +40,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.deq(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.GARLETORAcDbUserEntity_rationNumber_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
  
@@ -48,11 +48,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.deo(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbUserEntity_quantity_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.den(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbUserEntity_quantity_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
     }

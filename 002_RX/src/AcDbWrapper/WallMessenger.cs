@@ -19,11 +19,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = Module1.del(this.GetImpObj()); GC.KeepAlive(this);return res;
+                bool res = Module1.GARLETORAcDbWallMessenger_isMarkType_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dek(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWallMessenger_isMarkType_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
 
@@ -31,7 +31,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.def(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.GARLETORAcDbWallMessenger_pattern_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
     }

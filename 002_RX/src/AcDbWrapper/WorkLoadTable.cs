@@ -18,7 +18,7 @@ namespace GARLETOR.Circuitry
                 CWorkLoadRowInfo* pThis = GetImpObj();
                 if (pThis != null)
                 {
-                    Module1.dbp(pThis);
+                    Module1.DestroyWorkLoadRowInfo(pThis);
                     Module1.delete((void*)pThis, 88);
                 }
                 GC.KeepAlive(this);
@@ -45,7 +45,7 @@ namespace GARLETOR.Circuitry
 
         public unsafe void AddTable(WorkLoadTable pTable,bool bUnion)
         {
-            Module1.dct(this.GetImpObj(), pTable.GetImpObj(), (int)(bUnion ? 1 : 0)); GC.KeepAlive(this);
+            Module1.GARLETORAcDbWorkLoadTable_AddTable(this.GetImpObj(), pTable.GetImpObj(), (int)(bUnion ? 1 : 0)); GC.KeepAlive(this);
         }
 
         // The table's rows, each a copy its WorkLoadRowInfo owns.
@@ -61,18 +61,18 @@ namespace GARLETOR.Circuitry
 
         public unsafe void ResetData()
         {
-            Module1.dcs(this.GetImpObj()); GC.KeepAlive(this);
+            Module1.GARLETORAcDbWorkLoadTable_ResetData(this.GetImpObj()); GC.KeepAlive(this);
         }
 
         public unsafe bool IsHorTable 
         {
             get
             {
-                bool res = (Module1.dcr(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_IsHorTable_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dcq(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_IsHorTable_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
             }
         }
 
@@ -80,11 +80,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = (Module1.dcp(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_OutRationNumber_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dco(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_OutRationNumber_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
             }
         }
 
@@ -92,11 +92,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = (Module1.dcn(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_NotOutTypeHead_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dcm(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutTypeHead_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
             }
         }
 
@@ -104,11 +104,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = (Module1.dcl(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_NotOutEmptyCol_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dck(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutEmptyCol_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
             }
         }
 
@@ -116,11 +116,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = (Module1.dcj(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_NotOutOldCol_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dci(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutOldCol_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
             }
         }
         
@@ -128,7 +128,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                bool res = (Module1.dch(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
+                bool res = (Module1.GARLETORAcDbWorkLoadTable_HasData_get(this.GetImpObj()) != 0); GC.KeepAlive(this);return res;
             }
         }
         
@@ -136,7 +136,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.dce(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.GARLETORAcDbWorkLoadTable_TableName_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
         
@@ -144,11 +144,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dcc(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbWorkLoadTable_BorderLineThick_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dcb(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_BorderLineThick_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -156,11 +156,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                Color res = Color.FromColorIndex(ColorMethod.ByAci, Module1.dca(this.GetImpObj())); GC.KeepAlive(this);return res;
+                Color res = Color.FromColorIndex(ColorMethod.ByAci, Module1.GARLETORAcDbWorkLoadTable_ColorMark_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbz(this.GetImpObj(), value.ColorIndex); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_ColorMark_set(this.GetImpObj(), value.ColorIndex); GC.KeepAlive(this);
             }
         }
         
@@ -168,11 +168,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dby(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbWorkLoadTable_FontWidthFactor_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbx(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_FontWidthFactor_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -180,11 +180,11 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double res = Module1.dbw(this.GetImpObj()); GC.KeepAlive(this);return res;
+                double res = Module1.GARLETORAcDbWorkLoadTable_FontHeight_get(this.GetImpObj()); GC.KeepAlive(this);return res;
             }
             set
             {
-                Module1.dbv(this.GetImpObj(), value); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_FontHeight_set(this.GetImpObj(), value); GC.KeepAlive(this);
             }
         }
         
@@ -192,13 +192,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string res = new string((char*)*Module1.dbs(this.GetImpObj())); GC.KeepAlive(this);return res;
+                string res = new string((char*)*Module1.GARLETORAcDbWorkLoadTable_Title_get(this.GetImpObj())); GC.KeepAlive(this);return res;
             }
         }
         
         public unsafe void CreateNewBlockTableRecord() 
         {
-            Module1.dbq(this.GetImpObj()); GC.KeepAlive(this);
+            Module1.GARLETORAcDbWorkLoadTable_CreateNewBlockTableRecord(this.GetImpObj()); GC.KeepAlive(this);
         }
     }
 }

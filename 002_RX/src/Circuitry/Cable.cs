@@ -27,19 +27,19 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double width {
       get {
-        double __retVal = Module1.dzz(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_width_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dzy(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_width_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string river {
       get {
-        string __retVal = Module1.dzx(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_river_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -47,7 +47,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string riverBottomEarthiness {
       get {
-        string __retVal = Module1.dzv(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_riverBottomEarthiness_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -55,7 +55,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string fillingStyle {
       get {
-        string __retVal = Module1.dzt(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_fillingStyle_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -63,7 +63,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string earthiness {
       get {
-        string __retVal = Module1.dzr(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_earthiness_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -71,7 +71,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string type {
       get {
-        string __retVal = Module1.dzp(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_type_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -79,67 +79,67 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double fracturePlaneEarthwork {
       get {
-        double __retVal = Module1.dzl(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_fracturePlaneEarthwork_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dzk(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_fracturePlaneEarthwork_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double channelHeight {
       get {
-        double __retVal = Module1.dzj(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_channelHeight_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dzi(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_channelHeight_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double channelBottomWidth {
       get {
-        double __retVal = Module1.dzh(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_channelBottomWidth_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dzg(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_channelBottomWidth_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double channelTopWidth {
       get {
-        double __retVal = Module1.dzf(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_channelTopWidth_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dze(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_channelTopWidth_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe int nradical {
       get {
-        int __retVal = Module1.dzd(this.GetImpObj());
+        int __retVal = Module1.GARLETORAcDb_Cable_nradical_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dzc(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_nradical_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string number {
       get {
-        string __retVal = Module1.dzb(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_number_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -147,7 +147,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string linearOrdering {
       get {
-        string __retVal = Module1.dyz(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_linearOrdering_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -155,19 +155,19 @@ namespace GARLETOR.Circuitry {
     
     public unsafe int corePairCount {
       get {
-        int __retVal = Module1.dyx(this.GetImpObj());
+        int __retVal = Module1.GARLETORAcDb_Cable_corePairCount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dyw(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_corePairCount_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string model {
       get {
-        string __retVal = Module1.dyv(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_model_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -175,7 +175,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string layMethod {
       get {
-        string __retVal = Module1.dyt(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_layMethod_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -183,7 +183,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string constructMode {
       get {
-        string __retVal = Module1.dyr(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDb_Cable_constructMode_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -191,37 +191,37 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double GetIgnoreLength {
       get {
-        double __retVal = Module1.dyp(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_IgnoreLength_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dyo(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_IgnoreLength_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double StartRadius {
       get {
-        double __retVal = Module1.dyn(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_StartRadius_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dym(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_StartRadius_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe void ReadMoveAllRadius() {
-      Module1.dyh(this.GetImpObj());
+      Module1.GARLETORAcDb_Cable_ReadMoveAllRadius(this.GetImpObj());
       GC.KeepAlive(this);
     }
     
     public unsafe bool NeedMeasure {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.cet(this.GetImpObj()) == 0) ? 0 : 1;
+        int __retVal = (Module1.GARLETORAcDb_Cable_NeedMeasure_get(this.GetImpObj()) == 0) ? 0 : 1;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
@@ -229,7 +229,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double MeasureLength {
       get {
-        double __retVal = Module1.cer(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_MeasureLength_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -237,61 +237,61 @@ namespace GARLETOR.Circuitry {
     
     public unsafe uint VertexCount {
       get {
-        int __retVal = Module1.dyd(this.GetImpObj());
+        int __retVal = Module1.GARLETORAcDb_Cable_VertexCount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return ((uint)(__retVal));
       }
       set {
-        Module1.dyc(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_VertexCount_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe Cable.CableInfo this[int Index] {
       set {
-        Module1.dxz(this.GetImpObj(), ((byte)(Index)), value.GetImpObj());
+        Module1.GARLETORAcDb_Cable_SetGARLETORAcDb_CableInfoAt(this.GetImpObj(), ((byte)(Index)), value.GetImpObj());
         GC.KeepAlive(this);
       }
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InsertGARLETORAcDb_CableInfoAt(byte nIndex, Cable.CableInfo pInfo) {
-      bool __retVal = Module1.dxy(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_InsertGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveGARLETORAcDb_CableInfoAt(byte nIndex) {
-      bool __retVal = Module1.dxx(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool AppendGARLETORAcDb_CableInfo(Cable.CableInfo pInfo) {
-      bool __retVal = Module1.dxw(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_AppendGARLETORAcDb_CableInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveMark(int nVertexIndex) {
-      bool __retVal = Module1.dxo(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveMark(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InitialMarkPoint(int nVertexIndex) {
-      bool __retVal = Module1.dxn(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_InitialMarkPoint(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     public unsafe double TotalLength {
       get {
-        double __retVal = Module1.dyf(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_TotalLength_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -299,7 +299,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double TotalRealLength {
       get {
-        double __retVal = Module1.dxm(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_TotalRealLength_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -308,7 +308,7 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedChannelRation {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.ceq(this.GetImpObj()) == 0) ? 0 : 1;
+        int __retVal = (Module1.GARLETORAcDb_Cable_NeedChannelRation_get(this.GetImpObj()) == 0) ? 0 : 1;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
@@ -317,7 +317,7 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedBoatRation {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.cep(this.GetImpObj()) == 0) ? 0 : 1;
+        int __retVal = (Module1.GARLETORAcDb_Cable_NeedBoatRation_get(this.GetImpObj()) == 0) ? 0 : 1;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
@@ -326,25 +326,25 @@ namespace GARLETOR.Circuitry {
     public unsafe bool CombineType {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        bool __retVal = Module1.dxl(this.GetImpObj());
+        bool __retVal = Module1.GARLETORAcDb_Cable_CombineType_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
-        Module1.dxk(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_CombineType_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double SpareLength {
       get {
-        double __retVal = Module1.dxh(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDb_Cable_SpareLength_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dxg(this.GetImpObj(), value);
+        Module1.GARLETORAcDb_Cable_SpareLength_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -359,7 +359,7 @@ namespace GARLETOR.Circuitry {
       
       public unsafe string ConstructMode {
         get {
-          string __retVal = Module1.eaq(this.GetImpObj());
+          string __retVal = Module1.CCableTypeInfo_ConstructMode_get(this.GetImpObj());
           GC.KeepAlive(this);
           return __retVal;
         }
@@ -367,7 +367,7 @@ namespace GARLETOR.Circuitry {
       
       public unsafe string LayMethod {
         get {
-          string __retVal = Module1.eao(this.GetImpObj());
+          string __retVal = Module1.CCableTypeInfo_LayMethod_get(this.GetImpObj());
           GC.KeepAlive(this);
           return __retVal;
         }
@@ -375,12 +375,12 @@ namespace GARLETOR.Circuitry {
       
       public unsafe double Length {
         get {
-          double __retVal = Module1.eam(this.GetImpObj());
+          double __retVal = Module1.CCableTypeInfo_Length_get(this.GetImpObj());
           GC.KeepAlive(this);
           return __retVal;
         }
         set {
-          Module1.eal(this.GetImpObj(), value);
+          Module1.CCableTypeInfo_Length_set(this.GetImpObj(), value);
           GC.KeepAlive(this);
         }
       }
@@ -396,43 +396,43 @@ namespace GARLETOR.Circuitry {
       
       public unsafe double Length {
         get {
-          double __retVal = Module1.eah(this.GetImpObj());
+          double __retVal = Module1.GARLETORAcDb_CableInfo_Length_get(this.GetImpObj());
           GC.KeepAlive(this);
           return __retVal;
         }
         set {
-          Module1.eag(this.GetImpObj(), value);
+          Module1.GARLETORAcDb_CableInfo_Length_set(this.GetImpObj(), value);
           GC.KeepAlive(this);
         }
       }
       
       public unsafe double RealLength {
         get {
-          double __retVal = Module1.eaf(this.GetImpObj());
+          double __retVal = Module1.GARLETORAcDb_CableInfo_RealLength_get(this.GetImpObj());
           GC.KeepAlive(this);
           return __retVal;
         }
         set {
-          Module1.eae(this.GetImpObj(), value);
+          Module1.GARLETORAcDb_CableInfo_RealLength_set(this.GetImpObj(), value);
           GC.KeepAlive(this);
         }
       }
       
       public unsafe Cable.MarkTypeEnum GetMarkType {
         get {
-          GARLETORAcDb_Cable.MarkTypeEnum __retVal = Module1.ead(this.GetImpObj());
+          GARLETORAcDb_Cable.MarkTypeEnum __retVal = Module1.GARLETORAcDb_CableInfo_MarkType_get(this.GetImpObj());
           GC.KeepAlive(this);
           return ((Cable.MarkTypeEnum)(__retVal));
         }
         set {
-          Module1.eac(this.GetImpObj(), ((GARLETORAcDb_Cable.MarkTypeEnum)(value)));
+          Module1.GARLETORAcDb_CableInfo_MarkType_set(this.GetImpObj(), ((GARLETORAcDb_Cable.MarkTypeEnum)(value)));
           GC.KeepAlive(this);
         }
       }
       
       public unsafe System.Collections.Generic.List<double> AttachDataArray {
         get {
-          System.Collections.Generic.List<double> __retVal = Module1.ConvertDoubleArray2Collection(Module1.eab(this.GetImpObj()));
+          System.Collections.Generic.List<double> __retVal = Module1.ConvertDoubleArray2Collection(Module1.GARLETORAcDb_CableInfo_attachDataArray(this.GetImpObj()));
           GC.KeepAlive(this);
           return __retVal;
         }

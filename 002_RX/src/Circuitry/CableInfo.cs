@@ -40,7 +40,7 @@ namespace GARLETOR.Circuitry
             // bClear: replace the data (true) or add to it (false).
             public unsafe void SetAttachDataArray(List<double> values, [MarshalAs(UnmanagedType.U1)] bool bClear)
             {
-                AcArray<double>* a = Module1.eab(this.GetImpObj());
+                AcArray<double>* a = Module1.GARLETORAcDb_CableInfo_attachDataArray(this.GetImpObj());
                 if (bClear)
                     a->length = 0;
                 foreach (double v in values)

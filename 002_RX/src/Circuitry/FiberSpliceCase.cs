@@ -21,7 +21,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string constructMode {
       get {
-        string __retVal = Module1.eeb(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbFiberSpliceCase_constructMode_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -29,31 +29,31 @@ namespace GARLETOR.Circuitry {
     
     public unsafe FiberSpliceCase.ProtectionEnum protectionType {
       get {
-        GARLETORAcDbFiberSpliceCase.ProtectionEnum __retVal = Module1.edz(this.GetImpObj());
+        GARLETORAcDbFiberSpliceCase.ProtectionEnum __retVal = Module1.GARLETORAcDbFiberSpliceCase_protectionType_get(this.GetImpObj());
         GC.KeepAlive(this);
         return ((FiberSpliceCase.ProtectionEnum)(__retVal));
       }
       set {
-        Module1.edy(this.GetImpObj(), ((GARLETORAcDbFiberSpliceCase.ProtectionEnum)(value)));
+        Module1.GARLETORAcDbFiberSpliceCase_protectionType_set(this.GetImpObj(), ((GARLETORAcDbFiberSpliceCase.ProtectionEnum)(value)));
         GC.KeepAlive(this);
       }
     }
 
     public unsafe double handHoleHeight {
       get {
-        double __retVal = Module1.edx(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbFiberSpliceCase_handHoleHeight_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.edw(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_handHoleHeight_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string handHoleSize {
       get {
-        string __retVal = Module1.edv(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbFiberSpliceCase_handHoleSize_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -61,12 +61,12 @@ namespace GARLETOR.Circuitry {
     
     public unsafe int coreCount {
       get {
-        int __retVal = Module1.edt(this.GetImpObj());
+        int __retVal = Module1.GARLETORAcDbFiberSpliceCase_coreCount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.eds(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_coreCount_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -74,25 +74,25 @@ namespace GARLETOR.Circuitry {
     public unsafe bool DrawFrame {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = Module1.edr(this.GetImpObj()) ? 1 : 0;
+        int __retVal = Module1.GARLETORAcDbFiberSpliceCase_DrawFrame_get(this.GetImpObj()) ? 1 : 0;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
-        Module1.edq(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_DrawFrame_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double rotation {
       get {
-        double __retVal = Module1.edp(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbFiberSpliceCase_rotation_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.edo(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_rotation_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -100,25 +100,25 @@ namespace GARLETOR.Circuitry {
     public unsafe bool Plot {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        bool __retVal = Module1.edn(this.GetImpObj());
+        bool __retVal = Module1.GARLETORAcDbFiberSpliceCase_Plot_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
-        Module1.edm(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_Plot_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double Scale {
       get {
-        double __retVal = Module1.edl(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbFiberSpliceCase_Scale_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.edk(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_Scale_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
@@ -126,7 +126,7 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedProtection {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.cev(this.GetImpObj()) == 0) ? 0 : 1;
+        int __retVal = (Module1.GARLETORAcDbFiberSpliceCase_NeedProtection_get(this.GetImpObj()) == 0) ? 0 : 1;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
@@ -134,7 +134,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string Number {
       get {
-        string __retVal = Module1.edh(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbFiberSpliceCase_Number_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -143,13 +143,13 @@ namespace GARLETOR.Circuitry {
     public unsafe bool MarkNumber {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        bool __retVal = Module1.edf(this.GetImpObj());
+        bool __retVal = Module1.GARLETORAcDbFiberSpliceCase_MarkNumber_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
-        Module1.ede(this.GetImpObj(), value);
+        Module1.GARLETORAcDbFiberSpliceCase_MarkNumber_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }

@@ -21,19 +21,19 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double length {
       get {
-        double __retVal = Module1.eda(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbLeaderFiber_length_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ecz(this.GetImpObj(), value);
+        Module1.GARLETORAcDbLeaderFiber_length_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string type {
       get {
-        string __retVal = Module1.ecy(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbLeaderFiber_type_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }

@@ -21,31 +21,31 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double radius {
       get {
-        double __retVal = Module1.ecw(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbLiftingPipe_radius_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ecv(this.GetImpObj(), value);
+        Module1.GARLETORAcDbLiftingPipe_radius_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe ushort amount {
       get {
-        ushort __retVal = Module1.ecu(this.GetImpObj());
+        ushort __retVal = Module1.GARLETORAcDbLiftingPipe_amount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ect(this.GetImpObj(), value);
+        Module1.GARLETORAcDbLiftingPipe_amount_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string specification {
       get {
-        string __retVal = Module1.ecs(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbLiftingPipe_specification_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -53,7 +53,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string stuff {
       get {
-        string __retVal = Module1.ecq(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbLiftingPipe_stuff_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -61,7 +61,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe string type {
       get {
-        string __retVal = Module1.eco(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbLiftingPipe_type_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }

@@ -24,20 +24,20 @@ namespace GARLETOR.Circuitry {
     public unsafe bool isMarkType {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = Module1.eci(this.GetImpObj()) ? 1 : 0;
+        int __retVal = Module1.GARLETORAcDbMessenger_isMarkType_get(this.GetImpObj()) ? 1 : 0;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
-        Module1.ech(this.GetImpObj(), value);
+        Module1.GARLETORAcDbMessenger_isMarkType_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe byte RealDrawCount {
       get {
-        byte __retVal = Module1.ecc(this.GetImpObj());
+        byte __retVal = Module1.GARLETORAcDbMessenger_RealDrawCount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
@@ -45,7 +45,7 @@ namespace GARLETOR.Circuitry {
     
     public unsafe Messenger.DrawTypeEnum RealDrawType {
       get {
-        GARLETORAcDbMessenger.DrawTypeEnum __retVal = Module1.ecb(this.GetImpObj());
+        GARLETORAcDbMessenger.DrawTypeEnum __retVal = Module1.GARLETORAcDbMessenger_RealDrawType_get(this.GetImpObj());
         GC.KeepAlive(this);
         return ((Messenger.DrawTypeEnum)(__retVal));
       }
@@ -53,36 +53,36 @@ namespace GARLETOR.Circuitry {
     
     public unsafe Messenger.DrawTypeEnum DrawType {
       get {
-        GARLETORAcDbMessenger.DrawTypeEnum __retVal = Module1.eca(this.GetImpObj());
+        GARLETORAcDbMessenger.DrawTypeEnum __retVal = Module1.GARLETORAcDbMessenger_DrawType_get(this.GetImpObj());
         GC.KeepAlive(this);
         return ((Messenger.DrawTypeEnum)(__retVal));
       }
       set {
-        Module1.ebz(this.GetImpObj(), ((GARLETORAcDbMessenger.DrawTypeEnum)(value)));
+        Module1.GARLETORAcDbMessenger_DrawType_set(this.GetImpObj(), ((GARLETORAcDbMessenger.DrawTypeEnum)(value)));
         GC.KeepAlive(this);
       }
     }
     
     public unsafe double lineSpace {
       get {
-        double __retVal = Module1.eby(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbMessenger_lineSpace_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ebx(this.GetImpObj(), value);
+        Module1.GARLETORAcDbMessenger_lineSpace_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe ushort MessengerCount {
       get {
-        ushort __retVal = ((ushort)(Module1.ebw(this.GetImpObj())));
+        ushort __retVal = ((ushort)(Module1.GARLETORAcDbMessenger_MessengerCount_get(this.GetImpObj())));
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ebv(this.GetImpObj(), ((byte)(value)));
+        Module1.GARLETORAcDbMessenger_MessengerCount_set(this.GetImpObj(), ((byte)(value)));
         GC.KeepAlive(this);
       }
     }
@@ -90,7 +90,7 @@ namespace GARLETOR.Circuitry {
     public unsafe bool AllAreBackout {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.ebu(this.GetImpObj()) == 0) ? 0 : 1;
+        int __retVal = (Module1.GARLETORAcDbMessenger_AllAreBackout_get(this.GetImpObj()) == 0) ? 0 : 1;
         GC.KeepAlive(this);
         return (__retVal != 0);
       }
@@ -98,28 +98,28 @@ namespace GARLETOR.Circuitry {
     
     public unsafe Messenger.MessengerInfo this[int Index] {
       set {
-        Module1.ebq(this.GetImpObj(), ((byte)(Index)), value.GetImpObj());
+        Module1.GARLETORAcDbMessenger_SetGARLETORAcDbMessengerInfoAt(this.GetImpObj(), ((byte)(Index)), value.GetImpObj());
         GC.KeepAlive(this);
       }
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InsertGARLETORAcDbMessengerInfoAt(byte nIndex, Messenger.MessengerInfo pInfo) {
-      bool __retVal = Module1.ebp(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_InsertGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveGARLETORAcDbMessengerInfoAt(byte nIndex) {
-      bool __retVal = Module1.ebo(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_RemoveGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool AppendGARLETORAcDbMessengerInfo(Messenger.MessengerInfo pInfo) {
-      bool __retVal = Module1.ebn(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_AppendGARLETORAcDbMessengerInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
       GC.KeepAlive(this);
       return (byte)(__retVal ? 1 : 0) != 0;
     }

@@ -21,19 +21,19 @@ namespace GARLETOR.Circuitry {
     
     public unsafe ushort amount {
       get {
-        ushort __retVal = Module1.eay(this.GetImpObj());
+        ushort __retVal = Module1.GARLETORAcDbMessengerKink_amount_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.eax(this.GetImpObj(), value);
+        Module1.GARLETORAcDbMessengerKink_amount_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string type {
       get {
-        string __retVal = Module1.eaw(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbMessengerKink_type_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }

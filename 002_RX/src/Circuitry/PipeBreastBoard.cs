@@ -21,12 +21,12 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double length {
       get {
-        double __retVal = Module1.dxe(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbPipeBreastBoard_length_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.dxd(this.GetImpObj(), value);
+        Module1.GARLETORAcDbPipeBreastBoard_length_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }

@@ -21,19 +21,19 @@ namespace GARLETOR.Circuitry {
     
     public unsafe double width {
       get {
-        double __retVal = Module1.ebg(this.GetImpObj());
+        double __retVal = Module1.GARLETORAcDbWallMessengerBracket_width_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }
       set {
-        Module1.ebf(this.GetImpObj(), value);
+        Module1.GARLETORAcDbWallMessengerBracket_width_set(this.GetImpObj(), value);
         GC.KeepAlive(this);
       }
     }
     
     public unsafe string bracketType {
       get {
-        string __retVal = Module1.eba(this.GetImpObj());
+        string __retVal = Module1.GARLETORAcDbWallMessengerBracket_bracketType_get(this.GetImpObj());
         GC.KeepAlive(this);
         return __retVal;
       }

@@ -32,16 +32,16 @@ internal unsafe struct GARLETORAcDbBlockReferenceEx
 internal partial class Module1
 {
     // GARLETORAcDbBlockReference
-    internal static unsafe double eml(GARLETORAcDbBlockReference* p) => p->angle;
-    internal static unsafe void emk(GARLETORAcDbBlockReference* p, double v) => p->angle = v;
-    internal static unsafe AcDbBlockReference* emh(GARLETORAcDbBlockReference* p) => &p->blockReference;
-    internal static unsafe double emc(AcDbBlockReference* p) => p->rotation;
-    internal static unsafe void emb(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = v;
-    internal static unsafe void ema(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = p->angle + v;
+    internal static unsafe double GARLETORAcDbBlockReference_Angle_get(GARLETORAcDbBlockReference* p) => p->angle;
+    internal static unsafe void GARLETORAcDbBlockReference_Angle_set(GARLETORAcDbBlockReference* p, double v) => p->angle = v;
+    internal static unsafe AcDbBlockReference* GARLETORAcDbBlockReference_blockReference(GARLETORAcDbBlockReference* p) => &p->blockReference;
+    internal static unsafe double AcDbBlockReference_rotation(AcDbBlockReference* p) => p->rotation;
+    internal static unsafe void GARLETORAcDbBlockReference_rotation_set(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = v;
+    internal static unsafe void GARLETORAcDbBlockReference_rotationByBaseAngle_set(GARLETORAcDbBlockReference* p, double v) => p->blockReference.rotation = p->angle + v;
 
     // Copies the block data (base angle, position, rotation) of an entity of this one's kind, as its class header
     // names it (in a drawing or not); refuses any other.
-    internal static unsafe bool emm(GARLETORAcDbBlockReference* p, AcDbEntity* other)
+    internal static unsafe bool GARLETORAcDbBlockReference_CopyDataFromEntity(GARLETORAcDbBlockReference* p, AcDbEntity* other)
     {
         RXClass kind = RXClass.Of((IntPtr)other);
         if (kind == null || !kind.IsDerivedFrom(RXClass.Of((IntPtr)p)))
@@ -56,14 +56,14 @@ internal partial class Module1
     }
 
     // GARLETORAcDbBlockReferenceEx
-    internal static unsafe double els(GARLETORAcDbBlockReferenceEx* p) => p->numberAngle;
-    internal static unsafe void elr(GARLETORAcDbBlockReferenceEx* p, double v) => p->numberAngle = v;
-    internal static unsafe bool elq(GARLETORAcDbBlockReferenceEx* p) => p->isMarkNumber;
-    internal static unsafe void elp(GARLETORAcDbBlockReferenceEx* p, bool v) => p->isMarkNumber = v;
-    internal static unsafe char** elo(GARLETORAcDbBlockReferenceEx* p) => &p->number;
-    internal static unsafe AcArray<ObjectId>* elx(GARLETORAcDbBlockReferenceEx* p) => &p->attachEnts;
+    internal static unsafe double GARLETORAcDbBlockReferenceEx_numberAngle_get(GARLETORAcDbBlockReferenceEx* p) => p->numberAngle;
+    internal static unsafe void GARLETORAcDbBlockReferenceEx_numberAngle_set(GARLETORAcDbBlockReferenceEx* p, double v) => p->numberAngle = v;
+    internal static unsafe bool GARLETORAcDbBlockReferenceEx_isMarkNumber_get(GARLETORAcDbBlockReferenceEx* p) => p->isMarkNumber;
+    internal static unsafe void GARLETORAcDbBlockReferenceEx_isMarkNumber_set(GARLETORAcDbBlockReferenceEx* p, bool v) => p->isMarkNumber = v;
+    internal static unsafe char** GARLETORAcDbBlockReferenceEx_number_get(GARLETORAcDbBlockReferenceEx* p) => &p->number;
+    internal static unsafe AcArray<ObjectId>* GARLETORAcDbBlockReferenceEx_AttachEntityArray_get(GARLETORAcDbBlockReferenceEx* p) => &p->attachEnts;
 
-    internal static unsafe Acad.ErrorStatus eqg(GARLETORAcDbBlockReferenceEx* p)
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbBlockReferenceEx_RemoveAllAttachedEnt(GARLETORAcDbBlockReferenceEx* p)
     {
         p->attachEnts.length = 0;
         return Acad.ErrorStatus.eOk;

@@ -43,28 +43,28 @@ internal unsafe struct GARLETORAcDbBorder
 
 internal partial class Module1
 {
-    internal static unsafe bool dec(GARLETORAcDbBorder* p) => p->isPlotOuterFrame;
-    internal static unsafe void deb(GARLETORAcDbBorder* p, bool v) => p->isPlotOuterFrame = v;
-    internal static unsafe byte dea(GARLETORAcDbBorder* p) => p->bindSide;
-    internal static unsafe void ddz(GARLETORAcDbBorder* p, byte v) => p->bindSide = v;
-    internal static unsafe double ddy(GARLETORAcDbBorder* p) => p->scale;
-    internal static unsafe void ddx(GARLETORAcDbBorder* p, double v) => p->scale = v;
-    internal static unsafe bool ddw(GARLETORAcDbBorder* p) => p->isJoinSignInUp;
-    internal static unsafe void ddv(GARLETORAcDbBorder* p, bool v) => p->isJoinSignInUp = v;
-    internal static unsafe double dds(GARLETORAcDbBorder* p) => p->verLength;
-    internal static unsafe void ddr(GARLETORAcDbBorder* p, double v) => p->verLength = v;
-    internal static unsafe double ddq(GARLETORAcDbBorder* p) => p->horLength;
-    internal static unsafe void ddp(GARLETORAcDbBorder* p, double v) => p->horLength = v;
-    internal static unsafe double ddk(GARLETORAcDbBorder* p) => p->borderLineWidth;
-    internal static unsafe void ddj(GARLETORAcDbBorder* p, double v) => p->borderLineWidth = v;
-    internal static unsafe double ddi(GARLETORAcDbBorder* p) => p->borderWidth;
-    internal static unsafe void ddh(GARLETORAcDbBorder* p, double v) => p->borderWidth = v;
-    internal static unsafe double ddg(GARLETORAcDbBorder* p) => p->bindWidth;
-    internal static unsafe void ddf(GARLETORAcDbBorder* p, double v) => p->bindWidth = v;
+    internal static unsafe bool GARLETORAcDbBorder_isPlotOuterFrame_get(GARLETORAcDbBorder* p) => p->isPlotOuterFrame;
+    internal static unsafe void GARLETORAcDbBorder_isPlotOuterFrame_set(GARLETORAcDbBorder* p, bool v) => p->isPlotOuterFrame = v;
+    internal static unsafe byte GARLETORAcDbBorder_bindSide_get(GARLETORAcDbBorder* p) => p->bindSide;
+    internal static unsafe void GARLETORAcDbBorder_bindSide_set(GARLETORAcDbBorder* p, byte v) => p->bindSide = v;
+    internal static unsafe double GARLETORAcDbBorder_Scale_get(GARLETORAcDbBorder* p) => p->scale;
+    internal static unsafe void GARLETORAcDbBorder_Scale_set(GARLETORAcDbBorder* p, double v) => p->scale = v;
+    internal static unsafe bool GARLETORAcDbBorder_isJoinSignInUp_get(GARLETORAcDbBorder* p) => p->isJoinSignInUp;
+    internal static unsafe void GARLETORAcDbBorder_isJoinSignInUp_set(GARLETORAcDbBorder* p, bool v) => p->isJoinSignInUp = v;
+    internal static unsafe double GARLETORAcDbBorder_VerLength_get(GARLETORAcDbBorder* p) => p->verLength;
+    internal static unsafe void GARLETORAcDbBorder_VerLength_set(GARLETORAcDbBorder* p, double v) => p->verLength = v;
+    internal static unsafe double GARLETORAcDbBorder_HorLength_get(GARLETORAcDbBorder* p) => p->horLength;
+    internal static unsafe void GARLETORAcDbBorder_HorLength_set(GARLETORAcDbBorder* p, double v) => p->horLength = v;
+    internal static unsafe double GARLETORAcDbBorder_BorderLineWidth_get(GARLETORAcDbBorder* p) => p->borderLineWidth;
+    internal static unsafe void GARLETORAcDbBorder_BorderLineWidth_set(GARLETORAcDbBorder* p, double v) => p->borderLineWidth = v;
+    internal static unsafe double GARLETORAcDbBorder_BorderWidth_get(GARLETORAcDbBorder* p) => p->borderWidth;
+    internal static unsafe void GARLETORAcDbBorder_BorderWidth_set(GARLETORAcDbBorder* p, double v) => p->borderWidth = v;
+    internal static unsafe double GARLETORAcDbBorder_BindWidth_get(GARLETORAcDbBorder* p) => p->bindWidth;
+    internal static unsafe void GARLETORAcDbBorder_BindWidth_set(GARLETORAcDbBorder* p, double v) => p->bindWidth = v;
 
     // The drawing sign goes to the inner frame's bottom-right corner as the sheet is read with its bind side on the left.
-    internal static unsafe void dde(GARLETORAcDbBorder* p) => p->drawingSignPosition = GARLETORAcDbBorder.innerCorner(p, 1);
+    internal static unsafe void GARLETORAcDbBorder_MoveDrawingSign(GARLETORAcDbBorder* p) => p->drawingSignPosition = GARLETORAcDbBorder.innerCorner(p, 1);
 
     // The join sign goes to the inner frame's top-left corner, or its bottom-left one when not isJoinSignInUp.
-    internal static unsafe void ddd(GARLETORAcDbBorder* p) => p->joinSignPosition = GARLETORAcDbBorder.innerCorner(p, p->isJoinSignInUp ? 3 : 0);
+    internal static unsafe void GARLETORAcDbBorder_MoveJoinSign(GARLETORAcDbBorder* p) => p->joinSignPosition = GARLETORAcDbBorder.innerCorner(p, p->isJoinSignInUp ? 3 : 0);
 }

@@ -27,11 +27,11 @@ internal unsafe struct GARLETORAcDbElectricCableDefend
 
 internal partial class Module1
 {
-    internal static unsafe char** ejy(GARLETORAcDbCableDefend* p) => &p->earthiness;
-    internal static unsafe ushort ejw(GARLETORAcDbCableDefend* p) => p->amount;
-    internal static unsafe void ejv(GARLETORAcDbCableDefend* p, ushort v) => p->amount = v;
-    internal static unsafe double eju(GARLETORAcDbCableDefend* p) => p->length;
-    internal static unsafe void ejt(GARLETORAcDbCableDefend* p, double v) => p->length = v;
-    internal static unsafe char** ejs(GARLETORAcDbCableDefend* p) => &p->specification;
-    internal static unsafe char** ejq(GARLETORAcDbCableDefend* p) => &p->name;
+    internal static unsafe char** GARLETORAcDbCableDefend_earthiness_get(GARLETORAcDbCableDefend* p) => &p->earthiness;
+    internal static unsafe ushort GARLETORAcDbCableDefend_amount_get(GARLETORAcDbCableDefend* p) => p->amount;
+    internal static unsafe void GARLETORAcDbCableDefend_amount_set(GARLETORAcDbCableDefend* p, ushort v) => p->amount = v;
+    internal static unsafe double GARLETORAcDbCableDefend_length_get(GARLETORAcDbCableDefend* p) => p->length;
+    internal static unsafe void GARLETORAcDbCableDefend_length_set(GARLETORAcDbCableDefend* p, double v) => p->length = v;
+    internal static unsafe char** GARLETORAcDbCableDefend_specification_get(GARLETORAcDbCableDefend* p) => &p->specification;
+    internal static unsafe char** GARLETORAcDbCableDefend_name_get(GARLETORAcDbCableDefend* p) => &p->name;
 }

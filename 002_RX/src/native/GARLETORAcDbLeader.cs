@@ -91,35 +91,35 @@ internal unsafe struct GARLETORAcDbAssistMessenger
 internal partial class Module1
 {
     // GARLETORAcDbLeader
-    internal static unsafe int ekb(GARLETORAcDbLeader* p) => p->drawArrow;
-    internal static unsafe void eka(GARLETORAcDbLeader* p, int v) => p->drawArrow = v;
+    internal static unsafe int GARLETORAcDbLeader_DrawArrow_get(GARLETORAcDbLeader* p) => p->drawArrow;
+    internal static unsafe void GARLETORAcDbLeader_DrawArrow_set(GARLETORAcDbLeader* p, int v) => p->drawArrow = v;
 
     // GARLETORAcDbMessengerKink
-    internal static unsafe ushort eay(GARLETORAcDbMessengerKink* p) => p->amount;
-    internal static unsafe void eax(GARLETORAcDbMessengerKink* p, ushort v) => p->amount = v;
-    internal static unsafe string eaw(GARLETORAcDbMessengerKink* p) => new string(p->type);
+    internal static unsafe ushort GARLETORAcDbMessengerKink_amount_get(GARLETORAcDbMessengerKink* p) => p->amount;
+    internal static unsafe void GARLETORAcDbMessengerKink_amount_set(GARLETORAcDbMessengerKink* p, ushort v) => p->amount = v;
+    internal static unsafe string GARLETORAcDbMessengerKink_type_get(GARLETORAcDbMessengerKink* p) => new string(p->type);
 
     // GARLETORAcDbLeaderFiber
-    internal static unsafe double eda(GARLETORAcDbLeaderFiber* p) => p->length;
-    internal static unsafe void ecz(GARLETORAcDbLeaderFiber* p, double v) => p->length = v;
-    internal static unsafe string ecy(GARLETORAcDbLeaderFiber* p) => new string(p->type);
+    internal static unsafe double GARLETORAcDbLeaderFiber_length_get(GARLETORAcDbLeaderFiber* p) => p->length;
+    internal static unsafe void GARLETORAcDbLeaderFiber_length_set(GARLETORAcDbLeaderFiber* p, double v) => p->length = v;
+    internal static unsafe string GARLETORAcDbLeaderFiber_type_get(GARLETORAcDbLeaderFiber* p) => new string(p->type);
 
     // GARLETORAcDbLiftingPipe
-    internal static unsafe double ecw(GARLETORAcDbLiftingPipe* p) => p->radius;
-    internal static unsafe void ecv(GARLETORAcDbLiftingPipe* p, double v) => p->radius = v;
-    internal static unsafe ushort ecu(GARLETORAcDbLiftingPipe* p) => p->amount;
-    internal static unsafe void ect(GARLETORAcDbLiftingPipe* p, ushort v) => p->amount = v;
-    internal static unsafe string ecs(GARLETORAcDbLiftingPipe* p) => new string(p->specification);
-    internal static unsafe string ecq(GARLETORAcDbLiftingPipe* p) => new string(p->stuff);
-    internal static unsafe string eco(GARLETORAcDbLiftingPipe* p) => new string(p->type);
+    internal static unsafe double GARLETORAcDbLiftingPipe_radius_get(GARLETORAcDbLiftingPipe* p) => p->radius;
+    internal static unsafe void GARLETORAcDbLiftingPipe_radius_set(GARLETORAcDbLiftingPipe* p, double v) => p->radius = v;
+    internal static unsafe ushort GARLETORAcDbLiftingPipe_amount_get(GARLETORAcDbLiftingPipe* p) => p->amount;
+    internal static unsafe void GARLETORAcDbLiftingPipe_amount_set(GARLETORAcDbLiftingPipe* p, ushort v) => p->amount = v;
+    internal static unsafe string GARLETORAcDbLiftingPipe_specification_get(GARLETORAcDbLiftingPipe* p) => new string(p->specification);
+    internal static unsafe string GARLETORAcDbLiftingPipe_stuff_get(GARLETORAcDbLiftingPipe* p) => new string(p->stuff);
+    internal static unsafe string GARLETORAcDbLiftingPipe_type_get(GARLETORAcDbLiftingPipe* p) => new string(p->type);
 
     // GARLETORAcDbPipeBreastBoard
-    internal static unsafe double dxe(GARLETORAcDbPipeBreastBoard* p) => p->length;
-    internal static unsafe void dxd(GARLETORAcDbPipeBreastBoard* p, double v) => p->length = v;
+    internal static unsafe double GARLETORAcDbPipeBreastBoard_length_get(GARLETORAcDbPipeBreastBoard* p) => p->length;
+    internal static unsafe void GARLETORAcDbPipeBreastBoard_length_set(GARLETORAcDbPipeBreastBoard* p, double v) => p->length = v;
 
     // GARLETORAcDbManholeBurrow
-    internal static unsafe int czu(GARLETORAcDbManholeBurrow* p) => p->number;
-    internal static unsafe void czt(GARLETORAcDbManholeBurrow* p, int v) => p->number = v;
+    internal static unsafe int GARLETORAcDbManholeBurrow_Number_get(GARLETORAcDbManholeBurrow* p) => p->number;
+    internal static unsafe void GARLETORAcDbManholeBurrow_Number_set(GARLETORAcDbManholeBurrow* p, int v) => p->number = v;
 
     // GARLETORAcDbCableManholePumpWater
     internal static unsafe ushort mfn_r_us_amount(GARLETORAcDbCableManholePumpWater* p) => p->amount;

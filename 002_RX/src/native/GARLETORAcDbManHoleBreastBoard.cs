@@ -9,6 +9,6 @@ internal unsafe struct GARLETORAcDbManHoleBreastBoard
 
 internal partial class Module1
 {
-    internal static unsafe ushort dcw(GARLETORAcDbManHoleBreastBoard* p) => p->amount;
-    internal static unsafe void dcv(GARLETORAcDbManHoleBreastBoard* p, ushort v) => p->amount = v;
+    internal static unsafe ushort GARLETORAcDbManHoleBreastBoard_amount_get(GARLETORAcDbManHoleBreastBoard* p) => p->amount;
+    internal static unsafe void GARLETORAcDbManHoleBreastBoard_amount_set(GARLETORAcDbManHoleBreastBoard* p, ushort v) => p->amount = v;
 }

@@ -53,11 +53,11 @@ internal unsafe struct GARLETORAcDbWallMessenger
 
 internal partial class Module1
 {
-    internal static unsafe bool eci(GARLETORAcDbMessenger* p) => p->isMarkType;
-    internal static unsafe void ech(GARLETORAcDbMessenger* p, bool v) => p->isMarkType = v;
+    internal static unsafe bool GARLETORAcDbMessenger_isMarkType_get(GARLETORAcDbMessenger* p) => p->isMarkType;
+    internal static unsafe void GARLETORAcDbMessenger_isMarkType_set(GARLETORAcDbMessenger* p, bool v) => p->isMarkType = v;
 
     // Auto draws by the number of wires: one in the centre, two on both sides, three and more on all lines.
-    internal static unsafe GARLETORAcDbMessenger.DrawTypeEnum ecb(GARLETORAcDbMessenger* p)
+    internal static unsafe GARLETORAcDbMessenger.DrawTypeEnum GARLETORAcDbMessenger_RealDrawType_get(GARLETORAcDbMessenger* p)
     {
         if (p->drawType != GARLETORAcDbMessenger.DrawTypeEnum.DrawType_Auto)
             return p->drawType;
@@ -71,15 +71,15 @@ internal partial class Module1
     }
 
     // One line for each of centre, left and right that is drawn.
-    internal static unsafe byte ecc(GARLETORAcDbMessenger* p) => (byte)BitOperations.PopCount((uint)ecb(p) & 7u);
-    internal static unsafe GARLETORAcDbMessenger.DrawTypeEnum eca(GARLETORAcDbMessenger* p) => p->drawType;
-    internal static unsafe void ebz(GARLETORAcDbMessenger* p, GARLETORAcDbMessenger.DrawTypeEnum v) => p->drawType = v;
-    internal static unsafe double eby(GARLETORAcDbMessenger* p) => p->lineSpace;
-    internal static unsafe void ebx(GARLETORAcDbMessenger* p, double v) => p->lineSpace = v;
-    internal static unsafe byte ebw(GARLETORAcDbMessenger* p) => (byte)p->infos.length;
-    internal static unsafe void ebv(GARLETORAcDbMessenger* p, byte v) => setLogicalLength(&p->infos, v);
+    internal static unsafe byte GARLETORAcDbMessenger_RealDrawCount_get(GARLETORAcDbMessenger* p) => (byte)BitOperations.PopCount((uint)GARLETORAcDbMessenger_RealDrawType_get(p) & 7u);
+    internal static unsafe GARLETORAcDbMessenger.DrawTypeEnum GARLETORAcDbMessenger_DrawType_get(GARLETORAcDbMessenger* p) => p->drawType;
+    internal static unsafe void GARLETORAcDbMessenger_DrawType_set(GARLETORAcDbMessenger* p, GARLETORAcDbMessenger.DrawTypeEnum v) => p->drawType = v;
+    internal static unsafe double GARLETORAcDbMessenger_lineSpace_get(GARLETORAcDbMessenger* p) => p->lineSpace;
+    internal static unsafe void GARLETORAcDbMessenger_lineSpace_set(GARLETORAcDbMessenger* p, double v) => p->lineSpace = v;
+    internal static unsafe byte GARLETORAcDbMessenger_MessengerCount_get(GARLETORAcDbMessenger* p) => (byte)p->infos.length;
+    internal static unsafe void GARLETORAcDbMessenger_MessengerCount_set(GARLETORAcDbMessenger* p, byte v) => setLogicalLength(&p->infos, v);
 
-    internal static unsafe int ebu(GARLETORAcDbMessenger* p)
+    internal static unsafe int GARLETORAcDbMessenger_AllAreBackout_get(GARLETORAcDbMessenger* p)
     {
         for (int i = 0; i < p->infos.length; i++)
             if (p->infos.data[i].property != LANBERIO.CircuitryEntity.DevicePropertyEnum.Backout)
@@ -87,15 +87,15 @@ internal partial class Module1
         return p->infos.length > 0 ? 1 : 0;
     }
 
-    internal static unsafe Acad.ErrorStatus ebq(GARLETORAcDbMessenger* p, byte nIndex, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => setAt(&p->infos, nIndex, *pInfo);
-    internal static unsafe Acad.ErrorStatus ebp(GARLETORAcDbMessenger* p, byte nIndex, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => insertAt(&p->infos, nIndex, *pInfo);
-    internal static unsafe Acad.ErrorStatus ebo(GARLETORAcDbMessenger* p, byte nIndex) => removeAt(&p->infos, nIndex);
-    internal static unsafe Acad.ErrorStatus ebn(GARLETORAcDbMessenger* p, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => insertAt(&p->infos, p->infos.length, *pInfo);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbMessenger_SetGARLETORAcDbMessengerInfoAt(GARLETORAcDbMessenger* p, byte nIndex, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => setAt(&p->infos, nIndex, *pInfo);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbMessenger_InsertGARLETORAcDbMessengerInfoAt(GARLETORAcDbMessenger* p, byte nIndex, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => insertAt(&p->infos, nIndex, *pInfo);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbMessenger_RemoveGARLETORAcDbMessengerInfoAt(GARLETORAcDbMessenger* p, byte nIndex) => removeAt(&p->infos, nIndex);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbMessenger_AppendGARLETORAcDbMessengerInfo(GARLETORAcDbMessenger* p, GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* pInfo) => insertAt(&p->infos, p->infos.length, *pInfo);
 
     internal static unsafe GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo* MessengerInfoNew() =>
         (GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo*)NativeMemory.AllocZeroed((nuint)sizeof(GARLETORAcDbMessenger.GARLETORAcDbMessengerInfo));
 
-    internal static unsafe bool del(GARLETORAcDbWallMessenger* p) => p->isMarkType;
-    internal static unsafe void dek(GARLETORAcDbWallMessenger* p, bool v) => p->isMarkType = v;
-    internal static unsafe char** def(GARLETORAcDbWallMessenger* p) => &p->pattern;
+    internal static unsafe bool GARLETORAcDbWallMessenger_isMarkType_get(GARLETORAcDbWallMessenger* p) => p->isMarkType;
+    internal static unsafe void GARLETORAcDbWallMessenger_isMarkType_set(GARLETORAcDbWallMessenger* p, bool v) => p->isMarkType = v;
+    internal static unsafe char** GARLETORAcDbWallMessenger_pattern_get(GARLETORAcDbWallMessenger* p) => &p->pattern;
 }

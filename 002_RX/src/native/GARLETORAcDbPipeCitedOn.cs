@@ -11,10 +11,10 @@ internal unsafe struct GARLETORAcDbPipeCitedOn
 
 internal partial class Module1
 {
-    internal static unsafe double czq(GARLETORAcDbPipeCitedOn* p) => p->angle;
-    internal static unsafe void czp(GARLETORAcDbPipeCitedOn* p, double v) => p->angle = v;
-    internal static unsafe double czo(GARLETORAcDbPipeCitedOn* p) => p->sideLength;
-    internal static unsafe void czn(GARLETORAcDbPipeCitedOn* p, double v) => p->sideLength = v;
-    internal static unsafe bool czm(GARLETORAcDbPipeCitedOn* p) => p->standard;
-    internal static unsafe void czl(GARLETORAcDbPipeCitedOn* p, bool v) => p->standard = v;
+    internal static unsafe double GARLETORAcDbPipeCitedOn_Angle_get(GARLETORAcDbPipeCitedOn* p) => p->angle;
+    internal static unsafe void GARLETORAcDbPipeCitedOn_Angle_set(GARLETORAcDbPipeCitedOn* p, double v) => p->angle = v;
+    internal static unsafe double GARLETORAcDbPipeCitedOn_SideLength_get(GARLETORAcDbPipeCitedOn* p) => p->sideLength;
+    internal static unsafe void GARLETORAcDbPipeCitedOn_SideLength_set(GARLETORAcDbPipeCitedOn* p, double v) => p->sideLength = v;
+    internal static unsafe bool GARLETORAcDbPipeCitedOn_Standard_get(GARLETORAcDbPipeCitedOn* p) => p->standard;
+    internal static unsafe void GARLETORAcDbPipeCitedOn_Standard_set(GARLETORAcDbPipeCitedOn* p, bool v) => p->standard = v;
 }

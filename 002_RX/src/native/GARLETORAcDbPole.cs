@@ -35,19 +35,19 @@ internal unsafe struct GARLETORAcDbPole
 internal partial class Module1
 {
     // GARLETORAcDbPole
-    internal static unsafe bool elm(GARLETORAcDbPole* p) => p->isVirtualPole;
-    internal static unsafe void ell(GARLETORAcDbPole* p, bool v) => p->isVirtualPole = v;
-    internal static unsafe int elk(GARLETORAcDbPole* p) => p->topDiameter;
-    internal static unsafe void elj(GARLETORAcDbPole* p, int v) => p->topDiameter = v;
-    internal static unsafe char** elh(GARLETORAcDbPole* p) => &p->earthiness;
-    internal static unsafe char** elf(GARLETORAcDbPole* p) => &p->_97StreetNumber;
-    internal static unsafe char** eld(GARLETORAcDbPole* p) => &p->type;
-    internal static unsafe char** elb(GARLETORAcDbPole* p) => &p->mainType;
-    internal static unsafe bool ekz(GARLETORAcDbPole* p) => p->isMarkSpecification;
-    internal static unsafe void eky(GARLETORAcDbPole* p, bool v) => p->isMarkSpecification = v;
-    internal static unsafe double ekx(GARLETORAcDbPole* p) => p->specification;
-    internal static unsafe void ekw(GARLETORAcDbPole* p, double v) => p->specification = v;
-    internal static unsafe Acad.ErrorStatus ekt(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", null);
-    internal static unsafe Acad.ErrorStatus eks(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbPoleLinkLine", null);
-    internal static unsafe Acad.ErrorStatus ekr(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", "GARLETORAcDbPoleLinkLine");
+    internal static unsafe bool GARLETORAcDbPole_isVirtualPole_get(GARLETORAcDbPole* p) => p->isVirtualPole;
+    internal static unsafe void GARLETORAcDbPole_isVirtualPole_set(GARLETORAcDbPole* p, bool v) => p->isVirtualPole = v;
+    internal static unsafe int GARLETORAcDbPole_topDiameter_get(GARLETORAcDbPole* p) => p->topDiameter;
+    internal static unsafe void GARLETORAcDbPole_topDiameter_set(GARLETORAcDbPole* p, int v) => p->topDiameter = v;
+    internal static unsafe char** GARLETORAcDbPole_earthiness_get(GARLETORAcDbPole* p) => &p->earthiness;
+    internal static unsafe char** GARLETORAcDbPole_97StreetNumber_get(GARLETORAcDbPole* p) => &p->_97StreetNumber;
+    internal static unsafe char** GARLETORAcDbPole_type_get(GARLETORAcDbPole* p) => &p->type;
+    internal static unsafe char** GARLETORAcDbPole_mainType_get(GARLETORAcDbPole* p) => &p->mainType;
+    internal static unsafe bool GARLETORAcDbPole_isMarkSpecification_get(GARLETORAcDbPole* p) => p->isMarkSpecification;
+    internal static unsafe void GARLETORAcDbPole_isMarkSpecification_set(GARLETORAcDbPole* p, bool v) => p->isMarkSpecification = v;
+    internal static unsafe double GARLETORAcDbPole_specification_get(GARLETORAcDbPole* p) => p->specification;
+    internal static unsafe void GARLETORAcDbPole_specification_set(GARLETORAcDbPole* p, double v) => p->specification = v;
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbPole_RemoveAllAttachedMessenger(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", null);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbPole_RemoveAllAttachedPoleLinkLine(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbPoleLinkLine", null);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbPole_RemoveAllAttachedMessengerAndPoleLinkLine(GARLETORAcDbPole* p) => GARLETORAcDbPole.removeAttached(p, "GARLETORAcDbMessenger", "GARLETORAcDbPoleLinkLine");
 }

@@ -87,19 +87,19 @@ internal unsafe struct GARLETORAcDbFiberPlate
 internal partial class Module1
 {
     // GARLETORAcDbBurrow
-    internal static unsafe char** ekp(GARLETORAcDbBurrow* p) => &p->specification;
-    internal static unsafe char** ekn(GARLETORAcDbBurrow* p) => &p->type;
-    internal static unsafe char** ekl(GARLETORAcDbBurrow* p) => &p->kind;
+    internal static unsafe char** GARLETORAcDbBurrow_specification_get(GARLETORAcDbBurrow* p) => &p->specification;
+    internal static unsafe char** GARLETORAcDbBurrow_type_get(GARLETORAcDbBurrow* p) => &p->type;
+    internal static unsafe char** GARLETORAcDbBurrow_kind_get(GARLETORAcDbBurrow* p) => &p->kind;
 
     // GARLETORAcDbFiberPlate
-    internal static unsafe double czk(GARLETORAcDbFiberPlate* p) => p->length;
-    internal static unsafe void czj(GARLETORAcDbFiberPlate* p, double v) => p->length = v;
-    internal static unsafe char** czi(GARLETORAcDbFiberPlate* p) => &p->type;
-    internal static unsafe bool cze(GARLETORAcDbFiberPlate* p) => p->mark;
-    internal static unsafe void czd(GARLETORAcDbFiberPlate* p, bool v) => p->mark = v;
+    internal static unsafe double GARLETORAcDbFiberPlate_Length_get(GARLETORAcDbFiberPlate* p) => p->length;
+    internal static unsafe void GARLETORAcDbFiberPlate_Length_set(GARLETORAcDbFiberPlate* p, double v) => p->length = v;
+    internal static unsafe char** GARLETORAcDbFiberPlate_Type_get(GARLETORAcDbFiberPlate* p) => &p->type;
+    internal static unsafe bool GARLETORAcDbFiberPlate_Mark_get(GARLETORAcDbFiberPlate* p) => p->mark;
+    internal static unsafe void GARLETORAcDbFiberPlate_Mark_set(GARLETORAcDbFiberPlate* p, bool v) => p->mark = v;
 
     // The mark text stands one text height off the plate's insertion point, above or below it across its direction.
-    internal static unsafe void czc(GARLETORAcDbFiberPlate* p, bool bMarkTop)
+    internal static unsafe void GARLETORAcDbFiberPlate_CalMarkTextPosition(GARLETORAcDbFiberPlate* p, bool bMarkTop)
     {
         AcDbBlockReference* b = &p->@base.blockReference;
         double d = bMarkTop ? p->@base.@base.@base.fontHeight : -p->@base.@base.@base.fontHeight;

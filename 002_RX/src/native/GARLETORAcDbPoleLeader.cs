@@ -56,25 +56,25 @@ internal unsafe struct GARLETORAcDbPoleRootFixation
 internal partial class Module1
 {
     // GARLETORAcDbPoleLeader
-    internal static unsafe bool drw(GARLETORAcDbPoleLeader* p) => p->isMark;
-    internal static unsafe void drv(GARLETORAcDbPoleLeader* p, bool v) => p->isMark = v;
-    internal static unsafe double drs(GARLETORAcDbPoleLeader* p) => p->rotation;
-    internal static unsafe void drr(GARLETORAcDbPoleLeader* p, double v) => p->rotation = v;
-    internal static unsafe bool dro(GARLETORAcDbPoleLeader* p) => p->isBlockMode;
-    internal static unsafe void drn(GARLETORAcDbPoleLeader* p, bool v) => p->isBlockMode = v;
-    internal static unsafe sbyte** drm(GARLETORAcDbPoleLeader* p) => &p->unit;
-    internal static unsafe sbyte** drk(GARLETORAcDbPoleLeader* p) => &p->type;
-    internal static unsafe ushort dri(GARLETORAcDbPoleLeader* p) => p->amount;
-    internal static unsafe void drh(GARLETORAcDbPoleLeader* p, ushort v) => p->amount = v;
+    internal static unsafe bool GARLETORAcDbPoleLeader_isMark_get(GARLETORAcDbPoleLeader* p) => p->isMark;
+    internal static unsafe void GARLETORAcDbPoleLeader_isMark_set(GARLETORAcDbPoleLeader* p, bool v) => p->isMark = v;
+    internal static unsafe double GARLETORAcDbPoleLeader_rotation_get(GARLETORAcDbPoleLeader* p) => p->rotation;
+    internal static unsafe void GARLETORAcDbPoleLeader_rotation_set(GARLETORAcDbPoleLeader* p, double v) => p->rotation = v;
+    internal static unsafe bool GARLETORAcDbPoleLeader_isBlockMode_get(GARLETORAcDbPoleLeader* p) => p->isBlockMode;
+    internal static unsafe void GARLETORAcDbPoleLeader_isBlockMode_set(GARLETORAcDbPoleLeader* p, bool v) => p->isBlockMode = v;
+    internal static unsafe sbyte** GARLETORAcDbPoleLeader_unit_get(GARLETORAcDbPoleLeader* p) => &p->unit;
+    internal static unsafe sbyte** GARLETORAcDbPoleLeader_type_get(GARLETORAcDbPoleLeader* p) => &p->type;
+    internal static unsafe ushort GARLETORAcDbPoleLeader_amount_get(GARLETORAcDbPoleLeader* p) => p->amount;
+    internal static unsafe void GARLETORAcDbPoleLeader_amount_set(GARLETORAcDbPoleLeader* p, ushort v) => p->amount = v;
 
     // GARLETORAcDbUserEntity
-    internal static unsafe GARLETORAcDbUserEntity.DeviceMainTypeEnum des(GARLETORAcDbUserEntity* p) => p->deviceType;
-    internal static unsafe void der(GARLETORAcDbUserEntity* p, GARLETORAcDbUserEntity.DeviceMainTypeEnum v) => p->deviceType = v;
-    internal static unsafe char** deq(GARLETORAcDbUserEntity* p) => &p->rationNumber;
-    internal static unsafe double deo(GARLETORAcDbUserEntity* p) => p->quantity;
-    internal static unsafe void den(GARLETORAcDbUserEntity* p, double v) => p->quantity = v;
+    internal static unsafe GARLETORAcDbUserEntity.DeviceMainTypeEnum GARLETORAcDbUserEntity_deviceType_get(GARLETORAcDbUserEntity* p) => p->deviceType;
+    internal static unsafe void GARLETORAcDbUserEntity_deviceType_set(GARLETORAcDbUserEntity* p, GARLETORAcDbUserEntity.DeviceMainTypeEnum v) => p->deviceType = v;
+    internal static unsafe char** GARLETORAcDbUserEntity_rationNumber_get(GARLETORAcDbUserEntity* p) => &p->rationNumber;
+    internal static unsafe double GARLETORAcDbUserEntity_quantity_get(GARLETORAcDbUserEntity* p) => p->quantity;
+    internal static unsafe void GARLETORAcDbUserEntity_quantity_set(GARLETORAcDbUserEntity* p, double v) => p->quantity = v;
 
     // GARLETORAcDbPoleAncillaryDevice, GARLETORAcDbPoleRootFixation
-    internal static unsafe sbyte** dqc(GARLETORAcDbPoleAncillaryDevice* p) => &p->specification;
-    internal static unsafe sbyte** dqa(GARLETORAcDbPoleRootFixation* p) => &p->pattern;
+    internal static unsafe sbyte** GARLETORAcDbPoleAncillaryDevice_specification_get(GARLETORAcDbPoleAncillaryDevice* p) => &p->specification;
+    internal static unsafe sbyte** GARLETORAcDbPoleRootFixation_pattern_get(GARLETORAcDbPoleRootFixation* p) => &p->pattern;
 }

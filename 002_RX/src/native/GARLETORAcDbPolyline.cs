@@ -21,7 +21,7 @@ internal partial class Module1
     }
 
     // A polyline needs two vertices at least.
-    internal static unsafe Acad.ErrorStatus eas(GARLETORAcDbPolyline* p, AcDbPolyline* pPoly)
+    internal static unsafe Acad.ErrorStatus GARLETORAcDbPolyline_SetPolyline(GARLETORAcDbPolyline* p, AcDbPolyline* pPoly)
     {
         if (AcDbPolyline.numVerts(pPoly) < 2)
             return Acad.ErrorStatus.eInvalidInput;

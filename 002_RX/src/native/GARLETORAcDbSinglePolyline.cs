@@ -53,17 +53,17 @@ internal unsafe struct GARLETORAcDbPoleLinkLine
 
 internal partial class Module1
 {
-    internal static unsafe double enf(GARLETORAcDbSinglePolyline* p) => p->width;
-    internal static unsafe void ene(GARLETORAcDbSinglePolyline* p, double v) => p->width = v;
-    internal static unsafe GARLETORAcDbSinglePolyline.MarkPositionEnum enb(GARLETORAcDbSinglePolyline* p) => p->markPosition;
-    internal static unsafe void ena(GARLETORAcDbSinglePolyline* p, GARLETORAcDbSinglePolyline.MarkPositionEnum v) => p->markPosition = v;
-    internal static unsafe bool emz(GARLETORAcDbSinglePolyline* p) => p->isVisible;
-    internal static unsafe void emy(GARLETORAcDbSinglePolyline* p, bool v) => p->isVisible = v;
-    internal static unsafe bool emv(GARLETORAcDbSinglePolyline* p) => p->isMarkLength;
-    internal static unsafe void emu(GARLETORAcDbSinglePolyline* p, bool v) => p->isMarkLength = v;
-    internal static unsafe double emt(GARLETORAcDbSinglePolyline* p) => p->length;
-    internal static unsafe void ems(GARLETORAcDbSinglePolyline* p, double v) => p->length = v;
-    internal static unsafe char** emq(GARLETORAcDbSinglePolyline* p) => &p->lengthPrefix;
+    internal static unsafe double GARLETORAcDbSinglePolyline_Width_get(GARLETORAcDbSinglePolyline* p) => p->width;
+    internal static unsafe void GARLETORAcDbSinglePolyline_Width_set(GARLETORAcDbSinglePolyline* p, double v) => p->width = v;
+    internal static unsafe GARLETORAcDbSinglePolyline.MarkPositionEnum GARLETORAcDbSinglePolyline_MarkPosition_get(GARLETORAcDbSinglePolyline* p) => p->markPosition;
+    internal static unsafe void GARLETORAcDbSinglePolyline_MarkPosition_set(GARLETORAcDbSinglePolyline* p, GARLETORAcDbSinglePolyline.MarkPositionEnum v) => p->markPosition = v;
+    internal static unsafe bool GARLETORAcDbSinglePolyline_IsVisible_get(GARLETORAcDbSinglePolyline* p) => p->isVisible;
+    internal static unsafe void GARLETORAcDbSinglePolyline_IsVisible_set(GARLETORAcDbSinglePolyline* p, bool v) => p->isVisible = v;
+    internal static unsafe bool GARLETORAcDbSinglePolyline_IsMarkLength_get(GARLETORAcDbSinglePolyline* p) => p->isMarkLength;
+    internal static unsafe void GARLETORAcDbSinglePolyline_IsMarkLength_set(GARLETORAcDbSinglePolyline* p, bool v) => p->isMarkLength = v;
+    internal static unsafe double GARLETORAcDbSinglePolyline_Length_get(GARLETORAcDbSinglePolyline* p) => p->length;
+    internal static unsafe void GARLETORAcDbSinglePolyline_Length_set(GARLETORAcDbSinglePolyline* p, double v) => p->length = v;
+    internal static unsafe char** GARLETORAcDbSinglePolyline_LengthPrefix_get(GARLETORAcDbSinglePolyline* p) => &p->lengthPrefix;
 
     // The entity attached at the start (bStart) or at the end; ObjectId.Null detaches it.
     internal static unsafe void SinglePolylineSetAttachedEntity(GARLETORAcDbSinglePolyline* p, ObjectId id, bool bStart)

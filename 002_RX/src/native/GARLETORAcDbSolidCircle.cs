@@ -40,11 +40,11 @@ internal unsafe struct GARLETORAcDbRoadElevation
 
 internal partial class Module1
 {
-    internal static unsafe double dbo(GARLETORAcDbSolidCircle* p) => p->radius;
-    internal static unsafe void dbn(GARLETORAcDbSolidCircle* p, double v) => p->radius = v;
+    internal static unsafe double GARLETORAcDbSolidCircle_Radius_get(GARLETORAcDbSolidCircle* p) => p->radius;
+    internal static unsafe void GARLETORAcDbSolidCircle_Radius_set(GARLETORAcDbSolidCircle* p, double v) => p->radius = v;
 
-    internal static unsafe double dbk(GARLETORAcDbRoadElevation* p) => p->design;
-    internal static unsafe void dbj(GARLETORAcDbRoadElevation* p, double v) => p->design = v;
-    internal static unsafe double dbi(GARLETORAcDbRoadElevation* p) => p->current;
-    internal static unsafe void dbh(GARLETORAcDbRoadElevation* p, double v) => p->current = v;
+    internal static unsafe double GARLETORAcDbRoadElevation_Design_get(GARLETORAcDbRoadElevation* p) => p->design;
+    internal static unsafe void GARLETORAcDbRoadElevation_Design_set(GARLETORAcDbRoadElevation* p, double v) => p->design = v;
+    internal static unsafe double GARLETORAcDbRoadElevation_Current_get(GARLETORAcDbRoadElevation* p) => p->current;
+    internal static unsafe void GARLETORAcDbRoadElevation_Current_set(GARLETORAcDbRoadElevation* p, double v) => p->current = v;
 }

@@ -10,7 +10,7 @@ internal unsafe struct GARLETORAcDbWallMessengerBracket
 
 internal partial class Module1
 {
-    internal static unsafe double ebg(GARLETORAcDbWallMessengerBracket* p) => p->width;
-    internal static unsafe void ebf(GARLETORAcDbWallMessengerBracket* p, double v) => p->width = v;
-    internal static unsafe string eba(GARLETORAcDbWallMessengerBracket* p) => new string(p->bracketType);
+    internal static unsafe double GARLETORAcDbWallMessengerBracket_width_get(GARLETORAcDbWallMessengerBracket* p) => p->width;
+    internal static unsafe void GARLETORAcDbWallMessengerBracket_width_set(GARLETORAcDbWallMessengerBracket* p, double v) => p->width = v;
+    internal static unsafe string GARLETORAcDbWallMessengerBracket_bracketType_get(GARLETORAcDbWallMessengerBracket* p) => new string(p->bracketType);
 }

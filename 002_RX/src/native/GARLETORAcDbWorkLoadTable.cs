@@ -46,7 +46,7 @@ internal unsafe struct GARLETORAcDbWorkLoadTable
 internal partial class Module1
 {
     // CWorkLoadRowInfo's destructor: frees what the row holds.
-    internal static unsafe void dbp(CWorkLoadRowInfo* r)
+    internal static unsafe void DestroyWorkLoadRowInfo(CWorkLoadRowInfo* r)
     {
         Marshal.FreeHGlobal((System.IntPtr)r->rationName);
         r->rationName = null;
@@ -63,7 +63,7 @@ internal partial class Module1
     internal static unsafe int RowCount(GARLETORAcDbWorkLoadTable* p) => p->rows.length;
 
     // Takes in another table's rows: all of them, or with bUnion only those whose ration this table has not got.
-    internal static unsafe void dct(GARLETORAcDbWorkLoadTable* p, GARLETORAcDbWorkLoadTable* other, int bUnion)
+    internal static unsafe void GARLETORAcDbWorkLoadTable_AddTable(GARLETORAcDbWorkLoadTable* p, GARLETORAcDbWorkLoadTable* other, int bUnion)
     {
         int n = other->rows.length;
         for (int i = 0; i < n; i++)
@@ -73,37 +73,37 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dcs(GARLETORAcDbWorkLoadTable* p)
+    internal static unsafe void GARLETORAcDbWorkLoadTable_ResetData(GARLETORAcDbWorkLoadTable* p)
     {
-        for (int i = 0; i < p->rows.length; i++) dbp(&p->rows.data[i]);
+        for (int i = 0; i < p->rows.length; i++) DestroyWorkLoadRowInfo(&p->rows.data[i]);
         p->rows.length = 0;
     }
 
-    internal static unsafe int dch(GARLETORAcDbWorkLoadTable* p) => p->rows.length > 0 ? 1 : 0;
-    internal static unsafe int dcr(GARLETORAcDbWorkLoadTable* p) => p->isHorTable;
-    internal static unsafe void dcq(GARLETORAcDbWorkLoadTable* p, int v) => p->isHorTable = v;
-    internal static unsafe int dcp(GARLETORAcDbWorkLoadTable* p) => p->outRationNumber;
-    internal static unsafe void dco(GARLETORAcDbWorkLoadTable* p, int v) => p->outRationNumber = v;
-    internal static unsafe int dcn(GARLETORAcDbWorkLoadTable* p) => p->notOutTypeHead;
-    internal static unsafe void dcm(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutTypeHead = v;
-    internal static unsafe int dcl(GARLETORAcDbWorkLoadTable* p) => p->notOutEmptyCol;
-    internal static unsafe void dck(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutEmptyCol = v;
-    internal static unsafe int dcj(GARLETORAcDbWorkLoadTable* p) => p->notOutOldCol;
-    internal static unsafe void dci(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutOldCol = v;
-    internal static unsafe char** dce(GARLETORAcDbWorkLoadTable* p) => &p->tableName;
-    internal static unsafe double dcc(GARLETORAcDbWorkLoadTable* p) => p->borderLineThick;
-    internal static unsafe void dcb(GARLETORAcDbWorkLoadTable* p, double v) => p->borderLineThick = v;
-    internal static unsafe short dca(GARLETORAcDbWorkLoadTable* p) => p->colorMark;
-    internal static unsafe void dbz(GARLETORAcDbWorkLoadTable* p, short v) => p->colorMark = v;
-    internal static unsafe double dby(GARLETORAcDbWorkLoadTable* p) => p->fontWidthFactor;
-    internal static unsafe void dbx(GARLETORAcDbWorkLoadTable* p, double v) => p->fontWidthFactor = v;
-    internal static unsafe double dbw(GARLETORAcDbWorkLoadTable* p) => p->fontHeight;
-    internal static unsafe void dbv(GARLETORAcDbWorkLoadTable* p, double v) => p->fontHeight = v;
-    internal static unsafe char** dbs(GARLETORAcDbWorkLoadTable* p) => &p->title;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_HasData_get(GARLETORAcDbWorkLoadTable* p) => p->rows.length > 0 ? 1 : 0;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_IsHorTable_get(GARLETORAcDbWorkLoadTable* p) => p->isHorTable;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_IsHorTable_set(GARLETORAcDbWorkLoadTable* p, int v) => p->isHorTable = v;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_OutRationNumber_get(GARLETORAcDbWorkLoadTable* p) => p->outRationNumber;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_OutRationNumber_set(GARLETORAcDbWorkLoadTable* p, int v) => p->outRationNumber = v;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_NotOutTypeHead_get(GARLETORAcDbWorkLoadTable* p) => p->notOutTypeHead;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_NotOutTypeHead_set(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutTypeHead = v;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_NotOutEmptyCol_get(GARLETORAcDbWorkLoadTable* p) => p->notOutEmptyCol;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_NotOutEmptyCol_set(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutEmptyCol = v;
+    internal static unsafe int GARLETORAcDbWorkLoadTable_NotOutOldCol_get(GARLETORAcDbWorkLoadTable* p) => p->notOutOldCol;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_NotOutOldCol_set(GARLETORAcDbWorkLoadTable* p, int v) => p->notOutOldCol = v;
+    internal static unsafe char** GARLETORAcDbWorkLoadTable_TableName_get(GARLETORAcDbWorkLoadTable* p) => &p->tableName;
+    internal static unsafe double GARLETORAcDbWorkLoadTable_BorderLineThick_get(GARLETORAcDbWorkLoadTable* p) => p->borderLineThick;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_BorderLineThick_set(GARLETORAcDbWorkLoadTable* p, double v) => p->borderLineThick = v;
+    internal static unsafe short GARLETORAcDbWorkLoadTable_ColorMark_get(GARLETORAcDbWorkLoadTable* p) => p->colorMark;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_ColorMark_set(GARLETORAcDbWorkLoadTable* p, short v) => p->colorMark = v;
+    internal static unsafe double GARLETORAcDbWorkLoadTable_FontWidthFactor_get(GARLETORAcDbWorkLoadTable* p) => p->fontWidthFactor;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_FontWidthFactor_set(GARLETORAcDbWorkLoadTable* p, double v) => p->fontWidthFactor = v;
+    internal static unsafe double GARLETORAcDbWorkLoadTable_FontHeight_get(GARLETORAcDbWorkLoadTable* p) => p->fontHeight;
+    internal static unsafe void GARLETORAcDbWorkLoadTable_FontHeight_set(GARLETORAcDbWorkLoadTable* p, double v) => p->fontHeight = v;
+    internal static unsafe char** GARLETORAcDbWorkLoadTable_Title_get(GARLETORAcDbWorkLoadTable* p) => &p->title;
 
     // The table drawn as a block of its own, in the table's database: the title at its head, then a framed cell per
     // row with its ration name, down the table, or across it when it is horizontal; the table then refers to the block.
-    internal static unsafe void dbq(GARLETORAcDbWorkLoadTable* p)
+    internal static unsafe void GARLETORAcDbWorkLoadTable_CreateNewBlockTableRecord(GARLETORAcDbWorkLoadTable* p)
     {
         AcDbBlockTableRecord* record = AcDbBlockTableRecord.create(p->@base.ent.obj.id.Database);
         int n = p->rows.length;

@@ -73,46 +73,46 @@ internal unsafe struct GARLETORAcDbElectricCable
 
 internal partial class Module1
 {
-    internal static unsafe double dzz(GARLETORAcDb_Cable* p) => p->width;
-    internal static unsafe void dzy(GARLETORAcDb_Cable* p, double v) => p->width = v;
-    internal static unsafe string dzx(GARLETORAcDb_Cable* p) => new string(p->river);
-    internal static unsafe string dzv(GARLETORAcDb_Cable* p) => new string(p->riverBottomEarthiness);
-    internal static unsafe string dzt(GARLETORAcDb_Cable* p) => new string(p->fillingStyle);
-    internal static unsafe string dzr(GARLETORAcDb_Cable* p) => new string(p->earthiness);
-    internal static unsafe string dzp(GARLETORAcDb_Cable* p) => new string(p->type);
-    internal static unsafe double dzl(GARLETORAcDb_Cable* p) => p->fracturePlaneEarthwork;
-    internal static unsafe void dzk(GARLETORAcDb_Cable* p, double v) => p->fracturePlaneEarthwork = v;
-    internal static unsafe double dzj(GARLETORAcDb_Cable* p) => p->channelHeight;
-    internal static unsafe void dzi(GARLETORAcDb_Cable* p, double v) => p->channelHeight = v;
-    internal static unsafe double dzh(GARLETORAcDb_Cable* p) => p->channelBottomWidth;
-    internal static unsafe void dzg(GARLETORAcDb_Cable* p, double v) => p->channelBottomWidth = v;
-    internal static unsafe double dzf(GARLETORAcDb_Cable* p) => p->channelTopWidth;
-    internal static unsafe void dze(GARLETORAcDb_Cable* p, double v) => p->channelTopWidth = v;
-    internal static unsafe int dzd(GARLETORAcDb_Cable* p) => p->nradical;
-    internal static unsafe void dzc(GARLETORAcDb_Cable* p, int v) => p->nradical = v;
-    internal static unsafe string dzb(GARLETORAcDb_Cable* p) => new string(p->number);
-    internal static unsafe string dyz(GARLETORAcDb_Cable* p) => new string(p->linearOrdering);
-    internal static unsafe int dyx(GARLETORAcDb_Cable* p) => p->corePairCount;
-    internal static unsafe void dyw(GARLETORAcDb_Cable* p, int v) => p->corePairCount = v;
-    internal static unsafe string dyv(GARLETORAcDb_Cable* p) => new string(p->model);
-    internal static unsafe string dyt(GARLETORAcDb_Cable* p) => new string(p->typeInfo.layMethod);
-    internal static unsafe string dyr(GARLETORAcDb_Cable* p) => new string(p->typeInfo.constructMode);
-    internal static unsafe double dyp(GARLETORAcDb_Cable* p) => p->ignoreLength;
-    internal static unsafe void dyo(GARLETORAcDb_Cable* p, double v) => p->ignoreLength = v;
-    internal static unsafe double dyn(GARLETORAcDb_Cable* p) => p->startRadius;
-    internal static unsafe void dym(GARLETORAcDb_Cable* p, double v) => p->startRadius = v;
+    internal static unsafe double GARLETORAcDb_Cable_width_get(GARLETORAcDb_Cable* p) => p->width;
+    internal static unsafe void GARLETORAcDb_Cable_width_set(GARLETORAcDb_Cable* p, double v) => p->width = v;
+    internal static unsafe string GARLETORAcDb_Cable_river_get(GARLETORAcDb_Cable* p) => new string(p->river);
+    internal static unsafe string GARLETORAcDb_Cable_riverBottomEarthiness_get(GARLETORAcDb_Cable* p) => new string(p->riverBottomEarthiness);
+    internal static unsafe string GARLETORAcDb_Cable_fillingStyle_get(GARLETORAcDb_Cable* p) => new string(p->fillingStyle);
+    internal static unsafe string GARLETORAcDb_Cable_earthiness_get(GARLETORAcDb_Cable* p) => new string(p->earthiness);
+    internal static unsafe string GARLETORAcDb_Cable_type_get(GARLETORAcDb_Cable* p) => new string(p->type);
+    internal static unsafe double GARLETORAcDb_Cable_fracturePlaneEarthwork_get(GARLETORAcDb_Cable* p) => p->fracturePlaneEarthwork;
+    internal static unsafe void GARLETORAcDb_Cable_fracturePlaneEarthwork_set(GARLETORAcDb_Cable* p, double v) => p->fracturePlaneEarthwork = v;
+    internal static unsafe double GARLETORAcDb_Cable_channelHeight_get(GARLETORAcDb_Cable* p) => p->channelHeight;
+    internal static unsafe void GARLETORAcDb_Cable_channelHeight_set(GARLETORAcDb_Cable* p, double v) => p->channelHeight = v;
+    internal static unsafe double GARLETORAcDb_Cable_channelBottomWidth_get(GARLETORAcDb_Cable* p) => p->channelBottomWidth;
+    internal static unsafe void GARLETORAcDb_Cable_channelBottomWidth_set(GARLETORAcDb_Cable* p, double v) => p->channelBottomWidth = v;
+    internal static unsafe double GARLETORAcDb_Cable_channelTopWidth_get(GARLETORAcDb_Cable* p) => p->channelTopWidth;
+    internal static unsafe void GARLETORAcDb_Cable_channelTopWidth_set(GARLETORAcDb_Cable* p, double v) => p->channelTopWidth = v;
+    internal static unsafe int GARLETORAcDb_Cable_nradical_get(GARLETORAcDb_Cable* p) => p->nradical;
+    internal static unsafe void GARLETORAcDb_Cable_nradical_set(GARLETORAcDb_Cable* p, int v) => p->nradical = v;
+    internal static unsafe string GARLETORAcDb_Cable_number_get(GARLETORAcDb_Cable* p) => new string(p->number);
+    internal static unsafe string GARLETORAcDb_Cable_linearOrdering_get(GARLETORAcDb_Cable* p) => new string(p->linearOrdering);
+    internal static unsafe int GARLETORAcDb_Cable_corePairCount_get(GARLETORAcDb_Cable* p) => p->corePairCount;
+    internal static unsafe void GARLETORAcDb_Cable_corePairCount_set(GARLETORAcDb_Cable* p, int v) => p->corePairCount = v;
+    internal static unsafe string GARLETORAcDb_Cable_model_get(GARLETORAcDb_Cable* p) => new string(p->model);
+    internal static unsafe string GARLETORAcDb_Cable_layMethod_get(GARLETORAcDb_Cable* p) => new string(p->typeInfo.layMethod);
+    internal static unsafe string GARLETORAcDb_Cable_constructMode_get(GARLETORAcDb_Cable* p) => new string(p->typeInfo.constructMode);
+    internal static unsafe double GARLETORAcDb_Cable_IgnoreLength_get(GARLETORAcDb_Cable* p) => p->ignoreLength;
+    internal static unsafe void GARLETORAcDb_Cable_IgnoreLength_set(GARLETORAcDb_Cable* p, double v) => p->ignoreLength = v;
+    internal static unsafe double GARLETORAcDb_Cable_StartRadius_get(GARLETORAcDb_Cable* p) => p->startRadius;
+    internal static unsafe void GARLETORAcDb_Cable_StartRadius_set(GARLETORAcDb_Cable* p, double v) => p->startRadius = v;
     // (Re)moves the radius the cable turns with.
-    internal static unsafe void dyh(GARLETORAcDb_Cable* p) => p->startRadius = 0.0;
+    internal static unsafe void GARLETORAcDb_Cable_ReadMoveAllRadius(GARLETORAcDb_Cable* p) => p->startRadius = 0.0;
 
     // The route is measured over the length that is not ignored; a trench is rationed when the cable has one,
     // boats when it crosses a river.
-    internal static unsafe double cer(GARLETORAcDb_Cable* p) => Math.Max(0.0, dyf(p) - p->ignoreLength);
-    internal static unsafe int cet(GARLETORAcDb_Cable* p) => cer(p) > 0.0 ? 1 : 0;
-    internal static unsafe int ceq(GARLETORAcDb_Cable* p) => p->channelHeight > 0.0 ? 1 : 0;
-    internal static unsafe int cep(GARLETORAcDb_Cable* p) => p->river != null && *p->river != '\0' ? 1 : 0;
+    internal static unsafe double GARLETORAcDb_Cable_MeasureLength_get(GARLETORAcDb_Cable* p) => Math.Max(0.0, GARLETORAcDb_Cable_TotalLength_get(p) - p->ignoreLength);
+    internal static unsafe int GARLETORAcDb_Cable_NeedMeasure_get(GARLETORAcDb_Cable* p) => GARLETORAcDb_Cable_MeasureLength_get(p) > 0.0 ? 1 : 0;
+    internal static unsafe int GARLETORAcDb_Cable_NeedChannelRation_get(GARLETORAcDb_Cable* p) => p->channelHeight > 0.0 ? 1 : 0;
+    internal static unsafe int GARLETORAcDb_Cable_NeedBoatRation_get(GARLETORAcDb_Cable* p) => p->river != null && *p->river != '\0' ? 1 : 0;
 
-    internal static unsafe int dyd(GARLETORAcDb_Cable* p) => p->infos.length;
-    internal static unsafe void dyc(GARLETORAcDb_Cable* p, uint v) => setLogicalLength(&p->infos, (int)v);
+    internal static unsafe int GARLETORAcDb_Cable_VertexCount_get(GARLETORAcDb_Cable* p) => p->infos.length;
+    internal static unsafe void GARLETORAcDb_Cable_VertexCount_set(GARLETORAcDb_Cable* p, uint v) => setLogicalLength(&p->infos, (int)v);
 
     // The cable keeps its own copy of an info, with its own mark data.
     private static unsafe GARLETORAcDb_Cable.GARLETORAcDb_CableInfo copyInfo(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* from)
@@ -125,26 +125,26 @@ internal partial class Module1
     }
 
     // The info that is replaced takes its mark data with it.
-    internal static unsafe Acad.ErrorStatus dxz(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo)
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_SetGARLETORAcDb_CableInfoAt(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo)
     {
         if (nIndex >= p->infos.length) return Acad.ErrorStatus.eInvalidIndex;
         NativeMemory.Free(p->infos.data[nIndex].attachDataArray.data);
         return setAt(&p->infos, nIndex, copyInfo(pInfo));
     }
-    internal static unsafe Acad.ErrorStatus dxy(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, nIndex, copyInfo(pInfo));
-    internal static unsafe Acad.ErrorStatus dxx(GARLETORAcDb_Cable* p, byte nIndex) => removeAt(&p->infos, nIndex);
-    internal static unsafe Acad.ErrorStatus dxw(GARLETORAcDb_Cable* p, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, p->infos.length, copyInfo(pInfo));
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_InsertGARLETORAcDb_CableInfoAt(GARLETORAcDb_Cable* p, byte nIndex, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, nIndex, copyInfo(pInfo));
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_RemoveGARLETORAcDb_CableInfoAt(GARLETORAcDb_Cable* p, byte nIndex) => removeAt(&p->infos, nIndex);
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_AppendGARLETORAcDb_CableInfo(GARLETORAcDb_Cable* p, GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* pInfo) => insertAt(&p->infos, p->infos.length, copyInfo(pInfo));
 
     // RemoveMark takes the vertex's mark back to a normal one; InitialMarkPoint puts it back where the cable places it.
-    internal static unsafe Acad.ErrorStatus dxo(GARLETORAcDb_Cable* p, int nVertexIndex)
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_RemoveMark(GARLETORAcDb_Cable* p, int nVertexIndex)
     {
-        Acad.ErrorStatus es = dxn(p, nVertexIndex);
+        Acad.ErrorStatus es = GARLETORAcDb_Cable_InitialMarkPoint(p, nVertexIndex);
         if (es == Acad.ErrorStatus.eOk)
             p->infos.data[nVertexIndex].markType = GARLETORAcDb_Cable.MarkTypeEnum.MarkType_Normal;
         return es;
     }
 
-    internal static unsafe Acad.ErrorStatus dxn(GARLETORAcDb_Cable* p, int nVertexIndex)
+    internal static unsafe Acad.ErrorStatus GARLETORAcDb_Cable_InitialMarkPoint(GARLETORAcDb_Cable* p, int nVertexIndex)
     {
         if (nVertexIndex < 0 || nVertexIndex >= p->infos.length)
             return Acad.ErrorStatus.eInvalidIndex;
@@ -152,7 +152,7 @@ internal partial class Module1
         return Acad.ErrorStatus.eOk;
     }
 
-    internal static unsafe double dyf(GARLETORAcDb_Cable* p)
+    internal static unsafe double GARLETORAcDb_Cable_TotalLength_get(GARLETORAcDb_Cable* p)
     {
         double total = 0.0;
         for (int i = 0; i < p->infos.length; i++)
@@ -160,7 +160,7 @@ internal partial class Module1
         return total;
     }
 
-    internal static unsafe double dxm(GARLETORAcDb_Cable* p)
+    internal static unsafe double GARLETORAcDb_Cable_TotalRealLength_get(GARLETORAcDb_Cable* p)
     {
         double total = 0.0;
         for (int i = 0; i < p->infos.length; i++)
@@ -168,24 +168,24 @@ internal partial class Module1
         return total;
     }
 
-    internal static unsafe bool dxl(GARLETORAcDb_Cable* p) => p->combineType;
-    internal static unsafe void dxk(GARLETORAcDb_Cable* p, bool v) => p->combineType = v;
-    internal static unsafe double dxh(GARLETORAcDb_Cable* p) => p->spareLength;
-    internal static unsafe void dxg(GARLETORAcDb_Cable* p, double v) => p->spareLength = v;
+    internal static unsafe bool GARLETORAcDb_Cable_CombineType_get(GARLETORAcDb_Cable* p) => p->combineType;
+    internal static unsafe void GARLETORAcDb_Cable_CombineType_set(GARLETORAcDb_Cable* p, bool v) => p->combineType = v;
+    internal static unsafe double GARLETORAcDb_Cable_SpareLength_get(GARLETORAcDb_Cable* p) => p->spareLength;
+    internal static unsafe void GARLETORAcDb_Cable_SpareLength_set(GARLETORAcDb_Cable* p, double v) => p->spareLength = v;
     internal static unsafe GARLETORAcDb_Cable.CCableTypeInfo* CableGetTypeInfo(GARLETORAcDb_Cable* p) => &p->typeInfo;
 
-    internal static unsafe string eaq(GARLETORAcDb_Cable.CCableTypeInfo* p) => new string(p->constructMode);
-    internal static unsafe string eao(GARLETORAcDb_Cable.CCableTypeInfo* p) => new string(p->layMethod);
-    internal static unsafe double eam(GARLETORAcDb_Cable.CCableTypeInfo* p) => p->length;
-    internal static unsafe void eal(GARLETORAcDb_Cable.CCableTypeInfo* p, double v) => p->length = v;
+    internal static unsafe string CCableTypeInfo_ConstructMode_get(GARLETORAcDb_Cable.CCableTypeInfo* p) => new string(p->constructMode);
+    internal static unsafe string CCableTypeInfo_LayMethod_get(GARLETORAcDb_Cable.CCableTypeInfo* p) => new string(p->layMethod);
+    internal static unsafe double CCableTypeInfo_Length_get(GARLETORAcDb_Cable.CCableTypeInfo* p) => p->length;
+    internal static unsafe void CCableTypeInfo_Length_set(GARLETORAcDb_Cable.CCableTypeInfo* p, double v) => p->length = v;
 
-    internal static unsafe double eah(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->length;
-    internal static unsafe void eag(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, double v) => p->length = v;
-    internal static unsafe double eaf(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->realLength;
-    internal static unsafe void eae(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, double v) => p->realLength = v;
-    internal static unsafe GARLETORAcDb_Cable.MarkTypeEnum ead(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->markType;
-    internal static unsafe void eac(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, GARLETORAcDb_Cable.MarkTypeEnum v) => p->markType = v;
-    internal static unsafe AcArray<double>* eab(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => &p->attachDataArray;
+    internal static unsafe double GARLETORAcDb_CableInfo_Length_get(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->length;
+    internal static unsafe void GARLETORAcDb_CableInfo_Length_set(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, double v) => p->length = v;
+    internal static unsafe double GARLETORAcDb_CableInfo_RealLength_get(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->realLength;
+    internal static unsafe void GARLETORAcDb_CableInfo_RealLength_set(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, double v) => p->realLength = v;
+    internal static unsafe GARLETORAcDb_Cable.MarkTypeEnum GARLETORAcDb_CableInfo_MarkType_get(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => p->markType;
+    internal static unsafe void GARLETORAcDb_CableInfo_MarkType_set(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p, GARLETORAcDb_Cable.MarkTypeEnum v) => p->markType = v;
+    internal static unsafe AcArray<double>* GARLETORAcDb_CableInfo_attachDataArray(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* p) => &p->attachDataArray;
 
     internal static unsafe GARLETORAcDb_Cable.GARLETORAcDb_CableInfo* CableInfoNew() =>
         (GARLETORAcDb_Cable.GARLETORAcDb_CableInfo*)NativeMemory.AllocZeroed((nuint)sizeof(GARLETORAcDb_Cable.GARLETORAcDb_CableInfo));

@@ -28,7 +28,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ekp(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbBurrow_specification_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -38,7 +38,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ekn(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbBurrow_type_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -48,7 +48,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ekl(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbBurrow_kind_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }

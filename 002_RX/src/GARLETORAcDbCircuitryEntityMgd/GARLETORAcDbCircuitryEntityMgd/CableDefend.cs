@@ -24,7 +24,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ejy(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCableDefend_earthiness_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -34,13 +34,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                ushort result = Module1.ejw(GetImpObj());
+                ushort result = Module1.GARLETORAcDbCableDefend_amount_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.ejv(GetImpObj(), value);
+                Module1.GARLETORAcDbCableDefend_amount_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -49,13 +49,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eju(GetImpObj());
+                double result = Module1.GARLETORAcDbCableDefend_length_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.ejt(GetImpObj(), value);
+                Module1.GARLETORAcDbCableDefend_length_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -64,7 +64,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ejs(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCableDefend_specification_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -74,7 +74,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.ejq(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCableDefend_name_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }

@@ -31,7 +31,7 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool CopyDataFromEntity(Entity pEntity)
         {
-            bool result = Module1.emm(GetImpObj(), (AcDbEntity*)((DisposableWrapper)pEntity).UnmanagedObject.ToPointer());
+            bool result = Module1.GARLETORAcDbBlockReference_CopyDataFromEntity(GetImpObj(), (AcDbEntity*)((DisposableWrapper)pEntity).UnmanagedObject.ToPointer());
             GC.KeepAlive(this);
             return result;
         }
@@ -41,14 +41,14 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eml(GetImpObj());
+                double result = Module1.GARLETORAcDbBlockReference_Angle_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             // 设置属性值
             set
             {
-                Module1.emk(GetImpObj(), value);
+                Module1.GARLETORAcDbBlockReference_Angle_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -57,13 +57,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.emc(Module1.emh(GetImpObj()));
+                double result = Module1.AcDbBlockReference_rotation(Module1.GARLETORAcDbBlockReference_blockReference(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.emb(GetImpObj(), value);
+                Module1.GARLETORAcDbBlockReference_rotation_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -73,7 +73,7 @@ namespace GARLETOR.Circuitry
         {
             set
             {
-                Module1.ema(GetImpObj(), value);
+                Module1.GARLETORAcDbBlockReference_rotationByBaseAngle_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }

@@ -33,7 +33,7 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool RemoveAllAttachedEnt()
         {
-            bool result = Module1.eqg(GetImpObj()) == Acad.ErrorStatus.Ok;
+            bool result = Module1.GARLETORAcDbBlockReferenceEx_RemoveAllAttachedEnt(GetImpObj()) == Acad.ErrorStatus.Ok;
             GC.KeepAlive(this);
             return result;
         }
@@ -42,7 +42,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                List<ObjectId> result = Module1.ConvertObjectIdArray2Collection(Module1.elx(GetImpObj()));
+                List<ObjectId> result = Module1.ConvertObjectIdArray2Collection(Module1.GARLETORAcDbBlockReferenceEx_AttachEntityArray_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -52,13 +52,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.els(GetImpObj());
+                double result = Module1.GARLETORAcDbBlockReferenceEx_numberAngle_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.elr(GetImpObj(), value);
+                Module1.GARLETORAcDbBlockReferenceEx_numberAngle_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -68,14 +68,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.elq(GetImpObj());
+                bool result = Module1.GARLETORAcDbBlockReferenceEx_isMarkNumber_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.elp(GetImpObj(), value);
+                Module1.GARLETORAcDbBlockReferenceEx_isMarkNumber_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -84,7 +84,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.elo(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbBlockReferenceEx_number_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }

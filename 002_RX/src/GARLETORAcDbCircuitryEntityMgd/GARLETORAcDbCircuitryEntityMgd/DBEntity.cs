@@ -26,13 +26,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eos(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_materialCoefficient_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.eor(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_materialCoefficient_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -41,13 +41,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eoq(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_machineCoefficient_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.eop(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_machineCoefficient_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -56,13 +56,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eoo(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_manpowerCoefficient_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.eon(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_manpowerCoefficient_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -72,14 +72,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.eom(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_NeedStatistics_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.eol(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_NeedStatistics_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -88,7 +88,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eok(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntity_Region_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -98,7 +98,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eoi(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntity_maintenanceNumber_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -108,7 +108,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eoe(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntity_user_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -118,7 +118,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eoc(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntity_owner_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -128,13 +128,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eoa(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_installDate_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.enz(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_installDate_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -143,13 +143,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.eny(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_deliverDate_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.enx(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_deliverDate_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -158,7 +158,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.enw(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntity_97Number_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -168,13 +168,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                LANBERIO.CircuitryEntity.DevicePropertyEnum result = Module1.enu(GetImpObj());
+                LANBERIO.CircuitryEntity.DevicePropertyEnum result = Module1.GARLETORAcDbCircuitryEntity_Property_get(GetImpObj());
                 GC.KeepAlive(this);
                 return (DevicePropertyEnum)result;
             }
             set
             {
-                Module1.ens(GetImpObj(), (LANBERIO.CircuitryEntity.DevicePropertyEnum)value);
+                Module1.GARLETORAcDbCircuitryEntity_Property_set(GetImpObj(), (LANBERIO.CircuitryEntity.DevicePropertyEnum)value);
                 GC.KeepAlive(this);
             }
         }
@@ -184,7 +184,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.enr(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_IsReplaceProperty_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -195,7 +195,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.enq(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_IsNewProperty_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -206,7 +206,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.enp(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_IsOldProperty_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -217,7 +217,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.eno(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_IsBackoutProperty_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -228,14 +228,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.enn(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntity_DrawPropertyMark_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.enm(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_DrawPropertyMark_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -244,38 +244,38 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.enl(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntity_PropertyMarkScale_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.enk(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntity_PropertyMarkScale_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
 
         public unsafe void SetReplaceProperty()
         {
-            Module1.enj(GetImpObj());
+            Module1.GARLETORAcDbCircuitryEntity_SetReplaceProperty(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void SetNewProperty()
         {
-            Module1.eni(GetImpObj());
+            Module1.GARLETORAcDbCircuitryEntity_SetNewProperty(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void SetOldProperty()
         {
-            Module1.enh(GetImpObj());
+            Module1.GARLETORAcDbCircuitryEntity_SetOldProperty(GetImpObj());
             GC.KeepAlive(this);
         }
 
         public unsafe void SetBackoutProperty()
         {
-            Module1.eng(GetImpObj());
+            Module1.GARLETORAcDbCircuitryEntity_SetBackoutProperty(GetImpObj());
             GC.KeepAlive(this);
         }
     }

@@ -27,14 +27,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.ekb(GetImpObj()) != 0;
+                bool result = Module1.GARLETORAcDbLeader_DrawArrow_get(GetImpObj()) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.eka(GetImpObj(), value ? 1 : 0);
+                Module1.GARLETORAcDbLeader_DrawArrow_set(GetImpObj(), value ? 1 : 0);
                 GC.KeepAlive(this);
             }
         }

@@ -28,7 +28,7 @@ namespace GARLETOR.Circuitry
             get
             {
                 //获取实体 TrimLengthZero 属性的值，返回一个布尔值
-                bool result = Module1.epr(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntityBase_TrimLengthZero_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -36,7 +36,7 @@ namespace GARLETOR.Circuitry
             set
             {
                 //设置实体 TrimLengthZero 属性的值，接收一个布尔类型的参数
-                Module1.epq(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntityBase_TrimLengthZero_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -47,13 +47,13 @@ namespace GARLETOR.Circuitry
             {
                 //从实体中获取一个颜色标记，使用 Autodesk.AutoCAD.Colors.Color.FromColorIndex 方法将其转换为一个颜色对象返回
                 //ColorMethod 的命名空间为Autodesk.AutoCAD.Colors
-                Color color = Color.FromColorIndex(ColorMethod.ByAci, Module1.epp(GetImpObj()));
+                Color color = Color.FromColorIndex(ColorMethod.ByAci, Module1.GARLETORAcDbCircuitryEntityBase_ColorMark_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return color;
             }
             set
             {
-                Module1.epo(GetImpObj(), value.ColorIndex);
+                Module1.GARLETORAcDbCircuitryEntityBase_ColorMark_set(GetImpObj(), value.ColorIndex);
                 GC.KeepAlive(this);
             }
         }
@@ -62,13 +62,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.epn(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntityBase_FontWidthFactor_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.epm(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntityBase_FontWidthFactor_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -77,13 +77,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.epl(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntityBase_FontHeight_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.epk(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntityBase_FontHeight_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -93,7 +93,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.eph(GetImpObj());
+                bool result = Module1.GARLETORAcDbCircuitryEntityBase_isValidEntity_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -103,13 +103,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.epg(GetImpObj());
+                double result = Module1.GARLETORAcDbCircuitryEntityBase_TextAngleCriticalValue_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.epf(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntityBase_TextAngleCriticalValue_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -118,7 +118,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.epa(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntityBase_CreatedGID_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -128,7 +128,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eoy(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntityBase_CreatedUnitName_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -138,7 +138,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.eow(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbCircuitryEntityBase_CreatedUnitCode_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -148,13 +148,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                long result = Module1.eou(GetImpObj());
+                long result = Module1.GARLETORAcDbCircuitryEntityBase_ManDate_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.eot(GetImpObj(), value);
+                Module1.GARLETORAcDbCircuitryEntityBase_ManDate_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }

@@ -25,14 +25,14 @@ namespace GARLETOR.Circuitry
                 [return: MarshalAs(UnmanagedType.U1)]
                 get
                 {
-                    bool result = Module1.elm(GetImpObj());
+                    bool result = Module1.GARLETORAcDbPole_isVirtualPole_get(GetImpObj());
                     GC.KeepAlive(this);
                     return result;
                 }
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
                 {
-                    Module1.ell(GetImpObj(), value);
+                    Module1.GARLETORAcDbPole_isVirtualPole_set(GetImpObj(), value);
                     GC.KeepAlive(this);
                 }
             }
@@ -41,13 +41,13 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    int result = Module1.elk(GetImpObj());
+                    int result = Module1.GARLETORAcDbPole_topDiameter_get(GetImpObj());
                     GC.KeepAlive(this);
                     return result;
                 }
                 set
                 {
-                    Module1.elj(GetImpObj(), value);
+                    Module1.GARLETORAcDbPole_topDiameter_set(GetImpObj(), value);
                     GC.KeepAlive(this);
                 }
             }
@@ -56,7 +56,7 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    string result = new string((char*)*(long*)Module1.elh(GetImpObj()));
+                    string result = new string((char*)*(long*)Module1.GARLETORAcDbPole_earthiness_get(GetImpObj()));
                     GC.KeepAlive(this);
                     return result;
                 }
@@ -66,7 +66,7 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    string result = new string((char*)*(long*)Module1.elf(GetImpObj()));
+                    string result = new string((char*)*(long*)Module1.GARLETORAcDbPole_97StreetNumber_get(GetImpObj()));
                     GC.KeepAlive(this);
                     return result;
                 }
@@ -76,7 +76,7 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    string result = new string((char*)*(long*)Module1.eld(GetImpObj()));
+                    string result = new string((char*)*(long*)Module1.GARLETORAcDbPole_type_get(GetImpObj()));
                     GC.KeepAlive(this);
                     return result;
                 }
@@ -86,7 +86,7 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    string result = new string((char*)*(long*)Module1.elb(GetImpObj()));
+                    string result = new string((char*)*(long*)Module1.GARLETORAcDbPole_mainType_get(GetImpObj()));
                     GC.KeepAlive(this);
                     return result;
                 }
@@ -97,14 +97,14 @@ namespace GARLETOR.Circuitry
                 [return: MarshalAs(UnmanagedType.U1)]
                 get
                 {
-                    bool result = Module1.ekz(GetImpObj());
+                    bool result = Module1.GARLETORAcDbPole_isMarkSpecification_get(GetImpObj());
                     GC.KeepAlive(this);
                     return result;
                 }
                 [param: MarshalAs(UnmanagedType.U1)]
                 set
                 {
-                    Module1.eky(GetImpObj(), value);
+                    Module1.GARLETORAcDbPole_isMarkSpecification_set(GetImpObj(), value);
                     GC.KeepAlive(this);
                 }
             }
@@ -113,13 +113,13 @@ namespace GARLETOR.Circuitry
             {
                 get
                 {
-                    double result = Module1.ekx(GetImpObj());
+                    double result = Module1.GARLETORAcDbPole_specification_get(GetImpObj());
                     GC.KeepAlive(this);
                     return result;
                 }
                 set
                 {
-                    Module1.ekw(GetImpObj(), value);
+                    Module1.GARLETORAcDbPole_specification_set(GetImpObj(), value);
                     GC.KeepAlive(this);
                 }
             }
@@ -127,7 +127,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedMessenger()
             {
-                bool result = Module1.ekt(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessenger(GetImpObj()) == Acad.ErrorStatus.Ok;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -135,7 +135,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedPoleLinkLine()
             {
-                bool result = Module1.eks(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.Ok;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -143,7 +143,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedMessengerAndPoleLinkLine()
             {
-                bool result = Module1.ekr(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessengerAndPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.Ok;
                 GC.KeepAlive(this);
                 return result;
             }

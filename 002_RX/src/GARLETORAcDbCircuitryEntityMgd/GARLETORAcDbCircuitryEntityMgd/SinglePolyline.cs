@@ -33,13 +33,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.enf(GetImpObj());
+                double result = Module1.GARLETORAcDbSinglePolyline_Width_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.ene(GetImpObj(), value);
+                Module1.GARLETORAcDbSinglePolyline_Width_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -48,13 +48,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                GARLETORAcDbSinglePolyline.MarkPositionEnum result = Module1.enb(GetImpObj());
+                GARLETORAcDbSinglePolyline.MarkPositionEnum result = Module1.GARLETORAcDbSinglePolyline_MarkPosition_get(GetImpObj());
                 GC.KeepAlive(this);
                 return (MarkPositionEnum)result;
             }
             set
             {
-                Module1.ena(GetImpObj(), (GARLETORAcDbSinglePolyline.MarkPositionEnum)value);
+                Module1.GARLETORAcDbSinglePolyline_MarkPosition_set(GetImpObj(), (GARLETORAcDbSinglePolyline.MarkPositionEnum)value);
                 GC.KeepAlive(this);
             }
         }
@@ -64,14 +64,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.emz(GetImpObj());
+                bool result = Module1.GARLETORAcDbSinglePolyline_IsVisible_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.emy(GetImpObj(), value);
+                Module1.GARLETORAcDbSinglePolyline_IsVisible_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -81,14 +81,14 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool result = Module1.emv(GetImpObj());
+                bool result = Module1.GARLETORAcDbSinglePolyline_IsMarkLength_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.emu(GetImpObj(), value);
+                Module1.GARLETORAcDbSinglePolyline_IsMarkLength_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -97,13 +97,13 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                double result = Module1.emt(GetImpObj());
+                double result = Module1.GARLETORAcDbSinglePolyline_Length_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
             set
             {
-                Module1.ems(GetImpObj(), value);
+                Module1.GARLETORAcDbSinglePolyline_Length_set(GetImpObj(), value);
                 GC.KeepAlive(this);
             }
         }
@@ -112,7 +112,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                string result = new string((char*)*(long*)Module1.emq(GetImpObj()));
+                string result = new string((char*)*(long*)Module1.GARLETORAcDbSinglePolyline_LengthPrefix_get(GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
