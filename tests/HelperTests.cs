@@ -32,8 +32,8 @@ namespace GARLETOR.Circuitry.Tests
         [Fact]
         public void MidDataQueryGivesTheNamedFieldsOfEveryRow()
         {
-            std.av f = Fields("size", "name");
-            std.ay rows = default;
+            std.vector_wchar_ptr f = Fields("size", "name");
+            std.vector_vector_wstring rows = default;
             Module1.MIDDATA_ExecuteVariantArray(S("SELECT * FROM m ORDER BY name"), &f, &rows);
             Assert.Equal(new[] { new[] { "110", "PE" }, new[] { "90.5", "PVC" } }, Rows(&rows));
         }
@@ -41,8 +41,8 @@ namespace GARLETOR.Circuitry.Tests
         [Fact]
         public void AFieldTheRowsLackGivesAnEmptyValue()
         {
-            std.av f = Fields("name", "colour");
-            std.ay rows = default;
+            std.vector_wchar_ptr f = Fields("name", "colour");
+            std.vector_vector_wstring rows = default;
             Module1.MIDDATA_ExecuteVariantArray(S("SELECT name FROM m WHERE size > 100"), &f, &rows);
             Assert.Equal(new[] { new[] { "PE", "" } }, Rows(&rows));
         }
@@ -51,12 +51,12 @@ namespace GARLETOR.Circuitry.Tests
         public void PipeSectionRowsGoInAndComeBackAsArraysAndMaps()
         {
             Assert.Equal(2, Module1.PIPEV_Insert(S("INSERT INTO v VALUES(7, 'branch', 1.2), (8, 'main', 0.8)")));
-            std.av f = Fields("kind", "id", "depth");
-            std.ay rows = default;
+            std.vector_wchar_ptr f = Fields("kind", "id", "depth");
+            std.vector_vector_wstring rows = default;
             Module1.PIPEV_ExecuteVariantArray(S("SELECT * FROM v WHERE id = 8"), &f, &rows);
             Assert.Equal(new[] { new[] { "main", "8", "0.8" } }, Rows(&rows));
 
-            std.bu maps = default;
+            std.vector_map_wstring_wstring maps = default;
             Module1.PIPEV_ExecuteVariantMap(S("SELECT * FROM v ORDER BY id"), &f, &maps);
             Assert.Equal(2, maps.last - maps.first);
             Assert.Equal(new[] { "branch", "7", "1.2" }, Find(maps.first, "kind", "id", "depth"));
@@ -110,36 +110,36 @@ namespace GARLETOR.Circuitry.Tests
 
         private static char* S(string s) => (char*)Marshal.StringToHGlobalUni(s);
 
-        private static std.av Fields(params string[] names)
+        private static std.vector_wchar_ptr Fields(params string[] names)
         {
             char** p = (char**)NativeMemory.Alloc((nuint)(names.Length * sizeof(char*)));
             for (int i = 0; i < names.Length; i++)
                 p[i] = S(names[i]);
-            return new std.av { first = p, last = p + names.Length, end = p + names.Length };
+            return new std.vector_wchar_ptr { first = p, last = p + names.Length, end = p + names.Length };
         }
 
-        private static string Str(std.au* s) => new string(s->ptr, 0, (int)s->size);
+        private static string Str(std.wstring* s) => new string(s->ptr, 0, (int)s->size);
 
-        private static string[][] Rows(std.ay* ra)
+        private static string[][] Rows(std.vector_vector_wstring* ra)
         {
             var rows = new List<string[]>();
-            for (std.ax* r = ra->first; r < ra->last; r++)
+            for (std.vector_wstring* r = ra->first; r < ra->last; r++)
             {
                 var values = new List<string>();
-                for (std.au* s = r->first; s < r->last; s++)
+                for (std.wstring* s = r->first; s < r->last; s++)
                     values.Add(Str(s));
                 rows.Add(values.ToArray());
             }
             return rows.ToArray();
         }
 
-        private static string[] Find(std.bv* map, params string[] fields)
+        private static string[] Find(std.map_wstring_wstring* map, params string[] fields)
         {
             var values = new string[fields.Length];
             for (int i = 0; i < fields.Length; i++)
             {
-                std.au key = new std.au { ptr = S(fields[i]), size = (ulong)fields[i].Length };
-                values[i] = Str(&Module1.FindLowerBound((std.bw*)map, (std.ck*)&key)->value);
+                std.wstring key = new std.wstring { ptr = S(fields[i]), size = (ulong)fields[i].Length };
+                values[i] = Str(&Module1.FindLowerBound((std.map_tree*)map, (std.map_key*)&key)->value);
             }
             return values;
         }

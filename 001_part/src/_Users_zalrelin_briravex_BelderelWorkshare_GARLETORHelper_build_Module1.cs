@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
@@ -6,7 +7,6 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 using AcRx = Autodesk.AutoCAD.Runtime;
-using b = d;
 
 internal partial class Module1
 {
@@ -14,10 +14,10 @@ internal partial class Module1
 	internal static int unloadStarted = 0;
 	
 	[FixedAddressValueType]
-	internal static b.Progress initializedVtables = 0;
+	internal static CrtImplementationDetails.Progress initializedVtables = 0;
 	
 	[FixedAddressValueType]
-	internal static b.Progress initializedNative = 0;
+	internal static CrtImplementationDetails.Progress initializedNative = 0;
 	
 	[FixedAddressValueType]
 	internal static int initialized = 0;
@@ -26,10 +26,10 @@ internal partial class Module1
 	internal static bool defaultDomainEntered = false;
 	
 	[FixedAddressValueType]
-	internal static b.Progress initializedPerProcess = 0;
+	internal static CrtImplementationDetails.Progress initializedPerProcess = 0;
 	
 	[FixedAddressValueType]
-	internal static b.Progress initializedPerAppDomain = 0;
+	internal static CrtImplementationDetails.Progress initializedPerAppDomain = 0;
 	
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitend_app_domain = null;
@@ -125,7 +125,7 @@ internal partial class Module1
 	internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern ATL.w* ConstructString(ATL.w* p0);
+	internal unsafe static extern ATL.CStringT* ConstructString(ATL.CStringT* p0);
 
 	[DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern void _invoke_watson(char* p0, char* p1, char* p2, uint p3, ulong p4);
@@ -136,31 +136,31 @@ internal partial class Module1
 	internal unsafe static extern void ReportError(sbyte* p0);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern ATL.w* ConstructString(ATL.w* p0, ATL.w* p1);
+	internal unsafe static extern ATL.CStringT* ConstructString(ATL.CStringT* p0, ATL.CStringT* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern ATL.w* AssignString(ATL.w* p0, ATL.w* p1);
+	internal unsafe static extern ATL.CStringT* AssignString(ATL.CStringT* p0, ATL.CStringT* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern char* GetString(ATL.ap* p0);
+	internal unsafe static extern char* GetString(ATL.CSimpleStringT* p0);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern int CompareString(ATL.w* p0, char* p1);
+	internal unsafe static extern int CompareString(ATL.CStringT* p0, char* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern ATL.w* AssignString(ATL.w* p0, char* p1);
+	internal unsafe static extern ATL.CStringT* AssignString(ATL.CStringT* p0, char* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	internal unsafe static extern ATL.IAtlStringMgr* AfxGetStringManager();
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern ATL.ap* ConstructSimpleString(ATL.ap* p0, ATL.IAtlStringMgr* p1);
+	internal unsafe static extern ATL.CSimpleStringT* ConstructSimpleString(ATL.CSimpleStringT* p0, ATL.IAtlStringMgr* p1);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern void DestroySimpleString(ATL.ap* p0);
+	internal unsafe static extern void DestroySimpleString(ATL.CSimpleStringT* p0);
 
 	[DllImport("mfc140u.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-	internal unsafe static extern void DestroyString(ATL.w* p0);
+	internal unsafe static extern void DestroyString(ATL.CStringT* p0);
 
 	internal unsafe static void* NewArray(ulong p0) => NativeMemory.AllocZeroed((nuint)p0);
 
@@ -329,17 +329,17 @@ internal partial class Module1
 	{
 	}
 
-	internal static string GetKind(System.Data.DataRow dr)
+	internal static string GetKind(DataRow dr)
 	{
-		return System.Data.DataRowExtensions.Field<string>(dr, "种类");
+		return dr.Field<string>("种类");
 	}
 
 	internal unsafe static void CopyListPointer(std.ab** _Obj, std.ab** p)
 	{
-		*(long*)_Obj = *(long*)p;
+		*_Obj = *p;
 	}
 
-	internal unsafe static ulong MaxSize(std.z* p)
+	internal unsafe static ulong MaxSize(std.wstring_allocator* p)
 	{
 		return 288230376151711743L;
 	}
@@ -352,25 +352,22 @@ internal partial class Module1
 		}
 		if (_Bytes >= 4096)
 		{
-			return oh(_Bytes);
+			return AllocateManuallyVectorAligned(_Bytes);
 		}
 		return @new(_Bytes);
 	}
 
 	internal unsafe static void Link2Web(char* lpszGID, char* lpszUB, char* lpszUC, long lMD)
 	{
-		string p;
-		string t = new string(lpszUC);
-		p = new string(lpszUB);
-		ACADSideMenu.MainClass.Link2Web(new string(lpszGID), p, t, lMD);
+		ACADSideMenu.MainClass.Link2Web(new string(lpszGID), new string(lpszUB), new string(lpszUC), lMD);
 	}
 
 	internal unsafe static void DestroyAny(std.any* p)
 	{
-		ot(p);
+		ResetAny(p);
 	}
 
-	internal unsafe static void MIDDATA_ExecuteVariantArray(char* lpszSQL, std.av* astrField, std.ay* ra)
+	internal unsafe static void MIDDATA_ExecuteVariantArray(char* lpszSQL, std.vector_wchar_ptr* astrField, std.vector_vector_wstring* ra)
 	{
 		ExecuteVariantArray(ACADSideMenu.MainClass.GetMidData(new string(lpszSQL)), astrField, ra);
 	}
@@ -380,34 +377,34 @@ internal partial class Module1
 		ACADSideMenu.MainClass.ShowGARLETORInfoForm();
 	}
 
-	internal unsafe static void DestroyVector(std.ax* p)
+	internal unsafe static void DestroyVector(std.vector_wstring* p)
 	{
-		pm(p);
+		DestroyStringVector(p);
 	}
 
-	internal unsafe static char** GetData(std.av* p)
+	internal unsafe static char** GetData(std.vector_wchar_ptr* p)
 	{
-		return *(char***)p;
+		return p->first;
 	}
 
-	internal unsafe static void DeleteBuffer(msclr.interop.details.az* p)
+	internal unsafe static void DeleteBuffer(msclr.interop.details.char_buffer* p)
 	{
 		DeleteArray(*(void**)p);
 	}
 
-	internal unsafe static void ConstructElement(std.au* _Obj, std.au* p)
+	internal unsafe static void ConstructElement(std.wstring* _Obj, std.wstring* p)
 	{
-		aew(_Obj, p);
+		MoveString(_Obj, p);
 	}
 
 	internal unsafe static void CopyElementA(void* _Target, void* _Source)
 	{
-		ConstructElementCopy((std.au*)_Target, (std.au*)_Source);
+		ConstructElementCopy((std.wstring*)_Target, (std.wstring*)_Source);
 	}
 
 	internal unsafe static void CopyElementB(void* _Target, void* _Source)
 	{
-		ConstructElement((std.au*)_Target, (std.au*)_Source);
+		ConstructElement((std.wstring*)_Target, (std.wstring*)_Source);
 	}
 
 	internal unsafe static void CopyDouble(double* _Obj, double* p)
@@ -427,15 +424,15 @@ internal partial class Module1
 
 	internal unsafe static void CopyBool(bool* _Obj, bool* p)
 	{
-		*(byte*)_Obj = *(byte*)p;
+		*_Obj = *p;
 	}
 
-	internal unsafe static void CopyVector(std.ax* _Obj, std.ax* p)
+	internal unsafe static void CopyVector(std.vector_wstring* _Obj, std.vector_wstring* p)
 	{
-		qz(_Obj, p);
+		CopyStringVector(_Obj, p);
 	}
 
-	internal unsafe static ulong MaxSize(std.ay* p)
+	internal unsafe static ulong MaxSize(std.vector_vector_wstring* p)
 	{
 		return 288230376151711743L;
 	}
@@ -445,17 +442,17 @@ internal partial class Module1
 		return 768614336404564650L;
 	}
 
-	internal unsafe static ulong MaxSize(std.ax* p)
+	internal unsafe static ulong MaxSize(std.vector_wstring* p)
 	{
 		return 576460752303423487L;
 	}
 
-	internal unsafe static void ConstructElementCopy(std.au* _Obj, std.au* p)
+	internal unsafe static void ConstructElementCopy(std.wstring* _Obj, std.wstring* p)
 	{
-		rb(_Obj, p);
+		CopyString(_Obj, p);
 	}
 
-	internal unsafe static void ClearStringBuffer(std.bm._Bxty* p)
+	internal unsafe static void ClearStringBuffer(std.wstring_val._Bxty* p)
 	{
 	}
 
@@ -463,27 +460,26 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static ulong MaxSize(std.au* p)
+	internal unsafe static ulong MaxSize(std.wstring* p)
 	{
 		return 9223372036854775806L;
 	}
 
-	internal unsafe static char* AllocateStringBuffer(std.bg* _Al, ulong* _Capacity)
+	internal unsafe static char* AllocateStringBuffer(std.wchar_allocator* _Al, ulong* _Capacity)
 	{
-		*(long*)_Capacity = *(long*)_Capacity + 1;
-		ulong p = (ulong)(*(long*)_Capacity);
-		if (p > 9223372036854775807L)
+		*_Capacity = *_Capacity + 1;
+		if (*_Capacity > long.MaxValue)
 		{
-			og();
+			ThrowStringTooLong();
 		}
-		void* t = AllocateBytes(p * 2);
-		*(long*)_Capacity = *(long*)_Capacity - 1;
+		void* t = AllocateBytes(*_Capacity * 2);
+		*_Capacity = *_Capacity - 1;
 		return (char*)t;
 	}
 
 	internal unsafe static void CopyCharPointer(char** _Obj, char** p)
 	{
-		*(long*)_Obj = *(long*)p;
+		*_Obj = *p;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -495,18 +491,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool DWGLIB_IsBlockExist(char* lpszLibName, char* lpszDiscription)
 	{
-		string p = new string(lpszDiscription);
-		return ACADSideMenu.MainClass.DWGLIB_IsBlockExist(new string(lpszLibName), p);
+		return ACADSideMenu.MainClass.DWGLIB_IsBlockExist(new string(lpszLibName), new string(lpszDiscription));
 	}
 
 	internal unsafe static void RegisterExitCallbackA()
 	{
-		_atexit_m((delegate*<void>)(&rs));
+		_atexit_m((delegate*<void>)(&ExitCallbackA));
 	}
 
 	internal unsafe static void RegisterExitCallbackB()
 	{
-		_atexit_m((delegate*<void>)(&ru));
+		_atexit_m((delegate*<void>)(&ExitCallbackB));
 	}
 
 	internal unsafe static void Dump(CObject* p, CDumpContext* dc)
@@ -521,24 +516,24 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void PIPEV_ExecuteVariantArray(char* lpszSQL, std.av* astrField, std.ay* ra)
+	internal unsafe static void PIPEV_ExecuteVariantArray(char* lpszSQL, std.vector_wchar_ptr* astrField, std.vector_vector_wstring* ra)
 	{
 		ExecuteVariantArray(ACADSideMenu.MainClass.GetPipeVsectionData(new string(lpszSQL)), astrField, ra);
 	}
 
-	internal static string GetColumnName(System.Data.DataColumn dc)
+	internal static string GetColumnName(DataColumn dc)
 	{
 		return dc.ColumnName;
 	}
 
-	internal unsafe static void DestroyMap(std.bv* p)
+	internal unsafe static void DestroyMap(std.map_wstring_wstring* p)
 	{
-		ClearMap((std.bw*)p);
+		ClearMap((std.map_tree*)p);
 	}
 
-	internal unsafe static void PIPEV_ExecuteVariantMap(char* lpszSQL, std.av* astrField, std.bu* ra)
+	internal unsafe static void PIPEV_ExecuteVariantMap(char* lpszSQL, std.vector_wchar_ptr* astrField, std.vector_map_wstring_wstring* ra)
 	{
-		sn(ACADSideMenu.MainClass.GetPipeVsectionData(new string(lpszSQL)), astrField, ra);
+		ExecuteVariantMap(ACADSideMenu.MainClass.GetPipeVsectionData(new string(lpszSQL)), astrField, ra);
 	}
 
 	internal unsafe static int PIPEV_Insert(char* lpszInsertSQL)
@@ -546,34 +541,34 @@ internal partial class Module1
 		return ACADSideMenu.MainClass.InsertPipeVsection(new string(lpszInsertSQL));
 	}
 
-	internal unsafe static void ClearMap(std.bw* p)
+	internal unsafe static void ClearMap(std.map_tree* p)
 	{
-		st((std.bx*)p, (std.ca*)p);
+		DestroyTree((std.map_tree_val*)p, (std.map_node_allocator*)p);
 	}
 
-	internal unsafe static void InitMapHead(std.bw* p)
+	internal unsafe static void InitMapHead(std.map_tree* p)
 	{
-		*(long*)p = tk((std.ca*)p);
+		*(long*)p = AllocateHeadNode((std.map_node_allocator*)p);
 	}
 
-	internal unsafe static void CopyTreePointer(std.ce** _Obj, std.ce** p)
+	internal unsafe static void CopyTreePointer(std.map_node** _Obj, std.map_node** p)
 	{
-		*(long*)_Obj = *(long*)p;
+		*_Obj = *p;
 	}
 
-	internal unsafe static ulong MaxSize(std.bw* p)
+	internal unsafe static ulong MaxSize(std.map_tree* p)
 	{
 		return 144115188075855871L;
 	}
 
-	internal unsafe static ulong MaxSize(std.bu* p)
+	internal unsafe static ulong MaxSize(std.vector_map_wstring_wstring* p)
 	{
 		return 1152921504606846975L;
 	}
 
-	internal unsafe static void CopyTreeNodePointer(std.ce** _Obj, std.ce** p)
+	internal unsafe static void CopyTreeNodePointer(std.map_node** _Obj, std.map_node** p)
 	{
-		*(long*)_Obj = *(long*)p;
+		*_Obj = *p;
 	}
 
 	internal unsafe static int CompareChars(char* _First1, char* _First2, ulong _Count)
@@ -581,20 +576,19 @@ internal partial class Module1
 		return wmemcmp(_First1, _First2, _Count);
 	}
 
-	internal unsafe static std.ce* FindLowerBound(std.bw* p, std.ck* t)
+	internal unsafe static std.map_node* FindLowerBound(std.map_tree* p, std.map_key* t)
 	{
-		long ar = *(long*)p;
-		return up((std.ca*)p, ar, t);
+		return LowerBound((std.map_node_allocator*)p, *(long*)p, t);
 	}
 
 	internal unsafe static void RegisterExitCallbackC()
 	{
-		_atexit_m((delegate*<void>)(&us));
+		_atexit_m((delegate*<void>)(&ExitCallbackC));
 	}
 
 	internal unsafe static void DestroyReactor(GARLETORDocManagerReactor* _Obj)
 	{
-		ut(_Obj);
+		RemoveDocManagerReactor(_Obj);
 	}
 
 	internal unsafe static void* GetDeleter(std._Ref_count_base* p, type_info* A_0)
@@ -658,40 +652,39 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void delete(void* A_0, void* A_1, c.__clr_placement_new_t A_2)
+	internal unsafe static void delete(void* A_0, void* A_1, CppImplementationDetails.__clr_placement_new_t A_2)
 	{
 	}
 
 	internal unsafe static void RegisterExitCallbackD()
 	{
-		_atexit_m((delegate*<void>)(&wd));
+		_atexit_m((delegate*<void>)(&ExitCallbackD));
 	}
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException(CrtImplementationDetails.ModuleLoadException.Nested, innerException, nestedException);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new b.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
 	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new b.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	internal static void RegisterUninitializeHandler(EventHandler handler)
 	{
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool __scrt_is_safe_for_managed_code()
 	{
-		uint p = __scrt_native_dllmain_reason;
-		switch (p)
+		switch (__scrt_native_dllmain_reason)
 		{
 		case 0u:
 		case 1u:
@@ -704,35 +697,21 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static int KeepAliveCallback(void* cookie)
 	{
-		GC.KeepAlive((object)int.MaxValue);
-		int result = default(int);
-		return result;
+		GC.KeepAlive(int.MaxValue);
+		return 0;
 	}
 
 	[SecuritySafeCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsUninitialize()
 	{
-		int p;
-		if (wl() && !kz)
-		{
-			p = 1;
-		}
-		else if (wm() && !lf && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
-		{
-			p = 1;
-		}
-		else
-		{
-			p = 0;
-		}
-		return (byte)p != 0;
+		return HasPerProcess() && !defaultDomainInitializedPerProcess || HasNative() && !defaultDomainInitializedNativeFromCctor && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDefaultDomainInitialized()
 	{
-		return kx;
+		return defaultDomainInitialized;
 	}
 
 	internal static void ResetInitialized()
@@ -752,36 +731,36 @@ internal partial class Module1
 
 	internal static void ResetPerProcessProgress()
 	{
-		initializedPerProcess = b.Progress.None;
+		initializedPerProcess = CrtImplementationDetails.Progress.None;
 	}
 
 	internal static void ResetVtablesProgress()
 	{
-		initializedVtables = b.Progress.None;
+		initializedVtables = CrtImplementationDetails.Progress.None;
 	}
 
 	internal static void ResetPerAppDomainProgress()
 	{
-		initializedPerAppDomain = b.Progress.None;
+		initializedPerAppDomain = CrtImplementationDetails.Progress.None;
 	}
 
 	internal static void ResetNativeProgress()
 	{
-		initializedNative = b.Progress.None;
+		initializedNative = CrtImplementationDetails.Progress.None;
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static void InitializeDefaultAppDomain(b.LanguageSupport* p)
+	internal unsafe static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* p)
 	{
-		SetHandleString((cx*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		wp();
+		SetHandleString((gcroot*)p, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void RegisterUnloadEvents(b.LanguageSupport* p)
+	internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* p)
 	{
-		SetHandleString((cx*)p, "The C++ module failed to load during registration for the unload events.\n");
+		SetHandleString((gcroot*)p, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUninitializeHandler(OnDomainUnload);
 	}
 
@@ -795,16 +774,15 @@ internal partial class Module1
 	internal unsafe static int UninitializeDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		kz = false;
-		if (lc)
+		defaultDomainInitializedPerProcess = false;
+		if (defaultDomainInitializedNative)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-			lc = false;
+			defaultDomainInitializedNative = false;
 		}
-		lf = false;
-		int result = default(int);
-		return result;
+		defaultDomainInitializedNativeFromCctor = false;
+		return 0;
 	}
 
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -814,11 +792,11 @@ internal partial class Module1
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref unloadStarted, 1) == 0)
 		{
-			bool p = Interlocked.Decrement(ref la) == 0;
+			bool lastDomain = Interlocked.Decrement(ref allDomainsCount) == 0;
 			RunAppExitCallbacks();
-			if ((byte)(p ? 1 : 0) != 0)
+			if (lastDomain)
 			{
-				xg();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -826,20 +804,20 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void CleanupAfterFailure(b.LanguageSupport* p, Exception innerException)
+	internal unsafe static void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* p, Exception innerException)
 	{
 		try
 		{
-			bool ar = (byte)(Interlocked.Decrement(ref la) == 0 ? 1 : 0) != 0;
+			bool lastDomain = Interlocked.Decrement(ref allDomainsCount) == 0;
 			RunAppExitCallbacks();
-			if (ar)
+			if (lastDomain)
 			{
-				xg();
+				UninitializeDefaultDomain();
 			}
 		}
-		catch (Exception t)
+		catch (Exception nestedException)
 		{
-			ThrowNestedModuleLoadException(innerException, t);
+			ThrowNestedModuleLoadException(innerException, nestedException);
 		}
 		catch
 		{
@@ -848,91 +826,85 @@ internal partial class Module1
 	}
 
 	[SecurityCritical]
-	internal unsafe static b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* p)
+	internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* p)
 	{
-		AllocHandle((cx*)p);
+		AllocHandle((gcroot*)p);
 		return p;
 	}
 
 	[SecurityCritical]
-	internal unsafe static void DestroyLanguageSupport(b.LanguageSupport* p)
+	internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* p)
 	{
-		FreeHandle((cx*)p);
+		FreeHandle((gcroot*)p);
 	}
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
-	internal unsafe static void InitializeLanguageSupport(b.LanguageSupport* p)
+	internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* p)
 	{
-		bool t = false;
+		bool domainCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetHandleString((cx*)p, "The C++ module failed to load.\n");
+			SetHandleString((gcroot*)p, "The C++ module failed to load.\n");
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref la);
-				t = true;
+				Interlocked.Increment(ref allDomainsCount);
+				domainCounted = true;
 			}
-			xd(p);
+			InitializeLanguageSupportCore(p);
 		}
-		catch (global::System.Exception ar)
+		catch (Exception ex)
 		{
-			if (t)
+			if (domainCounted)
 			{
-				CleanupAfterFailure(p, ar);
+				CleanupAfterFailure(p, ex);
 			}
-			ThrowModuleLoadException(GetHandleString((cx*)p), ar);
+			ThrowModuleLoadException(GetHandleString((gcroot*)p), ex);
 		}
 		catch
 		{
-			if (t)
+			if (domainCounted)
 			{
 				CleanupAfterFailure(p, null);
 			}
-			ThrowModuleLoadException(GetHandleString((cx*)p), null);
+			ThrowModuleLoadException(GetHandleString((gcroot*)p), null);
 		}
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static string GetHandleString(cx* p)
+	internal unsafe static string GetHandleString(gcroot* p)
 	{
-		IntPtr t = new IntPtr(*(long*)p);
-		GCHandle ar = (GCHandle)t;
-		return (string)ar.Target;
+		return (string)GCHandle.FromIntPtr(p->handle).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static cx* SetHandleString(cx* p, string t)
+	internal unsafe static gcroot* SetHandleString(gcroot* p, string value)
 	{
-		IntPtr ar = new IntPtr(*(long*)p);
-		GCHandle @as = (GCHandle)ar;
-		@as.Target = t;
+		GCHandle handle = GCHandle.FromIntPtr(p->handle);
+		handle.Target = value;
 		return p;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FreeHandle(cx* p)
+	internal unsafe static void FreeHandle(gcroot* p)
 	{
-		IntPtr t = new IntPtr(*(long*)p);
-		GCHandle ar = (GCHandle)t;
-		ar.Free();
-		*(long*)p = 0;
+		GCHandle.FromIntPtr(p->handle).Free();
+		p->handle = IntPtr.Zero;
 	}
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal unsafe static cx* AllocHandle(cx* p)
+	internal unsafe static gcroot* AllocHandle(gcroot* p)
 	{
-		IntPtr ar = (IntPtr)GCHandle.Alloc(null);
-		*(void**)p = ar.ToPointer();
+		p->handle = GCHandle.ToIntPtr(GCHandle.Alloc(null));
 		return p;
 	}
 
@@ -942,9 +914,7 @@ internal partial class Module1
 	{
 		if (lockObjectHandle != null)
 		{
-			IntPtr p = new IntPtr(lockObjectHandle);
-			GCHandle t = GCHandle.FromIntPtr(p);
-			return (ValueType)(object)t;
+			return GCHandle.FromIntPtr((IntPtr)lockObjectHandle);
 		}
 		return null;
 	}
@@ -954,7 +924,7 @@ internal partial class Module1
 	internal unsafe static void SetLockObject(object value)
 	{
 		lockObjectHandle = null;
-		xs(value);
+		AllocLockHandle(value);
 	}
 
 	[DebuggerStepThrough]
@@ -962,16 +932,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasLockObject()
 	{
-		int p;
-		if (xt() == null)
-		{
-			p = 0;
-		}
-		else
-		{
-			p = 1;
-		}
-		return (byte)p != 0;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -993,7 +954,7 @@ internal partial class Module1
 		lockRefCount = lockRefCount - 1;
 		if (lockRefCount == 0)
 		{
-			xu();
+			FreeLockHandle();
 		}
 	}
 
@@ -1001,14 +962,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(xt());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(xt());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -1016,13 +977,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryEnterLock()
 	{
-		bool p = false;
+		bool entered = false;
 		if (HasLockObject())
 		{
 			EnterLock();
-			p = true;
+			entered = true;
 		}
-		return p;
+		return entered;
 	}
 
 	[DebuggerStepThrough]
@@ -1030,13 +991,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryExitLock()
 	{
-		bool p = false;
+		bool exited = false;
 		if (HasLockObject())
 		{
 			ExitLock();
-			p = true;
+			exited = true;
 		}
-		return p;
+		return exited;
 	}
 
 	[SecurityCritical]
@@ -1059,28 +1020,24 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool ar = true;
-		int t = 0;
-		if (InitializeLock() == ar)
+		int result = 0;
+		if (InitializeLock())
 		{
-			IntPtr p = Marshal.AllocHGlobal(256);
-			lr = (delegate*<void>*)EncodePointer(p.ToPointer());
-			lv = lr;
-			ls = 32uL;
-			t = 1;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)Marshal.AllocHGlobal(256));
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32uL;
+			result = 1;
 		}
-		return t;
+		return result;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool t = true;
-		if (InitializeLock() == t)
+		if (InitializeLock())
 		{
-			IntPtr p = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(p.ToPointer());
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)Marshal.AllocHGlobal(256));
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32uL;
 		}
@@ -1090,16 +1047,13 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetThisModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal unsafe static delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
 	{
-		ModuleHandle t = GetThisModuleHandle();
-		RuntimeMethodHandle ar = t.ResolveMethodHandle((int)(nint)methodToken);
-		IntPtr p = ar.GetFunctionPointer();
-		return (delegate*<void*>)p.ToPointer();
+		return (delegate*<void*>)GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer();
 	}
 }

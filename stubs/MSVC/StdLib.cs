@@ -4,45 +4,45 @@
 namespace std
 {
     // vector<wchar_t*>: the field names a caller passes.
-    public unsafe struct av { public char** first, last, end; }
+    public unsafe struct vector_wchar_ptr { public char** first, last, end; }
     // wstring
-    public unsafe struct au { public char* ptr; public ulong size; }
+    public unsafe struct wstring { public char* ptr; public ulong size; }
     // vector<wstring>: one row's values.
-    public unsafe struct ax { public au* first, last, end; }
+    public unsafe struct vector_wstring { public wstring* first, last, end; }
     // vector<vector<wstring>>: the rows.
-    public unsafe struct ay { public ax* first, last, end; }
+    public unsafe struct vector_vector_wstring { public vector_wstring* first, last, end; }
     // map<wstring, wstring>: one row, field name to value.
-    public unsafe struct bv { public ce* head; public ulong size; }
+    public unsafe struct map_wstring_wstring { public map_node* head; public ulong size; }
     // vector<map<wstring, wstring>>
-    public unsafe struct bu { public bv* first, last, end; }
+    public unsafe struct vector_map_wstring_wstring { public map_wstring_wstring* first, last, end; }
     // The map's tree node; the head node has isnil set and its parent is the root.
-    public unsafe struct ce { public ce* left, parent, right; public byte isnil; public au key, value; }
-    public struct ck { }
-    public struct bw { }
-    public struct bx { }
-    public struct ca { }
+    public unsafe struct map_node { public map_node* left, parent, right; public byte isnil; public wstring key, value; }
+    public struct map_key { }
+    public struct map_tree { }
+    public struct map_tree_val { }
+    public struct map_node_allocator { }
     public struct aw { }
     public struct ab { }
-    public struct z { }
-    public struct bg { }
+    public struct wstring_allocator { }
+    public struct wchar_allocator { }
     public struct bl { }
-    public struct bm { public struct _Bxty { } }
+    public struct wstring_val { public struct _Bxty { } }
     public struct any { }
     public struct _Ref_count_base { }
 }
 
 namespace msclr.interop.details
 {
-    public struct az { }
+    public struct char_buffer { }
 }
 
-namespace c
+namespace CppImplementationDetails
 {
     public struct __clr_placement_new_t { }
 }
 
 // gcroot<String^>: a GCHandle.
-public struct cx { public System.IntPtr handle; }
+public struct gcroot { public System.IntPtr handle; }
 public struct type_info { }
 public struct __std_exception_data { }
 public struct _s__ThrowInfo { }

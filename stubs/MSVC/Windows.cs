@@ -4,8 +4,8 @@ namespace ATL
     public struct CAtlComModule { }
     public struct IAtlStringMgr { }
     // CSimpleStringT, CStringT
-    public struct ap { }
-    public struct w { }
+    public struct CSimpleStringT { }
+    public struct CStringT { }
 }
 
 public struct AFX_EXTENSION_MODULE { }

@@ -1,5 +1,5 @@
 // The C++/CLI start-up support types (<CrtImplementationDetails>) that GARLETORHelper's Module1 names as `b`.
-namespace d
+namespace CrtImplementationDetails
 {
     internal class ThisModule
     {
@@ -15,6 +15,6 @@ namespace d
     // Holds the message of the step that is starting (a gcroot<String^>).
     internal struct LanguageSupport
     {
-        public cx message;
+        public gcroot message;
     }
 }

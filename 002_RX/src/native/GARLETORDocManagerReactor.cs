@@ -23,5 +23,5 @@ internal partial class Module1
     }
 
     // ~GARLETORDocManagerReactor: takes itself off the doc manager.
-    internal static unsafe void ut(GARLETORDocManagerReactor* p) => AcApDocManager.removeReactor(acDocManagerPtr(), &p->@base);
+    internal static unsafe void RemoveDocManagerReactor(GARLETORDocManagerReactor* p) => AcApDocManager.removeReactor(acDocManagerPtr(), &p->@base);
 }
