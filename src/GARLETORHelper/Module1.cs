@@ -591,56 +591,56 @@ internal partial class Module1
 		RemoveDocManagerReactor(_Obj);
 	}
 
-	internal unsafe static void* GetDeleter(std._Ref_count_base* p, type_info* A_0)
+	internal unsafe static void* GetDeleter(std._Ref_count_base* p, type_info* type)
 	{
 		return null;
 	}
 
-	internal unsafe static void OnDocumentEventA(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventA(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventB(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventB(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnActivationModified(AcApDocManagerReactor* p, [MarshalAs(UnmanagedType.U1)] bool A_0)
+	internal unsafe static void OnActivationModified(AcApDocManagerReactor* p, [MarshalAs(UnmanagedType.U1)] bool bActivated)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventC(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventC(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventD(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventD(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventE(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventE(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnLockModeWillChange(AcApDocManagerReactor* p, AcApDocument* A_0, AcAp.DocLockMode A_1, AcAp.DocLockMode A_2, AcAp.DocLockMode A_3, char* A_4)
+	internal unsafe static void OnLockModeWillChange(AcApDocManagerReactor* p, AcApDocument* pDoc, AcAp.DocLockMode myCurrentMode, AcAp.DocLockMode myNewMode, AcAp.DocLockMode currentMode, char* pGlobalCmdName)
 	{
 	}
 
-	internal unsafe static void OnLockModeChangeVetoed(AcApDocManagerReactor* p, AcApDocument* A_0, char* A_1)
+	internal unsafe static void OnLockModeChangeVetoed(AcApDocManagerReactor* p, AcApDocument* pDoc, char* pGlobalCmdName)
 	{
 	}
 
-	internal unsafe static void OnLockModeChanged(AcApDocManagerReactor* p, AcApDocument* A_0, AcAp.DocLockMode A_1, AcAp.DocLockMode A_2, AcAp.DocLockMode A_3, char* A_4)
+	internal unsafe static void OnLockModeChanged(AcApDocManagerReactor* p, AcApDocument* pDoc, AcAp.DocLockMode myCurrentMode, AcAp.DocLockMode myNewMode, AcAp.DocLockMode currentMode, char* pGlobalCmdName)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventF(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventF(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventG(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventG(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
-	internal unsafe static void OnDocumentEventH(AcApDocManagerReactor* p, AcApDocument* A_0)
+	internal unsafe static void OnDocumentEventH(AcApDocManagerReactor* p, AcApDocument* pDoc)
 	{
 	}
 
@@ -652,7 +652,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void delete(void* A_0, void* A_1, CppImplementationDetails.__clr_placement_new_t A_2)
+	internal unsafe static void delete(void* p, void* place, CppImplementationDetails.__clr_placement_new_t tag)
 	{
 	}
 
@@ -788,7 +788,7 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[PrePrepareMethod]
 	[SecurityCritical]
-	internal static void OnDomainUnload(object A_0, EventArgs A_1)
+	internal static void OnDomainUnload(object source, EventArgs arguments)
 	{
 		if (initialized != 0 && Interlocked.Exchange(ref unloadStarted, 1) == 0)
 		{
