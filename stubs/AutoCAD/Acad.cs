@@ -2,5 +2,5 @@
 // Interop.Common alias) compare it: the native functions they call return this one.
 namespace Acad
 {
-    public enum ErrorStatus { eOk = 0, OK = 0, Ok = 0, eInvalidIndex = 3, eInvalidInput = 5 }
+    public enum ErrorStatus { eOk = 0, eInvalidIndex = 3, eInvalidInput = 5 }
 }

@@ -19,7 +19,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbBurrow* GetImpObj()
         {
-            void* ptr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* ptr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbBurrow*)ptr;
         }

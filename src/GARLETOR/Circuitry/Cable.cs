@@ -221,9 +221,9 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedMeasure {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.GARLETORAcDb_Cable_NeedMeasure_get(this.GetImpObj()) == 0) ? 0 : 1;
+        bool __retVal = Module1.GARLETORAcDb_Cable_NeedMeasure_get(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
     }
     
@@ -256,37 +256,37 @@ namespace GARLETOR.Circuitry {
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InsertGARLETORAcDb_CableInfoAt(byte nIndex, Cable.CableInfo pInfo) {
-      bool __retVal = Module1.GARLETORAcDb_Cable_InsertGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_InsertGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveGARLETORAcDb_CableInfoAt(byte nIndex) {
-      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveGARLETORAcDb_CableInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool AppendGARLETORAcDb_CableInfo(Cable.CableInfo pInfo) {
-      bool __retVal = Module1.GARLETORAcDb_Cable_AppendGARLETORAcDb_CableInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_AppendGARLETORAcDb_CableInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveMark(int nVertexIndex) {
-      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveMark(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_RemoveMark(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InitialMarkPoint(int nVertexIndex) {
-      bool __retVal = Module1.GARLETORAcDb_Cable_InitialMarkPoint(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDb_Cable_InitialMarkPoint(this.GetImpObj(), nVertexIndex) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     public unsafe double TotalLength {
@@ -308,18 +308,18 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedChannelRation {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.GARLETORAcDb_Cable_NeedChannelRation_get(this.GetImpObj()) == 0) ? 0 : 1;
+        bool __retVal = Module1.GARLETORAcDb_Cable_NeedChannelRation_get(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
     }
     
     public unsafe bool NeedBoatRation {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.GARLETORAcDb_Cable_NeedBoatRation_get(this.GetImpObj()) == 0) ? 0 : 1;
+        bool __retVal = Module1.GARLETORAcDb_Cable_NeedBoatRation_get(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
     }
     

@@ -15,7 +15,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbCableDefend* GetImpObj()
         {
-            void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* voidPtr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbCableDefend*)voidPtr;
         }

@@ -33,7 +33,7 @@ namespace GARLETOR.Circuitry
 			return list;
 		}
 
-		public static unsafe global::Autodesk.AutoCAD.GraphicsInterface.TextStyle SystemAcGiTextStyle
+		public static unsafe Autodesk.AutoCAD.GraphicsInterface.TextStyle SystemAcGiTextStyle
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace GARLETOR.Circuitry
 				}
 				Module1.SetTextStyle(textStyle);
 				IntPtr p = new IntPtr(textStyle);
-				return global::Autodesk.AutoCAD.GraphicsInterface.TextStyle.Create(p, true);
+				return Autodesk.AutoCAD.GraphicsInterface.TextStyle.Create(p, true);
 			}
 		}
 
@@ -1317,7 +1317,7 @@ namespace GARLETOR.Circuitry
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public static bool CreateLayer(string layerName, string lineType, global::Autodesk.AutoCAD.Colors.Color col)
+		public static bool CreateLayer(string layerName, string lineType, Autodesk.AutoCAD.Colors.Color col)
 		{
 			return CreateLayer(layerName, lineType, col, HostApplicationServices.WorkingDatabase);
 		}
@@ -1405,7 +1405,7 @@ namespace GARLETOR.Circuitry
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public static unsafe bool SetApplicationButton(global::System.Drawing.Bitmap bmp, global::System.Drawing.Bitmap bmpHover, global::System.Drawing.Bitmap bmpSelected, [MarshalAs(UnmanagedType.U1)] bool bSmall)
+		public static unsafe bool SetApplicationButton(System.Drawing.Bitmap bmp, System.Drawing.Bitmap bmpHover, System.Drawing.Bitmap bmpSelected, [MarshalAs(UnmanagedType.U1)] bool bSmall)
 		{
 			IntPtr hbitmap = bmpSelected.GetHbitmap();
 			IntPtr hbitmap2 = bmpHover.GetHbitmap();

@@ -23,7 +23,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbBlockReference* GetImpObj()
         {
-            void* ptr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* ptr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbBlockReference*)ptr;
         }
@@ -31,7 +31,7 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool CopyDataFromEntity(Entity pEntity)
         {
-            bool result = Module1.GARLETORAcDbBlockReference_CopyDataFromEntity(GetImpObj(), (AcDbEntity*)((DisposableWrapper)pEntity).UnmanagedObject.ToPointer());
+            bool result = Module1.GARLETORAcDbBlockReference_CopyDataFromEntity(GetImpObj(), (AcDbEntity*)pEntity.UnmanagedObject.ToPointer());
             GC.KeepAlive(this);
             return result;
         }

@@ -18,7 +18,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbBlockReferenceEx* GetImpObj()
         {
-            void* ptr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* ptr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbBlockReferenceEx*)ptr;  //返回指向 GARLETORAcDbBlockReferenceEx 结构体的指针
         }
@@ -33,7 +33,7 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool RemoveAllAttachedEnt()
         {
-            bool result = Module1.GARLETORAcDbBlockReferenceEx_RemoveAllAttachedEnt(GetImpObj()) == Acad.ErrorStatus.Ok;
+            bool result = Module1.GARLETORAcDbBlockReferenceEx_RemoveAllAttachedEnt(GetImpObj()) == Acad.ErrorStatus.eOk;
             GC.KeepAlive(this);
             return result;
         }

@@ -17,7 +17,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbLeader* GetImpObj()
         {
-            void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* voidPtr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbLeader*)voidPtr;
         }

@@ -20,9 +20,9 @@ namespace GARLETOR.Circuitry {
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool SetPolyline(Polyline pPoly) {
-      bool __retVal = Module1.GARLETORAcDbPolyline_SetPolyline(this.GetImpObj(), ((AcDbPolyline*)(pPoly.UnmanagedObject.ToPointer()))) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbPolyline_SetPolyline(this.GetImpObj(), ((AcDbPolyline*)(pPoly.UnmanagedObject.ToPointer()))) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
   }
 }

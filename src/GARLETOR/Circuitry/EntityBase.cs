@@ -18,7 +18,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbCircuitryEntityBase* GetImpObj()
         {
-           void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+           void* voidPtr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbCircuitryEntityBase*)voidPtr;
         }

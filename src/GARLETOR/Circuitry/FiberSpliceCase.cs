@@ -74,9 +74,9 @@ namespace GARLETOR.Circuitry {
     public unsafe bool DrawFrame {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = Module1.GARLETORAcDbFiberSpliceCase_DrawFrame_get(this.GetImpObj()) ? 1 : 0;
+        bool __retVal = Module1.GARLETORAcDbFiberSpliceCase_DrawFrame_get(this.GetImpObj());
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
@@ -126,9 +126,9 @@ namespace GARLETOR.Circuitry {
     public unsafe bool NeedProtection {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.GARLETORAcDbFiberSpliceCase_NeedProtection_get(this.GetImpObj()) == 0) ? 0 : 1;
+        bool __retVal = Module1.GARLETORAcDbFiberSpliceCase_NeedProtection_get(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
     }
     

@@ -24,9 +24,9 @@ namespace GARLETOR.Circuitry {
     public unsafe bool isMarkType {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = Module1.GARLETORAcDbMessenger_isMarkType_get(this.GetImpObj()) ? 1 : 0;
+        bool __retVal = Module1.GARLETORAcDbMessenger_isMarkType_get(this.GetImpObj());
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
       [param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       set {
@@ -90,9 +90,9 @@ namespace GARLETOR.Circuitry {
     public unsafe bool AllAreBackout {
       [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
       get {
-        int __retVal = (Module1.GARLETORAcDbMessenger_AllAreBackout_get(this.GetImpObj()) == 0) ? 0 : 1;
+        bool __retVal = Module1.GARLETORAcDbMessenger_AllAreBackout_get(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
-        return (__retVal != 0);
+        return __retVal;
       }
     }
     
@@ -105,23 +105,23 @@ namespace GARLETOR.Circuitry {
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool InsertGARLETORAcDbMessengerInfoAt(byte nIndex, Messenger.MessengerInfo pInfo) {
-      bool __retVal = Module1.GARLETORAcDbMessenger_InsertGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_InsertGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex, pInfo.GetImpObj()) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool RemoveGARLETORAcDbMessengerInfoAt(byte nIndex) {
-      bool __retVal = Module1.GARLETORAcDbMessenger_RemoveGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_RemoveGARLETORAcDbMessengerInfoAt(this.GetImpObj(), nIndex) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
     public unsafe bool AppendGARLETORAcDbMessengerInfo(Messenger.MessengerInfo pInfo) {
-      bool __retVal = Module1.GARLETORAcDbMessenger_AppendGARLETORAcDbMessengerInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.OK;
+      bool __retVal = Module1.GARLETORAcDbMessenger_AppendGARLETORAcDbMessengerInfo(this.GetImpObj(), pInfo.GetImpObj()) == Acad.ErrorStatus.eOk;
       GC.KeepAlive(this);
-      return (byte)(__retVal ? 1 : 0) != 0;
+      return __retVal;
     }
     
     public sealed partial class MessengerInfo : DisposableWrapper {

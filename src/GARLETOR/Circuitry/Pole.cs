@@ -16,7 +16,7 @@ namespace GARLETOR.Circuitry
 
             internal unsafe GARLETORAcDbPole* GetImpObj()
             {
-                void* ptr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+                void* ptr = this.UnmanagedObject.ToPointer();
                 GC.KeepAlive(this);
                 return (GARLETORAcDbPole*)ptr;
             }
@@ -127,7 +127,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedMessenger()
             {
-                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessenger(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessenger(GetImpObj()) == Acad.ErrorStatus.eOk;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -135,7 +135,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedPoleLinkLine()
             {
-                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.eOk;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -143,7 +143,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             public unsafe bool RemoveAllAttachedMessengerAndPoleLinkLine()
             {
-                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessengerAndPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.Ok;
+                bool result = Module1.GARLETORAcDbPole_RemoveAllAttachedMessengerAndPoleLinkLine(GetImpObj()) == Acad.ErrorStatus.eOk;
                 GC.KeepAlive(this);
                 return result;
             }

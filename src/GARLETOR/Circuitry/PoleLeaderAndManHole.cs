@@ -1,10 +1,9 @@
 namespace GARLETOR.Circuitry
 {
-    using global::GARLETOR.Circuitry;
-    using global::System;
-    using global::System.ComponentModel;
-    using global::System.Runtime.InteropServices;
-    using global::Autodesk.AutoCAD.Runtime;
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.InteropServices;
+    using Autodesk.AutoCAD.Runtime;
 
     [Wrapper("GARLETORAcDbManHole")]
     [Description("人孔")]
@@ -46,16 +45,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (Module1.GARLETORAcDbManHole_IsLeaderMark_get(GetImpObj()) == 0)
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = (byte)num != 0;
+                bool result = Module1.GARLETORAcDbManHole_IsLeaderMark_get(GetImpObj()) != 0;
                 GC.KeepAlive(this);
                 return result;
             }
@@ -107,16 +97,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.GARLETORAcDbPoleLeader_isMark_get(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = (byte)num != 0;
+                bool result = Module1.GARLETORAcDbPoleLeader_isMark_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -148,16 +129,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.GARLETORAcDbPoleLeader_isBlockMode_get(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = (byte)num != 0;
+                bool result = Module1.GARLETORAcDbPoleLeader_isBlockMode_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -224,16 +196,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.GARLETORAcDbManHoleVSection_isMarkLeader_get(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = (byte)num != 0;
+                bool result = Module1.GARLETORAcDbManHoleVSection_isMarkLeader_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -305,16 +268,7 @@ namespace GARLETOR.Circuitry
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                int num;
-                if (!Module1.GARLETORAcDbManHoleVSection_isDrawAxis_get(GetImpObj()))
-                {
-                    num = 0;
-                }
-                else
-                {
-                    num = 1;
-                }
-                bool result = (byte)num != 0;
+                bool result = Module1.GARLETORAcDbManHoleVSection_isDrawAxis_get(GetImpObj());
                 GC.KeepAlive(this);
                 return result;
             }
@@ -373,14 +327,14 @@ namespace GARLETOR.Circuitry
 
         public unsafe void GetEnvelope(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
-            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            IntPtr unmanagedObject = poly.UnmanagedObject;
             Module1.GARLETORAcDbManHoleVSection_GetEnvelope(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer());
             GC.KeepAlive(this);
         }
 
         public unsafe void GetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
-            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
+            IntPtr unmanagedObject = poly.UnmanagedObject;
             Module1.GARLETORAcDbManHoleVSection_GetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0);
             GC.KeepAlive(this);
         }
@@ -388,8 +342,8 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly)
         {
-            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0) == (Acad.ErrorStatus)0;
+            IntPtr unmanagedObject = poly.UnmanagedObject;
+            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), 0, 0) == Acad.ErrorStatus.eOk;
             GC.KeepAlive(this);
             return result;
         }
@@ -397,8 +351,8 @@ namespace GARLETOR.Circuitry
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SetAxisPoly(Autodesk.AutoCAD.DatabaseServices.Polyline poly, [MarshalAs(UnmanagedType.U1)] bool bRight)
         {
-            IntPtr unmanagedObject = ((Autodesk.AutoCAD.Runtime.DisposableWrapper)poly).UnmanagedObject;
-            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), (int)(*(sbyte*)(&bRight)), 0) == (Acad.ErrorStatus)0;
+            IntPtr unmanagedObject = poly.UnmanagedObject;
+            bool result = Module1.GARLETORAcDbManHoleVSection_SetAxisPoly(GetImpObj(), (AcDbPolyline*)unmanagedObject.ToPointer(), bRight ? 1 : 0, 0) == Acad.ErrorStatus.eOk;
             GC.KeepAlive(this);
             return result;
         }

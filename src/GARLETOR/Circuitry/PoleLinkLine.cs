@@ -14,7 +14,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbPoleLinkLine* GetImpObj()
         {
-            void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* voidPtr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbPoleLinkLine*)voidPtr;
         }

@@ -24,7 +24,7 @@ namespace GARLETOR.Circuitry
 
         internal unsafe GARLETORAcDbSinglePolyline* GetImpObj()
         {
-            void* voidPtr = ((DisposableWrapper)this).UnmanagedObject.ToPointer();
+            void* voidPtr = this.UnmanagedObject.ToPointer();
             GC.KeepAlive(this);
             return (GARLETORAcDbSinglePolyline*)voidPtr;
         }

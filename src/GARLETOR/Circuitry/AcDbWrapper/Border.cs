@@ -41,7 +41,7 @@ namespace GARLETOR.Circuitry
 
         public unsafe BorderBindSideEnum bindSide
         {
-            set { Module1.GARLETORAcDbBorder_bindSide_set(this.GetImpObj(), (byte)((BorderBindSideEnum)value)); GC.KeepAlive(this); }
+            set { Module1.GARLETORAcDbBorder_bindSide_set(this.GetImpObj(), (byte)value); GC.KeepAlive(this); }
         }
 
         public unsafe double Scale 

@@ -45,7 +45,7 @@ namespace GARLETOR.Circuitry
 
         public unsafe void AddTable(WorkLoadTable pTable,bool bUnion)
         {
-            Module1.GARLETORAcDbWorkLoadTable_AddTable(this.GetImpObj(), pTable.GetImpObj(), (int)(bUnion ? 1 : 0)); GC.KeepAlive(this);
+            Module1.GARLETORAcDbWorkLoadTable_AddTable(this.GetImpObj(), pTable.GetImpObj(), bUnion ? 1 : 0); GC.KeepAlive(this);
         }
 
         // The table's rows, each a copy its WorkLoadRowInfo owns.
@@ -72,7 +72,7 @@ namespace GARLETOR.Circuitry
             }
             set
             {
-                Module1.GARLETORAcDbWorkLoadTable_IsHorTable_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_IsHorTable_set(this.GetImpObj(), value ? 1 : 0); GC.KeepAlive(this);
             }
         }
 
@@ -84,7 +84,7 @@ namespace GARLETOR.Circuitry
             }
             set
             {
-                Module1.GARLETORAcDbWorkLoadTable_OutRationNumber_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_OutRationNumber_set(this.GetImpObj(), value ? 1 : 0); GC.KeepAlive(this);
             }
         }
 
@@ -96,7 +96,7 @@ namespace GARLETOR.Circuitry
             }
             set
             {
-                Module1.GARLETORAcDbWorkLoadTable_NotOutTypeHead_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutTypeHead_set(this.GetImpObj(), value ? 1 : 0); GC.KeepAlive(this);
             }
         }
 
@@ -108,7 +108,7 @@ namespace GARLETOR.Circuitry
             }
             set
             {
-                Module1.GARLETORAcDbWorkLoadTable_NotOutEmptyCol_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutEmptyCol_set(this.GetImpObj(), value ? 1 : 0); GC.KeepAlive(this);
             }
         }
 
@@ -120,7 +120,7 @@ namespace GARLETOR.Circuitry
             }
             set
             {
-                Module1.GARLETORAcDbWorkLoadTable_NotOutOldCol_set(this.GetImpObj(), (int)(value ? 1 : 0)); GC.KeepAlive(this);
+                Module1.GARLETORAcDbWorkLoadTable_NotOutOldCol_set(this.GetImpObj(), value ? 1 : 0); GC.KeepAlive(this);
             }
         }
         

@@ -144,7 +144,7 @@ namespace GARLETOR.Circuitry
         public unsafe bool RemovePoint(uint nIndex)
         {
 
-            bool ret = Module1.mfn_m_Point3dArray_RemovePoint_i_uint( GetImpObj(), nIndex ) == (Acad.ErrorStatus)0;
+            bool ret = Module1.mfn_m_Point3dArray_RemovePoint_i_uint( GetImpObj(), nIndex ) == Acad.ErrorStatus.eOk;
             GC.KeepAlive(this);
             return ret;
         }

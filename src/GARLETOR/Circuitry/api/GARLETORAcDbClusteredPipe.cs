@@ -27,16 +27,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.ClusteredPipeGetIsMarkType(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.ClusteredPipeGetIsMarkType(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

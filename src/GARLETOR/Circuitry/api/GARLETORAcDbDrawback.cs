@@ -28,16 +28,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.DrawbackGetIsMark(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.DrawbackGetIsMark(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }
@@ -94,16 +85,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.DrawbackGetUseBottomElevation(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.DrawbackGetUseBottomElevation(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

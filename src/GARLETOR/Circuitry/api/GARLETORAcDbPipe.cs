@@ -28,16 +28,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.PipeGetIsMarkCombineMode(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.PipeGetIsMarkCombineMode(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }
@@ -69,16 +60,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (NativeMethods.PipeIsNormalMark(this.GetImpObj()) == 0)
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.PipeIsNormalMark(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
         return flag;
       }
@@ -89,16 +71,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (NativeMethods.PipeIsLeaderMark(this.GetImpObj()) == 0)
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.PipeIsLeaderMark(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
         return flag;
       }

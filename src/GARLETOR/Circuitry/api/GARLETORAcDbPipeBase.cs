@@ -30,16 +30,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.PipeBaseGetIsArc(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.PipeBaseGetIsArc(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

@@ -93,16 +93,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (NativeMethods.PipeVSectionBaseHasArc(this.GetImpObj()) == 0)
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.PipeVSectionBaseHasArc(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
         return flag;
       }

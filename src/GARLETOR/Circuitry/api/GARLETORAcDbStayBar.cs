@@ -68,16 +68,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.StayBarGetIsMarkLength(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.StayBarGetIsMarkLength(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

@@ -88,16 +88,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.StayWireGetIsMarkPattern(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.StayWireGetIsMarkPattern(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }
@@ -114,16 +105,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.StayWireGetIsDowntown(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.StayWireGetIsDowntown(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

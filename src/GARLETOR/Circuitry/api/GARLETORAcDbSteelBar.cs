@@ -28,16 +28,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (!NativeMethods.SteelBarGetIsMarkLength(this.GetImpObj()))
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.SteelBarGetIsMarkLength(this.GetImpObj());
         GC.KeepAlive(this);
         return flag;
       }

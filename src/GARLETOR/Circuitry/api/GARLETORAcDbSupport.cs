@@ -63,16 +63,7 @@ namespace GARLETOR.Circuitry
       [return: MarshalAs(UnmanagedType.U1)]
       get
       {
-        int num;
-        if (NativeMethods.SupportIsTermination(this.GetImpObj()) == 0)
-        {
-          num = 0;
-        }
-        else
-        {
-          num = 1;
-        }
-        bool flag = num != 0;
+        bool flag = NativeMethods.SupportIsTermination(this.GetImpObj()) != 0;
         GC.KeepAlive(this);
         return flag;
       }
