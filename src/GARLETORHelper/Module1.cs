@@ -397,12 +397,12 @@ internal partial class Module1
 		MoveString(_Obj, p);
 	}
 
-	internal unsafe static void CopyElementA(void* _Target, void* _Source)
+	internal unsafe static void CopyElement(void* _Target, void* _Source)
 	{
 		ConstructElementCopy((std.wstring*)_Target, (std.wstring*)_Source);
 	}
 
-	internal unsafe static void CopyElementB(void* _Target, void* _Source)
+	internal unsafe static void MoveElement(void* _Target, void* _Source)
 	{
 		ConstructElement((std.wstring*)_Target, (std.wstring*)_Source);
 	}
