@@ -14,7 +14,7 @@ internal partial class Module1
     }
 
     // The clustered pipe an unearth is laid in: one pipe, its path the unearth's length, its well space that length.
-    internal static unsafe GARLETORAcDbClusteredPipe* GCObject(GARLETORAcDbUnearth* pUnearth)
+    internal static unsafe GARLETORAcDbClusteredPipe* CreateClusteredPipeByUnearth(GARLETORAcDbUnearth* pUnearth)
     {
         GARLETORAcDbClusteredPipe* p = newWithEntityData<GARLETORAcDbClusteredPipe>((GARLETORAcDbCircuitryEntity*)pUnearth, &GARLETORAcDbClusteredPipe.pseudoConstructor);
         AcDbPolyline.addVertexAt(&p->@base.polyline, 0, 0.0, 0.0, 0.0);

@@ -32,7 +32,7 @@ internal partial class Module1
     }
 
     // Shows GARLETOR's help at the topic; gives the help window.
-    internal static unsafe HWND__* SetAcDbEntity(long nTopic) => (HWND__*)Application.InvokeHelp("GARLETOR.chm", nTopic.ToString());
+    internal static unsafe HWND__* ShowTopicHelp(long nTopic) => (HWND__*)Application.InvokeHelp("GARLETOR.chm", nTopic.ToString());
 
     internal static unsafe bool SetApplicationButton(HBITMAP__* hBmp, HBITMAP__* hBmpHover, HBITMAP__* hBmpSelected, bool bBig, bool bSmall)
     {

@@ -9,7 +9,7 @@ internal unsafe struct GARLETORStringArray
 
 internal partial class Module1
 {
-    internal static unsafe List<string> CovertGARLETORStringArray2StringCollection(GARLETORStringArray* a)
+    internal static unsafe List<string> ConvertGARLETORStringArray2StringCollection(GARLETORStringArray* a)
     {
         List<string> list = new List<string>();
         for (int i = 0; i < a->length; i++) list.Add(new string(a->items[i]));

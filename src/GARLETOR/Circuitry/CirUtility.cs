@@ -1343,7 +1343,7 @@ namespace GARLETOR.Circuitry
 
 		public static unsafe ClusteredPipe CreateAcDbClusteredPipeByUnearth(Unearth pUnearth)
 		{
-			IntPtr intPtr = new IntPtr((void*)Module1.GCObject(pUnearth.GetImpObj()));
+			IntPtr intPtr = new IntPtr((void*)Module1.CreateClusteredPipeByUnearth(pUnearth.GetImpObj()));
 			return new ClusteredPipe(intPtr, true);
 		}
 
@@ -1384,7 +1384,7 @@ namespace GARLETOR.Circuitry
 
 		public static unsafe IntPtr TopicHelp()
 		{
-			IntPtr result = new IntPtr((void*)Module1.SetAcDbEntity(0L));
+			IntPtr result = new IntPtr((void*)Module1.ShowTopicHelp(0L));
 			return result;
 		}
 

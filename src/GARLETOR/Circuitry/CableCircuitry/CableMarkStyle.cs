@@ -82,7 +82,7 @@ namespace GARLETOR.Circuitry
             get
             {
 
-                System.Collections.Generic.List<string> ret = Module1.CovertGARLETORStringArray2StringCollection( Module1.mfn_r_GARLETORStringArray_GetMarkStringArray( GetImpObj() ) );
+                System.Collections.Generic.List<string> ret = Module1.ConvertGARLETORStringArray2StringCollection( Module1.mfn_r_GARLETORStringArray_GetMarkStringArray( GetImpObj() ) );
 				GC.KeepAlive(this);
 				return ret;
 			}

@@ -45,7 +45,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                List<string> result = Module1.CovertGARLETORStringArray2StringCollection(Module1.DrawingBorderHelperGetTuQians(this.GetImpObj()));
+                List<string> result = Module1.ConvertGARLETORStringArray2StringCollection(Module1.DrawingBorderHelperGetTuQians(this.GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
@@ -58,7 +58,7 @@ namespace GARLETOR.Circuitry
         {
             get
             {
-                List<string> result = Module1.CovertGARLETORStringArray2StringCollection(Module1.DrawingBorderHelperGetHuiQians(this.GetImpObj()));
+                List<string> result = Module1.ConvertGARLETORStringArray2StringCollection(Module1.DrawingBorderHelperGetHuiQians(this.GetImpObj()));
                 GC.KeepAlive(this);
                 return result;
             }
