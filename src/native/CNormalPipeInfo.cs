@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Autodesk.AutoCAD.Runtime;
-using ES = Autodesk.AutoCAD.Runtime.Interop.Common.ErrorStatus.ErrorStatus;
 
 // The hole information of an ordinary pipe (普通管线信息).
 internal unsafe struct CNormalPipeInfo
@@ -58,7 +57,7 @@ namespace GARLETOR.Circuitry
         // Copies the pipe in before the one at nIndex; refuses a place past the end, or a 256th pipe.
         internal static unsafe ErrorStatus CClusteredPipeInfo_InsertPipeInfoAt(CClusteredPipeInfo* p, byte nIndex, CClusteredPipeInfo.GARLETORPipeInfo* pInfo)
         {
-            if (nIndex > p->pipeCount || p->pipeCount == byte.MaxValue) return (ErrorStatus)ES.eInvalidIndex;
+            if (nIndex > p->pipeCount || p->pipeCount == byte.MaxValue) return ErrorStatus.InvalidIndex;
             CClusteredPipeInfo.resize(p, p->pipeCount + 1);
             for (int i = p->pipeCount - 1; i > nIndex; i--) p->pipes[i] = p->pipes[i - 1];
             p->pipes[nIndex] = *pInfo;
@@ -68,14 +67,14 @@ namespace GARLETOR.Circuitry
         // Copies the pipe over the one at nIndex; refuses a place with no pipe.
         internal static unsafe ErrorStatus CClusteredPipeInfo_SetPipeInfoAt(CClusteredPipeInfo* p, int nIndex, CClusteredPipeInfo.GARLETORPipeInfo* pInfo)
         {
-            if (nIndex < 0 || nIndex >= p->pipeCount) return (ErrorStatus)ES.eInvalidIndex;
+            if (nIndex < 0 || nIndex >= p->pipeCount) return ErrorStatus.InvalidIndex;
             p->pipes[nIndex] = *pInfo;
             return ErrorStatus.OK;
         }
 
         internal static unsafe ErrorStatus CClusteredPipeInfo_RemovePipeInfoAt(CClusteredPipeInfo* p, byte nIndex)
         {
-            if (nIndex >= p->pipeCount) return (ErrorStatus)ES.eInvalidIndex;
+            if (nIndex >= p->pipeCount) return ErrorStatus.InvalidIndex;
             for (int i = nIndex + 1; i < p->pipeCount; i++) p->pipes[i - 1] = p->pipes[i];
             p->pipeCount--;
             return ErrorStatus.OK;

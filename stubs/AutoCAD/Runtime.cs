@@ -28,7 +28,7 @@ namespace Autodesk.AutoCAD.Runtime
         public Type Type { get; }
     }
 
-    public enum ErrorStatus { OK = 0 }
+    public enum ErrorStatus { OK = 0, InvalidIndex = 3 }
 
     public enum AppRetCode { kRetOK = 0 }
 
