@@ -334,7 +334,7 @@ internal partial class Module1
 		return dr.Field<string>("种类");
 	}
 
-	internal unsafe static void CopyListPointer(std.ab** _Obj, std.ab** p)
+	internal unsafe static void CopyListPointer(std.list_node** _Obj, std.list_node** p)
 	{
 		*_Obj = *p;
 	}

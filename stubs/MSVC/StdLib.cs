@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft C++ standard library, C runtime and C++/CLI support types that GARLETORHelper's
-// compiled code names. Opaque, except what a job reads: a std::vector is three pointers (first, last, end),
+// compiled code names. Opaque, except what GARLETORHelper reads: a std::vector is three pointers (first, last, end),
 // a std::wstring a UTF-16 buffer with its length, a std::map a head node and a size.
 namespace std
 {
@@ -22,7 +22,7 @@ namespace std
     public struct map_tree_val { }
     public struct map_node_allocator { }
     public struct aw { }
-    public struct ab { }
+    public struct list_node { }
     public struct wstring_allocator { }
     public struct wchar_allocator { }
     public struct bl { }
